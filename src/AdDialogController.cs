@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class AdDialogController : AbstractController
+{
+	private AdDialogView _adDialogView;
+
+	void Awake()
+	{
+		_adDialogView = this.GetComponent<AdDialogView>();
+		// While this dialog is up, the store and level views are disabled.
+		DisableStoreView();
+		DisableLevelView();
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class ArchiveDialogController : AbstractController
+{
+	private ArchiveDialogView _archiveDialogView;
+
+	void Awake()
+	{
+		_archiveDialogView = this.GetComponent<ArchiveDialogView>();
+		// Store and level views are disabled while the archive dialog is open.
+		DisableStoreView();
+		DisableLevelView();
+	}
+
+	public override void Back(GameObject go)
+	{
+		// Removes the dialog directly with no fade-out.
+		Remove();
+	}
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// The IDX constants index EQUIPIFNO.
+/// </summary>
+public class EquipInfoData {
+	public const int IDX_SCORE_MULTI = 0;
+	public const int IDX_AUTO_MAGNET = 1;
+	public const int IDX_NOS = 2;
+	public const int IDX_DASH = 3;
+
+	public static readonly EquipInfo[] EQUIPIFNO = new EquipInfo[0];
+}

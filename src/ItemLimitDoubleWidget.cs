@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class ItemLimitDoubleWidget : AbstractWidget
+{
+	private AbstractController m_delegator;
+	public ImageButtonWidget btnBuy;
+	public ImageButtonWidget btnClose;
+
+	public UILabel lTitle;
+	public UILabel lBuy;
+
+	public UIEventListener.VoidDelegate del;
+
+	private void Refresh(GameObject unused)
+	{
+		del(null);
+	}
+
+	private void GoBack(GameObject obj)
+	{
+	}
+
+	private void Buy(GameObject obj)
+	{
+	}
+
+	/// <summary>
+	/// Refresh calls actionController immediately, so it must not be null.
+	/// </summary>
+	public void Init(AbstractController controller,UIEventListener.VoidDelegate actionController)
+	{
+		m_delegator = controller;
+		btnClose.SetDelegate(new UIEventListener.VoidDelegate(GoBack));
+		btnBuy.SetDelegate(new UIEventListener.VoidDelegate(Buy));
+		del = actionController;
+		Refresh (null);
+	}
+
+	public static ItemLimitDoubleWidget Create(AbstractController Controller, GameObject container,UIEventListener.VoidDelegate actionController)
+	{
+		GameObject obj = (GameObject)GameObject.Instantiate(Resources.Load("Prefab/Component/ItemLimitDouble"));
+		obj.transform.parent = container.transform;
+		obj.transform.localPosition = new Vector3(0f,-30f,0);
+		obj.transform.localScale = new Vector3(1,1,1);
+		obj.transform.localEulerAngles = container.transform.localEulerAngles;
+		obj.GetComponent<ItemLimitDoubleWidget>().Init(Controller,actionController);
+		return obj.GetComponent<ItemLimitDoubleWidget>();
+	}
+}

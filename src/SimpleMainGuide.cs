@@ -1,0 +1,197 @@
+using UnityEngine;
+using Torrolia.Tool;
+using System.Collections.Generic;
+
+/// <summary>
+/// Simple先导页面
+/// 主页面引导
+/// </summary>
+public class SimpleMainGuide : AbstractGuide
+{
+    /// <summary>
+    /// 主界面
+    /// </summary>
+    private PrimaryView m_cPrimaryView;
+
+    /// <summary>
+    /// 页面构造函数
+    /// </summary>
+    public SimpleMainGuide()
+    { 
+    }
+
+    /// <summary>
+    /// 初始化
+    /// </summary>
+    private void Awake()
+    {
+    }
+
+    /// <summary>
+    /// 初始化
+    /// </summary>
+    /// <param name="primaryview"></param>
+    public void Init(PrimaryView primaryview)
+    {
+        this.m_cPrimaryView = primaryview;
+
+        //继承基类的组件
+        InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.main.ToString());
+
+        m_iStepIndex = 0;
+        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
+        // Steps one to three set no mask handler and never call NextStep, so this guide moves past
+        // step one only if something outside this class calls it.
+        m_vStepList.Add(Step01Show);
+        m_vStepList.Add(Step02Show);
+        m_vStepList.Add(Step03Invoke);
+        m_vStepList.Add(Step04Show);
+
+        //调用第一步
+        m_vStepList[m_iStepIndex]();
+    }
+
+    /// <summary>
+    /// 创建先导页
+    /// </summary>
+    /// <param name="parentView"></param>
+    /// <param name="depth"></param>
+    public static void Create(GameObject parentView, int depth, PrimaryView primaryview)
+    {
+        //盛放先导页的父级
+        GameObject parentObject = CreateGuide(parentView, depth);
+        //新建一个脚本
+        parentObject.AddComponent<SimpleMainGuide>();
+        //进行初始化操作
+        parentObject.GetComponent<SimpleMainGuide>().Init(primaryview);
+    }
+
+    /// <summary>
+    /// 第一步展示
+    /// </summary>
+    private void Step01Show()
+    {
+        if (null == m_pAssWidget)
+        {
+            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+        }
+        SpeedUpChatMsg("Step01Invoke");
+    }
+
+    /// <summary>
+    /// 第一步展示
+    /// </summary>
+    protected void Step01Invoke()
+    {
+    }
+
+    /// <summary>
+    /// 界面1入口按钮的点击代理
+    /// </summary>
+    /// <param name="pView"></param>
+    private void Step01ClickDelegate(GameObject pView)
+    {
+        m_cPrimaryView.m_pEntryBtn.HideGuide(null, mask.depth);
+        // The button's own click is forwarded because the guide overlay sits over the real entry
+        // button.
+        m_cPrimaryView.m_pEntryBtn.onClick(pView);
+        NextStep();
+    }
+
+    /// <summary>
+    /// 第二步展示
+    /// </summary>
+    private void Step02Show()
+    {
+        if (null != m_pAssWidget)
+        {
+            // The old widget is removed before a new one is made, so each step starts with a fresh
+            // assistant and two never stack.
+            m_pAssWidget.Remove();
+        }
+        m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+        SpeedUpChatMsg("Step02Invoke");
+    }
+
+    /// <summary>
+    /// 第二步展示
+    /// </summary>
+    protected void Step02Invoke()
+    {
+    }
+
+    /// <summary>
+    /// 界面2入口按钮的点击代理
+    /// </summary>
+    /// <param name="pView"></param>
+    private void Step02ClickDelegate(GameObject pView)
+    {
+        NextStep();
+    }
+
+    /// <summary>
+    /// 第三步展示
+    /// </summary>
+    private void Step03Invoke()
+    {
+
+    }
+
+    /// <summary>
+    /// 界面3入口按钮的点击代理
+    /// </summary>
+    /// <param name="pView"></param>
+    private void Step03ClickDelegate(GameObject pView)
+    {
+        m_cPrimaryView.m_pShopBtn.m_pRankBtn.HideGuide(null, mask.depth);
+        m_cPrimaryView.m_pShopBtn.m_pRankBtn.onClick(pView);
+        NextStep();
+    }
+
+    /// <summary>
+    /// 第四步展示
+    /// </summary>
+    private void Step04Show()
+    {
+        if (null != m_pAssWidget)
+        {
+            m_pAssWidget.Remove();
+            // The field is cleared so the null check below always creates a new widget.
+            m_pAssWidget = null;
+        }
+        if (null == m_pAssWidget)
+        {
+            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+        }
+        SpeedUpChatMsg("Step04Invoke");
+    }
+
+    /// <summary>
+    /// 第四步展示
+    /// </summary>
+    protected void Step04Invoke()
+    {
+        //使用新手引导遮罩代理
+        SetMaskDelegate(Step04ClickDelegate);
+
+        //将过关引导放到先导后
+        GuideConstant.FinishGuideSimpleMain();
+    }
+
+    /// <summary>
+    /// 界面4入口按钮的点击代理
+    /// </summary>
+    /// <param name="pView"></param>
+    private void Step04ClickDelegate(GameObject pView)
+    {
+        // Analytics records the end of the main guide and of the whole tutorial flow.
+        UMengConstant.CheckFirstEndMainGuide();
+        UMengConstant.CheckFirstEndGuide();
+        NextStep();
+        // The main view is re-enabled and its task count refreshed before the overlay removes
+        // itself.
+        m_cPrimaryView.EnableView();
+        m_cPrimaryView.UpdateTaskCount();
+        Remove();
+    }
+}
