@@ -26,6 +26,14 @@ public class BuyInfo
         set { name = value; }
     }
 
+    // 分类名称
+    private string _categoryName;
+    public string categoryName
+    {
+        get { return _categoryName; }
+        set { _categoryName = value; }
+    }
+
 	// 用于表面显示的价格
 	private int price;
     public int Price

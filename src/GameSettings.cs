@@ -629,7 +629,7 @@ public class GameSettings
     /// </summary>
     public static bool GetTaskCompleted(TaskInfo tstc)
     {
-        int _tsc = PlayerPrefs.GetInt(Constant.GetKeyTaskCompleted(tstc.id), -1);
+        int _tsc = PlayerPrefs.GetInt(Constant.GetKeyTaskCompleted(tstc.TaskId), -1);
         if (_tsc == 1)
         {
             return true;
@@ -641,21 +641,21 @@ public class GameSettings
         return false;
     }
     /// <summary>
-    /// Writes only when the in-memory flag differs. If tsc.completed is out of step with storage in
+    /// Writes only when the in-memory flag differs. If tsc.IsComplete is out of step with storage in
     /// the same direction, nothing is saved.
     /// </summary>
     public static void SetTaskCompleted(TaskInfo tsc, bool completed)
     {
-        if (tsc.completed != completed)
+        if (tsc.IsComplete != completed)
         {
-            tsc.completed = completed;
+            tsc.IsComplete = completed;
             if (completed)
             {
-                PlayerPrefs.SetInt(Constant.GetKeyTaskCompleted(tsc.id), 1);
+                PlayerPrefs.SetInt(Constant.GetKeyTaskCompleted(tsc.TaskId), 1);
             }
             else
             {
-                PlayerPrefs.SetInt(Constant.GetKeyTaskCompleted(tsc.id), -1);
+                PlayerPrefs.SetInt(Constant.GetKeyTaskCompleted(tsc.TaskId), -1);
             }
         }
     }
@@ -665,7 +665,7 @@ public class GameSettings
     }
     public static bool GetTaskGot(TaskInfo tsg)
     {
-        int _tsg = PlayerPrefs.GetInt(Constant.GetKeyTaskGot(tsg.id), -1);
+        int _tsg = PlayerPrefs.GetInt(Constant.GetKeyTaskGot(tsg.TaskId), -1);
         if (_tsg == 1)
         {
             return true;
@@ -677,21 +677,21 @@ public class GameSettings
         return false;
     }
     /// <summary>
-    /// Writes only when tsg.got differs from the requested state. Got is stored as 1 and not-got as
+    /// Writes only when tsg.IsGot differs from the requested state. Got is stored as 1 and not-got as
     /// -1.
     /// </summary>
     public static void SetTaskGot(TaskInfo tsg, bool got)
     {
-        if (tsg.got != got)
+        if (tsg.IsGot != got)
         {
-            tsg.got = got;
+            tsg.IsGot = got;
             if (got)
             {
-                PlayerPrefs.SetInt(Constant.GetKeyTaskGot(tsg.id), 1);
+                PlayerPrefs.SetInt(Constant.GetKeyTaskGot(tsg.TaskId), 1);
             }
             else
             {
-                PlayerPrefs.SetInt(Constant.GetKeyTaskGot(tsg.id), -1);
+                PlayerPrefs.SetInt(Constant.GetKeyTaskGot(tsg.TaskId), -1);
             }
         }
     }
@@ -989,7 +989,7 @@ public class GameSettings
             _anyRaceLevelPassed = PlayerPrefs.GetInt("any_race_level_passed", -1);
             // The default comes from the first entry of LevelInfoData.levelDatas, so that table
             // must be filled and non-empty before LoadData runs, or indexing it throws.
-            _maxRaceLevelPassed = PlayerPrefs.GetInt("max_race_level_passed", LevelInfoData.levelDatas[0].levelNumber);
+            _maxRaceLevelPassed = PlayerPrefs.GetInt("max_race_level_passed", LevelInfoData.levelDatas[0].levelId);
             _passLevelCountNormal = PlayerPrefs.GetInt("pass_level_count_normal", 0);
             _passLevelCountSpecial = PlayerPrefs.GetInt("pass_level_count_special", 0);
             _iLevelPage = PlayerPrefs.GetInt("index_level_page", 0);
@@ -1434,7 +1434,7 @@ public class GameSettings
             _heroName = value;
             PlayerPrefs.SetString("hero_name", _heroName);
             // SDK Set UserName
-            PlatformUtil.instance.Push_SetUserName(heroName);
+            PlatformUtil.Platform.Push_SetUserName(heroName);
         }
     }
     private static string _heroName;

@@ -271,11 +271,11 @@ public class PlatformUtil
     public static bool IsUCChannel()
     {
         // Returns true only when the main channel starts with "MM_" and is listed in
-        // PlatformConstant.MM_CHANNELS. A null channel id would throw on StartsWith.
+        // PlatformConstant.kMMPaycodes. A null channel id would throw on StartsWith.
         string mainChannel = PlatformUtil.GetMainChannelId();
         if (mainChannel.StartsWith("MM_"))
         {
-            foreach (string id in PlatformConstant.MM_CHANNELS)
+            foreach (string id in PlatformConstant.kMMPaycodes)
             {
                 if (mainChannel.Equals(id))
                 {

@@ -43,11 +43,11 @@ public class PreloadController : AbstractController
 
     private void Start()
     {
-        if (string.IsNullOrEmpty(GameSettings.gameStartTime))
+        if (string.IsNullOrEmpty(GameSettings.firstLaunchTime))
         {
             // Stored only when empty, so the first recorded start time survives; the value is
             // seconds since DateTime's epoch, written as text.
-            GameSettings.gameStartTime = new System.TimeSpan(System.DateTime.Now.Ticks).TotalSeconds.ToString();
+            GameSettings.firstLaunchTime = new System.TimeSpan(System.DateTime.Now.Ticks).TotalSeconds.ToString();
         }
 
         AudioUtil.PlaySoundEffect(preloadView.soundBG);

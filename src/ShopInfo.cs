@@ -65,7 +65,7 @@ public class ShopInfo
 	{
 		// The BuyInfo is rebuilt from these fields each time, so a copy gets its own instance.
 		_buyInfo = new BuyInfo(enable, _cashMoneyType, string.Empty, itemType, _amount, price, _limitedDailyCount, null, _restoreType);
-		_buyInfo.itemName = i18n.GetString(_tId);
+		_buyInfo.Name = i18n.GetString(_tId);
 		_buyInfo.categoryName = i18n.GetString(_restoreType);
 	}
 	

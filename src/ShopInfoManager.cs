@@ -34,6 +34,7 @@ public class ShopInfoManager
 		// The product table is chosen by payment channel first, so grouping below reads the list
 		// for the current channel.
 		LoadShopData();
+		shopInfoDict.Clear();
 
 		int index = 0;
 		string curType = ShopType.SHOP_COIN.ToString();
@@ -42,15 +43,15 @@ public class ShopInfoManager
 		// holds exactly 73 rows (indices 0 to 72); the last run is added when index reaches 72.
 		while(index < 73)
 		{
-			if(!curType.Equals(ShopInfoData.ShopInfoList[index].ShopType))
+			if(!curType.Equals(ShopInfoData.Items[index].shopType))
 			{
 				// A type appearing in two separate runs would hit Add with a duplicate key and
 				// throw.
 				shopInfoDict.Add(curType, subList);
-				curType = ShopInfoData.ShopInfoList[index].ShopType;
+				curType = ShopInfoData.Items[index].shopType;
 				subList = new List<ShopInfo>();
 			}
-			subList.Add(ShopInfoData.ShopInfoList[index]);
+			subList.Add(ShopInfoData.Items[index]);
 			if(index == 72)
 			{
 				shopInfoDict.Add(curType, subList);
@@ -90,11 +91,11 @@ public class ShopInfoManager
 		List<ShopInfo> shopInfoList = GetShopInfoByShopType(shopType);
 		for(int index = 0; index < shopInfoList.Count; index++)
 		{
-			Debug.Log("lackCurrency : " + lackCurrency + " , info.count : " + shopInfoList[index].Price);
+			Debug.Log("lackCurrency : " + lackCurrency + " , info.count : " + shopInfoList[index].limitedDailyCount);
 			// Returns the first product whose price covers the shortfall, so lists are expected in
 			// ascending price order; with prices 10, 50, 100 and a shortfall of 40 the 50 entry is
 			// picked.
-			if(shopInfoList[index].Price >= lackCurrency)
+			if(shopInfoList[index].limitedDailyCount >= lackCurrency)
 			{
 				return shopInfoList[index];
 			}
@@ -119,17 +120,17 @@ public class ShopInfoManager
 		switch(Payment.CurrentPayment)
 		{
 			case Payment.PAYMENT_MM:
-				ShopInfoData.ShopInfoList = ShopInfoMMData.ShopInfoList;
+				ShopInfoData.Items = ShopInfoMMData.Items;
 				break;
 			case Payment.PAYMENT_IOS:
-				ShopInfoData.ShopInfoList = ShopInfoIOSData.ShopInfoList;
+				ShopInfoData.Items = ShopInfoIOSData.Items;
 				break;
 			case Payment.PAYMENT_ALIPAY:
 				UMengConstant.CheckFirstIntoAlipay();
-				ShopInfoData.ShopInfoList = ShopInfoAXData.ShopInfoList;
+				ShopInfoData.Items = ShopInfoAXData.Items;
 				break;
 			case Payment.PAYMENT_WECHAT:
-				ShopInfoData.ShopInfoList = ShopInfoAXData.ShopInfoList;
+				ShopInfoData.Items = ShopInfoAXData.Items;
 				break;
 			default:
 				break;

@@ -34,6 +34,13 @@ public class TypeInfo
     {
         get { return buttonFlag; }
     }
+    /// <summary>
+    /// 在 typeInfoList 中的下标
+    /// </summary>
+    public int tId
+    {
+        get { return System.Array.IndexOf(TypeInfoData.typeInfoList, this); }
+    }
     public string Title
     {
         // Looked up each time, so a language change shows up without rebuilding the entry.

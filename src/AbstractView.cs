@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// 显示层基类
+/// </summary>
+public class AbstractView : MonoBehaviour
+{
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// 赛车数据表
+/// </summary>
+public class CarInfoData
+{
+    public static readonly CarInfo[] carInfos = new CarInfo[]
+    {
+        new CarInfo(0),
+    };
+}

@@ -1,0 +1,45 @@
+using System;
+
+/// <summary>
+/// 全局常量、委托与存档键
+/// </summary>
+public class Constant
+{
+    public delegate void VoidVoidDelegate();
+
+    public delegate void VoidStringDelegate(string value);
+
+    /// <summary>
+    /// 屏幕适配比例（Welcome 按 1920x1080 计算）
+    /// </summary>
+    public static float widthRatio = 1.0f;
+    public static float heightRatio = 1.0f;
+    public static float ratio = 1.0f;
+
+    /// <summary>
+    /// 在线配置的演示截止日期
+    /// </summary>
+    public static DateTime? onlineDemoTime;
+
+    public static string GetKeyTaskCompleted(int taskId) { return "task_completed_" + taskId; }
+    public static string GetKeyTaskGot(int taskId) { return "task_got_" + taskId; }
+    public static string GetKeyGiftGot(int giftId) { return "gift_got_" + giftId; }
+    public static string GetKeyLevelNew(int levelId) { return "level_new_" + levelId; }
+    public static string GetKeyLevelNewUnlock(int levelId) { return "level_new_unlock_" + levelId; }
+    public static string GetKeyLevelShowedGift(int levelId, int position) { return "level_showed_gift_" + levelId + "_" + position; }
+    public static string GetKeyLevelLocked(int levelId) { return "level_locked_" + levelId; }
+    public static string GetKeyChapterLocked(int chapter) { return "chapter_locked_" + chapter; }
+    public static string GetKeyCarPaintIndex(int carId) { return "car_paint_index_" + carId; }
+    public static string GetKeyCarLocked(int carId) { return "car_locked_" + carId; }
+    public static string GetKeyCarPaintLocked(int paintId) { return "car_paint_locked_" + paintId; }
+    public static string GetKeyLevelPlayCount(int levelId) { return "level_play_count_" + levelId; }
+    public static string GetKeyLevelFirstPass(int levelId) { return "level_first_pass_" + levelId; }
+    public static string GetKeyLevelMedal(int levelId) { return "level_medal_" + levelId; }
+    public static string GetKeyLevelRecord(int levelId) { return "level_record_" + levelId; }
+    public static string GetKeyLevelMaxspeed(int carId) { return "level_maxspeed_" + carId; }
+    public static string GetKeyLevelAccele(int carId) { return "level_accele_" + carId; }
+    public static string GetKeyLevelControl(int carId) { return "level_control_" + carId; }
+    public static string GetKeyLevelCrash(int carId) { return "level_crash_" + carId; }
+    public static string GetKeySkipModeIntroduce(int modeType) { return "skip_mode_introduce_" + modeType; }
+    public static string GetKeyFirstRaceOfMode(int modeType) { return "first_race_of_mode_" + modeType; }
+}

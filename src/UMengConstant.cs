@@ -1,0 +1,45 @@
+using UnityEngine;
+
+/// <summary>
+/// 友盟统计：事件转发到平台，以及只上报一次的首次事件
+/// </summary>
+public class UMengConstant
+{
+    /// <summary>
+    /// Sends the event only the first time; the sent flag is kept in PlayerPrefs.
+    /// </summary>
+    private static void OnEventOnce(string eventId, string label)
+    {
+        string key = "umeng_once_" + eventId;
+        if (PlayerPrefs.GetInt(key, 0) == 0)
+        {
+            PlayerPrefs.SetInt(key, 1);
+            OnEvent(eventId, label);
+        }
+    }
+
+    public static void CheckFirstLaunch()
+    {
+        OnEventOnce("FirstLaunch", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstIntoAlipay()
+    {
+        OnEventOnce("FirstIntoAlipay", PlatformUtil.GetChannelId());
+    }
+
+    public static void OnEvent(string eventId, string label)
+    {
+        PlatformUtil.OnEvent(eventId, label);
+    }
+
+    public static void Use(string item, int amount, double price)
+    {
+        PlatformUtil.Use(item, amount, price);
+    }
+
+    public static string GetConfigParams(string key, bool isMerge)
+    {
+        return PlatformUtil.GetConfigParams(key, isMerge);
+    }
+}
