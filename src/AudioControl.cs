@@ -19,7 +19,7 @@ public class AudioControl : MonoBehaviour {
 
             // Music setting 1 starts playback, 0 stops it and disables the volume tween so it
             // cannot fade back in; any other value leaves the prefab's defaults.
-            switch (GameSettings.bgMusic)
+            switch (GameSettings.musicSwitch)
             {
                 case 1:
                     soundBgObj.audio.Play();

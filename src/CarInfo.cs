@@ -28,4 +28,17 @@ public class CarInfo
         get { return _paintIndex; }
         set { _paintIndex = value; }
     }
+
+    /// <summary>
+    /// Unlocks the car at once and saves it; del, when given, runs after.
+    /// </summary>
+    public void UnlockCarImmediately(UIEventListener.VoidDelegate del)
+    {
+        _locked = false;
+        GameSettings.UnlockCar(this);
+        if (null != del)
+        {
+            del(null);
+        }
+    }
 }

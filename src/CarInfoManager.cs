@@ -14,4 +14,19 @@ public class CarInfoManager
             car.paintIndex = GameSettings.GetIndexCarPaint(car);
         }
     }
+
+    /// <summary>
+    /// null when no car has the id.
+    /// </summary>
+    public static CarInfo GetCarInfoById(int id)
+    {
+        foreach (CarInfo car in CarInfoData.carInfos)
+        {
+            if (car.carId == id)
+            {
+                return car;
+            }
+        }
+        return null;
+    }
 }

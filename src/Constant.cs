@@ -10,6 +10,16 @@ public class Constant
     public delegate void VoidStringDelegate(string value);
 
     /// <summary>
+    /// 奖励物品类型：钞票1，汽车2，氮气3 (DailyInfoData)
+    /// </summary>
+    public enum ITEM_TYPE
+    {
+        type_coin = 1,
+        type_ration = 2,
+        type_n2o = 3,
+    }
+
+    /// <summary>
     /// 屏幕适配比例（Welcome 按 1920x1080 计算）
     /// </summary>
     public static float widthRatio = 1.0f;

@@ -41,7 +41,7 @@ public class DailyInfo
 		get { 
 			// Coin rewards use one text and every other type uses another, both filled in with
 			// Count.
-			if(Type.InfoType == (int)Constant.ITEM_TYPE.type_coin)
+			if(Type.MapTabIndex == (int)Constant.ITEM_TYPE.type_coin)
 				return string.Format(i18n.GetString(312), Count);
 			
 			return string.Format(i18n.GetString(316), Count);
@@ -54,7 +54,7 @@ public class DailyInfo
 	
 	public string Icon {
 		get { 
-			switch (Type.InfoType) {
+			switch (Type.MapTabIndex) {
 			case (int)Constant.ITEM_TYPE.type_coin:
 				return "IconCoin";
 			case (int)Constant.ITEM_TYPE.type_n2o:
@@ -68,7 +68,7 @@ public class DailyInfo
 	}
 	
 	public float Obtain() {
-		switch(Type.InfoType){
+		switch(Type.MapTabIndex){
 			case (int)Constant.ITEM_TYPE.type_coin : 
 				GameSettings.AddCountCoin(Count); 
 				break;

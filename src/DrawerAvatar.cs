@@ -15,7 +15,7 @@ public class DrawerAvatar : AbstractWidget {
         for (int i = 0; i < 10; i++) {
             ItemAvatarWidget.Create(itemParent, i, OnClickItemAvatar);
         }
-        defaulatHeadIndex = GameSettings.eir;
+        defaulatHeadIndex = GameSettings.avatarIndex;
         // delegateCreateHome_ must be assigned before Start, since this call invokes it.
         OnClickItemAvatar(null);
 
@@ -23,25 +23,25 @@ public class DrawerAvatar : AbstractWidget {
     public void OnSubmit() {
         // An empty or banned name puts the stored name back in the field.
         string text = NGUIText.StripSymbols(userNameInput.value);
+        if (null != text && text.Length > 8) text = text.Substring(0, 8); // names keep 8 characters
         if (!string.IsNullOrEmpty(text) && InvalidNames.isValidName(text)) {
-            GameSettings.ejo = text;
+            GameSettings.heroName = text;
             UMengConstant.CheckFirstPersonalNameChange(i18n.GetString(22));
-            PlatformUtil.Instance.Push_SetUserName(GameSettings.ejo);
 
             OnClickItemAvatar(null);
             delegateCreateHome_(null);
         } else
-            userNameInput.value = GameSettings.ejo;
+            userNameInput.value = GameSettings.heroName;
     }
     void OnClickItemAvatar(GameObject go) {
-        userNameInput.value = GameSettings.ejo;
+        userNameInput.value = GameSettings.heroName;
         // Head index 3 shows the sprite "Avatar_3".
-        spriteAvatar.spriteName = "Avatar_" + GameSettings.eir;
+        spriteAvatar.spriteName = "Avatar_" + GameSettings.avatarIndex;
         delegateCreateHome_(null);
     }
     private void OnDestroy() {
-        if (GameSettings.eir != defaulatHeadIndex) {
-            UMengConstant.CheckHeadChange(GameSettings.eir);
+        if (GameSettings.avatarIndex != defaulatHeadIndex) {
+            UMengConstant.CheckHeadChange(GameSettings.avatarIndex);
         }
     }
 }

@@ -622,6 +622,17 @@ public class GameSettings
             isCharged = 1;
         }
     }
+    /// <summary>
+    /// 首充礼包标记: 1 puts a mark on the charge button (PrimaryView); read from the saved data,
+    /// which nothing in the game writes.
+    /// </summary>
+    public static int FirstPayGiftFlag
+    {
+        get
+        {
+            return PlayerPrefs.GetInt("first_pay_gift_flag", -1);
+        }
+    }
 
     /// <summary>
     /// A stored 1 means completed. A missing key reads as -1, and any other value counts as not

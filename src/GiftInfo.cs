@@ -22,4 +22,12 @@ public class GiftInfo
         get { return _got; }
         set { _got = value; }
     }
+
+    /// <summary>
+    /// 可领取: after the first charge, until the gift is received.
+    /// </summary>
+    public bool CanReceive
+    {
+        get { return GameSettings.isCharged == 1 && !_got; }
+    }
 }

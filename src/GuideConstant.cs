@@ -20,9 +20,9 @@ public class GuideConstant
     /// </summary>
     public static bool NeedShowGuideOne()
     {
-        return GameSettings.ࢩ == -1 &&
-            GameSettings.eis == -1 &&
-            GameSettings.ࢫ == -1;
+        return GameSettings.guideFinishedOne == -1 &&
+            GameSettings.guideFinishedTwo == -1 &&
+            GameSettings.guideFinishedThree == -1;
     }
     /// <summary>
     /// Finish guide 01 when guide completed.
@@ -75,12 +75,12 @@ public class GuideConstant
         GameSettings.FinishGuideSimpleResultWin();
     }
     /// <summary>
-    /// 第一次进入车道的引导，用GameSettings.ࡤ来判定.
+    /// 第一次进入车道的引导，用GameSettings.guideFinishedSimpleLevel来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleLevel()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.ࡤ == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleLevel == -1;
     }
     public static void FinishGuideSimpleLevel()
     {
@@ -88,24 +88,24 @@ public class GuideConstant
     }
 
     /// <summary>
-    /// 第一次点击任意车道的引导，用GameSettings.eiu来判定.
+    /// 第一次点击任意车道的引导，用GameSettings.guideFinishedSimpleLevel2来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleLevel2()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.eiu == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleLevel2 == -1;
     }
     public static void FinishGuideSimpleLevel2()
     {
         GameSettings.FinishGuideSimpleLevel2();
     }
     /// <summary>
-    /// 第一次进入车道的界面，用GameSettings.ࢷ来判定.
+    /// 第一次进入车道的界面，用GameSettings.guideFinishedSimpleEntry来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleEntry()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.ࢷ == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleEntry == -1;
     }
     /// <summary>
     /// 完成车道的界面引导
@@ -115,12 +115,12 @@ public class GuideConstant
         GameSettings.FinishGuideSimpleEntry();
     }
     /// <summary>
-    /// 第一次进入车道的界面，用GameSettings.eiv来判定.
+    /// 第一次进入车道的界面，用GameSettings.guideFinishedSimpleEntry2来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleEntry2()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.eiv == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleEntry2 == -1;
     }
     /// <summary>
     /// 完成车道的界面引导
@@ -130,24 +130,24 @@ public class GuideConstant
         GameSettings.FinishGuideSimpleEntry2();
     }
     /// <summary>
-    /// 第一次进入稀有车道的界面，用GameSettings.ࡕ来判定.
+    /// 第一次进入稀有车道的界面，用GameSettings.guideFinishedSimplePreciousEntry来判定.
     /// </summary>
     public static bool NeedShowGuideSimplePreciousEntry()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.ࡕ == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimplePreciousEntry == -1;
     }
     public static void FinishGuideSimplePreciousEntry()
     {
         GameSettings.FinishGuideSimplePreciousEntry();
     }
     /// <summary>
-    /// 第一次在稀有车道点击车的引导，用GameSettings.eiw来判定.
+    /// 第一次在稀有车道点击车的引导，用GameSettings.guideFinishedSimplePrecious来判定.
     /// </summary>
     public static bool NeedShowGuideSimplePrecious()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.eiw == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimplePrecious == -1;
     }
     public static void FinishGuideSimplePrecious()
     {
@@ -155,8 +155,8 @@ public class GuideConstant
     }
     public static bool NeedShowGuideSimpleSoloEntry()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.eix == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleSoloEntry == -1;
     }
     public static void FinishGuideSimpleSoloEntry()
     {
@@ -164,20 +164,20 @@ public class GuideConstant
     }
     public static bool NeedShowGuideSimpleSoloEntry2()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.eiy == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleSoloEntry2 == -1;
     }
     public static void FinishGuideSimpleSoloEntry2()
     {
         GameSettings.FinishGuideSimpleSoloEntry2();
     }
     /// <summary>
-    /// 车库第一次的引导，用GameSettings.ࡦ来判定.
+    /// 车库第一次的引导，用GameSettings.guideFinishedSimpleCar来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleCar()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.ࡦ == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleCar == -1;
     }
     /// <summary>
     /// 车库第一次的引导
@@ -187,24 +187,24 @@ public class GuideConstant
         GameSettings.FinishGuideSimpleCar();
     }
     /// <summary>
-    /// 独狼车库第一次的引导，用GameSettings.eje来判定.
+    /// 独狼车库第一次的引导，用GameSettings.guideFinishedSimpleSoloCar来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleSoloCar()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.eje == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleSoloCar == -1;
     }
     public static void FinishGuideSimpleSoloCar()
     {
         GameSettings.FinishGuideSimpleSoloCar();
     }
     /// <summary>
-    /// 第一次赛后的引导，用GameSettings.ࡠ来判定.
+    /// 第一次赛后的引导，用GameSettings.guideFinishedSimpleResult来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleResult()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.ࡠ == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleResult == -1;
     }
     public static void FinishGuideSimpleResult()
     {
@@ -212,20 +212,20 @@ public class GuideConstant
     }
     public static bool NeedShowGuideSimpleResult2()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.ejb == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleResult2 == -1;
     }
     public static void FinishGuideSimpleResult2()
     {
         GameSettings.FinishGuideSimpleResult2();
     }
     /// <summary>
-    /// 第一次赛后的引导，用GameSettings.eiz来判定.
+    /// 第一次赛后的引导，用GameSettings.guideFinishedSimpleSoloResult来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleSoloResult()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.eiz == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleSoloResult == -1;
     }
     public static void FinishGuideSimpleSoloResult()
     {
@@ -233,8 +233,8 @@ public class GuideConstant
     }
     public static bool NeedShowGuideSimpleSoloResult2()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.eja == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleSoloResult2 == -1;
     }
     public static void FinishGuideSimpleSoloResult2()
     {
@@ -242,60 +242,60 @@ public class GuideConstant
     }
 
     /// <summary>
-    /// 第一次抽碎片的引导，用GameSettings.ࡼ来判定.
+    /// 第一次抽碎片的引导，用GameSettings.guideFinishedFragment来判定.
     /// </summary>
     public static bool NeedShowGuideFragment()
     {
-        return GameSettings.ejf == -1 &&
-            GameSettings.ࡼ == -1;
+        return GameSettings.guideFinishedSimple == -1 &&
+            GameSettings.guideFinishedFragment == -1;
     }
     public static void FinishGuideFragment()
     {
         GameSettings.FinishGuideFragment();
     }
     /// <summary>
-    /// 第一次进入单机赏金的引导，用GameSettings.ejc来判定.
+    /// 第一次进入单机赏金的引导，用GameSettings.guideFinishedSimpleSolo来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleSolo()
     {
-        return GameSettings.ejf == -1 &&
-            GameSettings.ejc == -1;
+        return GameSettings.guideFinishedSimple == -1 &&
+            GameSettings.guideFinishedSimpleSolo == -1;
     }
     public static void FinishGuideSimpleSolo()
     {
         GameSettings.FinishGuideSimpleSolo();
     }
     /// <summary>
-    /// 第一次点击单机赏金车道的引导，用GameSettings.ejd来判定.
+    /// 第一次点击单机赏金车道的引导，用GameSettings.guideFinishedSimpleSolo2来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleSolo2()
     {
-        return GameSettings.ejf == -1 &&
-            GameSettings.ejd == -1;
+        return GameSettings.guideFinishedSimple == -1 &&
+            GameSettings.guideFinishedSimpleSolo2 == -1;
     }
     public static void FinishGuideSimpleSolo2()
     {
         GameSettings.FinishGuideSimpleSolo2();
     }
     /// <summary>
-    /// 第一次进入配装的引导，用GameSettings.ࢴ来判定.
+    /// 第一次进入配装的引导，用GameSettings.guideFinishedSimpleCarEquip来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleCarEquip()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.ࢴ == -1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleCarEquip == -1;
     }
     public static void FinishGuideSimpleCarEquip()
     {
         GameSettings.FinishGuideSimpleCarEquip();
     }
     /// <summary>
-    /// 主界面的引导，用GameSettings.ࠋ来判定.
+    /// 主界面的引导，用GameSettings.guideFinishedSimpleMain来判定.
     /// </summary>
     public static bool NeedShowGuideSimpleMain()
     {
-        return GameSettings.ejf == -1
-            && GameSettings.ࠋ == -1 && GameSettings.ࢋ == 1;
+        return GameSettings.guideFinishedSimple == -1
+            && GameSettings.guideFinishedSimpleMain == -1 && GameSettings.isFirstGame == 1;
     }
     /// <summary>
     /// Finishing the main guide also finishes the whole simple-guide flow, which sets ejf and hides
@@ -309,7 +309,7 @@ public class GuideConstant
 
     public static bool NeedShowGuideSimple()
     {
-        return GameSettings.ejf == -1;
+        return GameSettings.guideFinishedSimple == -1;
     }
     /// <summary>
     /// Completes the guide_base task as well. Calling it more than once calls CompleteTask again
@@ -326,6 +326,6 @@ public class GuideConstant
     /// </summary>
     public static bool ࠎ
     {
-        get { return GameSettings.ejf == 1; }
+        get { return GameSettings.guideFinishedSimple == 1; }
     }
 }

@@ -25,11 +25,11 @@ public class ItemProfileWidget : AbstractWidget
     public override void Start()
     {
         UMengConstant.CheckFirstPersonalView();
-        mCacheHeroName = GameSettings.userName;
+        mCacheHeroName = GameSettings.heroName;
         // The name and image at open are kept so Callback can compare them with the final values.
-        mCacheHeroImg = GameSettings.gameHeroImg;
+        mCacheHeroImg = GameSettings.heroHead;
 
-        inputUserName.value = GameSettings.userName;
+        inputUserName.value = GameSettings.heroName;
 
         UIToggle[] toggles = goFaceGroup.GetComponentsInChildren<UIToggle>();
 
@@ -37,7 +37,7 @@ public class ItemProfileWidget : AbstractWidget
         // no match none is set.
         foreach (UIToggle toggle in toggles)
         {
-            if (GameSettings.gameHeroImg.Equals(toggle.GetComponentInChildren<UISprite>().spriteName))
+            if (GameSettings.heroHead.Equals(toggle.GetComponentInChildren<UISprite>().spriteName))
             {
                 toggle.value = true;
                 break;
@@ -53,7 +53,7 @@ public class ItemProfileWidget : AbstractWidget
         // NGUI colour symbols are stripped before the name is checked.
         string label = NGUIText.StripSymbols(inputUserName.value);
 
-        if (!string.IsNullOrEmpty(label))
+        if (!string.IsNullOrEmpty(label) && InvalidNames.isValidName(label))
         {
             // Names are cut to 8 characters, e.g. "abcdefghij" becomes "abcdefgh", and the field
             // shows the cut text.
@@ -62,12 +62,12 @@ public class ItemProfileWidget : AbstractWidget
                 label = label.Substring(0, 8);
                 inputUserName.value = label;
             }
-            GameSettings.userName = label;
+            GameSettings.heroName = label;
         }
         else
         {
-            // An empty result is not saved; the field goes back to the stored name.
-            inputUserName.value = GameSettings.userName;
+            // An empty or banned name is not saved; the field goes back to the stored name.
+            inputUserName.value = GameSettings.heroName;
         }
     }
 

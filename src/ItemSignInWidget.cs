@@ -16,14 +16,14 @@ public class ItemSignInWidget : AbstractWidget
 
     public ItemSignInWidget ShowItem(int dayIndex, int currentDay, bool received)
     {
-        // dayIndex must be valid in DailyInfoData.ࡵ.
-        DailyInfo selectedDailyInfo = DailyInfoData.ࡵ[dayIndex];
+        // dayIndex must be valid in DailyInfoData.DailyWorks.
+        DailyInfo selectedDailyInfo = DailyInfoData.DailyWorks[dayIndex];
         this.ࢵ.text = string.Format(i18n.GetString(25), dayIndex + 1);
-        this.ࠆ.spriteName = selectedDailyInfo.ehb;
+        this.ࠆ.spriteName = selectedDailyInfo.Icon;
         // Rewards of kind 2 always show "x 1".
-        if (selectedDailyInfo.egz.ࡏ != 2)
+        if (selectedDailyInfo.Type.MapTabIndex != 2)
         {
-            this.ࢲ.text = "x " + selectedDailyInfo.ࡽ;
+            this.ࢲ.text = "x " + selectedDailyInfo.Count;
         }
         else
         {

@@ -95,10 +95,12 @@ public class MainView : AbstractView
         // The avatar button shows the medal total and the current achievement image.
         buttonAvatar.SetLabel(ArchiveInfoManager.sTotalUserMedal.ToString());
         buttonAvatar.SetFGImg(ArchiveInfoManager.GetCurrentArchivement().ImageName);
+        buttonAvatar.SetDelegate(archiveDelegate);
 
-        buttonOption.SetLabel(GameSettings.userName);
+        buttonOption.SetDelegate(optionDelegate);
+        buttonOption.SetLabel(GameSettings.heroName);
         // The sprite name is built from the avatar index, e.g. avatar 3 gives "Avatar_3".
-        buttonOption.SetFGImg("Avatar_"+GameSettings.gameAvatar);
+        buttonOption.SetFGImg("Avatar_"+GameSettings.avatarIndex);
 
         // The ad button is shown only when a handler is set; it is still handed the delegate, even
         // a null one.
@@ -128,7 +130,7 @@ public class MainView : AbstractView
         GameObject backgroundManager = GameObject.FindGameObjectWithTag("SoundBackground");
         if (null != backgroundManager)
         {
-            int switcher = GameSettings.gameEnvSoundSwitcher;
+            int switcher = GameSettings.musicSwitch;
             // Only 1 (play) and 0 (stop) are handled; any other value leaves the music as it is.
             switch (switcher)
             {

@@ -26,6 +26,13 @@ public class PrimaryView : AbstractView
     public LabelButtonWidget btnContinue;   //续玩
     public LabelButtonWidget btnContinueFast;   //续玩的自动赛事3倍速按钮
     public LabelButtonWidget btnCustom;    //客制
+    // Buttons the main-screen guides point at; none of the buttons above is shown to be one of them.
+    public AbstractWidget btnRace;
+    public AbstractWidget btnStartRace;
+    public AbstractWidget btnShowRating;
+    public AbstractWidget m_pEntryBtn;
+    public ShopButtonWidget m_pShopBtn;
+    public GuideScreenWidget guideScreenWidget;
     public List<SwitchWidget> switchWidgets;   //需要滑动的物体
     public AudioClip audioClip;
     public UIEventListener.VoidDelegate onTaskClick;
@@ -118,8 +125,8 @@ public class PrimaryView : AbstractView
     {
         if (CarInfoModel.NeedShowTestCar())
         {
-            btnTestDrive.SetIcon(GameData.ItemImgEnum.item_CAR_.ToString() + CarInfoManager.GetCarInfoById(GameSettings.TestDriveCarId).Id);
-            if (GameSettings.TestDriveReceived == 1)
+            btnTestDrive.SetIcon(GameData.ItemImgEnum.item_CAR_.ToString() + CarInfoManager.GetCarInfoById(GameSettings.testCarId).carId);
+            if (GameSettings.hasTestChance == 1)
             {
                 btnTestDrive.SetMarkValue(1);
             }
@@ -127,7 +134,7 @@ public class PrimaryView : AbstractView
             {
                 // The stored start time is read as seconds since DateTime ticks zero, the same
                 // scale as currentTime below.
-                double endTime = Convert.ToDouble(GameSettings.TestDriveStartTime);
+                double endTime = Convert.ToDouble(GameSettings.testDriveGiftTime);
                 double currentTime = new TimeSpan(DateTime.Now.Ticks).TotalSeconds;
                 // Remaining = 7200 minus elapsed; for example, a start 1800 s ago leaves 5400 s.
                 testDriveSeconds = (7200 - (int)(currentTime - endTime));
@@ -239,7 +246,7 @@ public class PrimaryView : AbstractView
     public void CheckNeedShowGiftWhenFirstStart() {
         // Opens the top-up screen automatically only after the guide is done and when the
         // first-pay gift cannot be received.
-        if (PlatformUtil.NeedShowGiftStart() && GuideConstant.GuideDone && !FirstPayGift.CanReceive)
+        if (PlatformUtil.NeedShowGiftStart() && GuideConstant.ࠎ && !FirstPayGift.CanReceive)
         {
             onChargeClick.Invoke(null);
         }

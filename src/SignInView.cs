@@ -44,7 +44,7 @@ public class SignInView : AbstractView {
 	}
 
 	public void RefreshAutoAlertCheckBox(){
-		if(GameSettings.autoAlert==1)
+		if(GameSettings.dailyCheckInAutoAlert==1)
 		{
 			autoAlertCheckBox.SetActive(true);
 		}

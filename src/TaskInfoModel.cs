@@ -43,7 +43,7 @@ public class TaskInfoModel
 	/// <param name="condition">条件</param>
 	/// <param name="type">类型</param>
 	/// <param name="value">数量</param>
-	public static void CompleteTask(string scope, string condition, string type, float? value)
+	public static void CompleteTask(string scope, string condition, string type, float? value = null)
 	{
 		// Matches tasks by scope and type; at most one task is completed per call, the first that
 		// qualifies in table order.

@@ -28,6 +28,34 @@ public class UMengConstant
         OnEventOnce("FirstIntoAlipay", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstPersonalNameChange(string defaultName)
+    {
+        OnEventOnce("FirstPersonalNameChange", defaultName);
+    }
+
+    /// <summary>
+    /// Sent on every change of the avatar, with the new avatar's index.
+    /// </summary>
+    public static void CheckHeadChange(int avatarIndex)
+    {
+        OnEvent("HeadChange", avatarIndex.ToString());
+    }
+
+    public static void CheckFirstSkipGuide(string fromWhere)
+    {
+        OnEventOnce("FirstSkipGuide", fromWhere);
+    }
+
+    public static void CheckFirstEndMainGuide()
+    {
+        OnEventOnce("FirstEndMainGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstEndGuide()
+    {
+        OnEventOnce("FirstEndGuide", PlatformUtil.GetChannelId());
+    }
+
     public static void OnEvent(string eventId, string label)
     {
         PlatformUtil.OnEvent(eventId, label);

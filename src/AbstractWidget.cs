@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// 控件基类: SetDelegate keeps the click handler in eventDelegate and gives it to the tap
+/// listener; a guide that covers the widget passes a tap on through eventDelegate.
+/// </summary>
+public class AbstractWidget : MonoBehaviour
+{
+    public UIEventListener.VoidDelegate eventDelegate;
+
+    /// <summary>
+    /// The parts' own depths, taken the first time a guide moves them.
+    /// </summary>
+    private Dictionary<UIWidget, int> ownDepths;
+
+    public virtual void Start()
+    {
+    }
+
+    public void SetDelegate(UIEventListener.VoidDelegate del)
+    {
+        eventDelegate = del;
+        UIEventListener.Get(gameObject).onClick = del;
+    }
+
+    /// <summary>
+    /// Taps do nothing until Enabled; the handler stays in eventDelegate.
+    /// </summary>
+    public void Disabled()
+    {
+        UIEventListener.Get(gameObject).onClick = null;
+    }
+
+    public void Enabled()
+    {
+        UIEventListener.Get(gameObject).onClick = eventDelegate;
+    }
+
+    public void Show()
+    {
+        gameObject.SetActive(true);
+    }
+
+    public void Hide()
+    {
+        gameObject.SetActive(false);
+    }
+
+    public void Remove()
+    {
+        Destroy(gameObject);
+    }
+
+    /// <summary>
+    /// Raises the named parts (all parts when names is null) by depth, above a guide mask at that
+    /// depth.
+    /// </summary>
+    public void ShowGuide(List<string> names, int depth)
+    {
+        SetGuideDepth(names, depth);
+    }
+
+    /// <summary>
+    /// With the mask's depth the parts stay above the mask; with 0 they return to their own depth.
+    /// </summary>
+    public void HideGuide(List<string> names, int depth)
+    {
+        SetGuideDepth(names, depth);
+    }
+
+    private void SetGuideDepth(List<string> names, int depth)
+    {
+        if (null == ownDepths)
+        {
+            ownDepths = new Dictionary<UIWidget, int>();
+            foreach (UIWidget widget in GetComponentsInChildren<UIWidget>(true))
+            {
+                ownDepths[widget] = widget.depth;
+            }
+        }
+        foreach (KeyValuePair<UIWidget, int> part in ownDepths)
+        {
+            if (null == names || names.Contains(part.Key.name))
+            {
+                part.Key.depth = part.Value + depth;
+            }
+        }
+    }
+}

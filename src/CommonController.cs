@@ -1,0 +1,66 @@
+using UnityEngine;
+
+/// <summary>
+/// 主场景控制器: sets up the hub (PrimaryView) and the menu (MainView) of the main scene, and is
+/// the container that other screens ask to enable, disable or hide parts of the main screen.
+/// </summary>
+public class CommonController : AbstractController
+{
+    public PrimaryView primaryView;
+    public MainView mainView;
+    public GameObject carView;
+
+    /// <summary>
+    /// Runs before the views' Start, which wires their buttons once with what is set here.
+    /// </summary>
+    private void Awake()
+    {
+        mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
+        primaryView.Init(this, this);
+    }
+
+    private void Start()
+    {
+        mainView.PlayBackgroundMusic();
+        primaryView.InitTestDrive();
+    }
+
+    /// <summary>
+    /// After the drawer changes the name or avatar, the title bar and the menu show the new ones.
+    /// </summary>
+    private void UpdateHeroInfo(GameObject go)
+    {
+        primaryView.titleBarInfo.UpdateHeroInfo(go);
+        mainView.buttonOption.SetLabel(GameSettings.heroName);
+        mainView.buttonOption.SetFGImg("Avatar_" + GameSettings.avatarIndex);
+    }
+
+    /// <summary>
+    /// Taps on the main screen's buttons do nothing until EnableView.
+    /// </summary>
+    public void DisableView()
+    {
+        foreach (AbstractWidget widget in GetComponentsInChildren<AbstractWidget>())
+        {
+            widget.Disabled();
+        }
+    }
+
+    public void EnableView()
+    {
+        foreach (AbstractWidget widget in GetComponentsInChildren<AbstractWidget>())
+        {
+            widget.Enabled();
+        }
+    }
+
+    public void HideCarView()
+    {
+        carView.SetActive(false);
+    }
+
+    public void ShowCarView()
+    {
+        carView.SetActive(true);
+    }
+}

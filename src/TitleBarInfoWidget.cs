@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// 顶部信息条: the coin and diamond balances, the hero's name and avatar, and a back button.
+/// </summary>
+public class TitleBarInfoWidget : AbstractWidget
+{
+    public UILabel labelCoin;
+    public UILabel labelDiamond;
+    public UILabel labelName;
+    public UISprite spriteAvatar;
+    public AbstractWidget btnBack;
+
+    /// <summary>
+    /// The back button goes back on the given controller.
+    /// </summary>
+    public void SetNeededController(AbstractController controller, CommonController container)
+    {
+        btnBack.SetDelegate(controller.Back);
+        UpdateData();
+    }
+
+    public void UpdateData()
+    {
+        labelCoin.text = GameSettings.countCoin.ToString();
+        labelDiamond.text = GameSettings.countDiamond.ToString();
+        UpdateHeroInfo(null);
+    }
+
+    public void HideBtnBack()
+    {
+        btnBack.Hide();
+    }
+
+    /// <summary>
+    /// Shaped as a click handler, so it can be handed on as one; the argument is not read.
+    /// </summary>
+    public void UpdateHeroInfo(GameObject go)
+    {
+        labelName.text = GameSettings.heroName;
+        spriteAvatar.spriteName = "Avatar_" + GameSettings.avatarIndex;
+    }
+}
