@@ -126,12 +126,6 @@ namespace UnityEngine
             return null;
         }
 
-        public T GetComponentInChildren<T>() where T : class
-        {
-            T[] all = GetComponentsInChildren<T>();
-            return all.Length > 0 ? all[0] : null;
-        }
-
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
         {
             List<T> found = new List<T>();
@@ -182,9 +176,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
-        public T GetComponentInChildren<T>() where T : class { return owner.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class { return owner.GetComponentsInChildren<T>(includeInactive); }
-        public void SendMessage(string methodName, object value = null) { owner.SendMessage(methodName, value); }
     }
 
     public class Behaviour : Component
@@ -203,7 +195,6 @@ namespace UnityEngine
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal MonoBehaviour owner;
         internal object waiting;
-        internal float resumeAt;
     }
 
     public class MonoBehaviour : Behaviour
@@ -215,8 +206,6 @@ namespace UnityEngine
         {
             return EngineHost.StartCoroutine(this, routine);
         }
-
-        public void StopAllCoroutines() { EngineHost.StopCoroutines(this); }
 
         public void Invoke(string methodName, float time)
         {
@@ -283,10 +272,6 @@ namespace UnityEngine
         {
             get { return _parent == null ? localScale : Vector3.Scale(localScale, _parent.lossyScale); }
         }
-
-        public int childCount { get { return children.Count; } }
-
-        public Transform GetChild(int index) { return children[index]; }
 
         public Transform Find(string path)
         {

@@ -79,7 +79,5 @@ namespace UnityEngine
         {
             return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
         }
-
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
     }
 }

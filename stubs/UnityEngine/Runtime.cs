@@ -70,20 +70,12 @@ namespace UnityEngine
 
     public class WaitForEndOfFrame { }
 
-    public class WaitForSeconds
-    {
-        internal readonly float seconds;
-        public WaitForSeconds(float seconds) { this.seconds = seconds; }
-    }
-
     public class AudioClip : Object
     {
         public float length { get { return 0f; } }
     }
 
     public class Texture : Object { }
-
-    public class Material : Object { }
 
     /// <summary>Keeps its settings; there is no sound device.</summary>
     public class AudioSource : Behaviour

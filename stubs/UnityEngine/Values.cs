@@ -1,4 +1,4 @@
-// Stand-in for Unity's value types (Vector3, Color, Mathf): plain arithmetic, no rendering.
+// Stand-in for Unity's value types (Vector3, Color): plain arithmetic, no rendering.
 using System;
 
 namespace UnityEngine
@@ -34,14 +34,7 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
         public static Color white { get { return new Color(1f, 1f, 1f); } }
-        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
 
         public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
-    }
-
-    public static class Mathf
-    {
-        public static float Abs(float f) { return Math.Abs(f); }
-        public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
     }
 }
