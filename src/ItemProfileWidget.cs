@@ -25,11 +25,11 @@ public class ItemProfileWidget : AbstractWidget
     public override void Start()
     {
         UMengConstant.CheckFirstPersonalView();
-        mCacheHeroName = GameSettings.heroName;
+        mCacheHeroName = GameSettings.userName;
         // The name and image at open are kept so Callback can compare them with the final values.
-        mCacheHeroImg = GameSettings.heroHead;
+        mCacheHeroImg = GameSettings.gameHeroImg;
 
-        inputUserName.value = GameSettings.heroName;
+        inputUserName.value = GameSettings.userName;
 
         UIToggle[] toggles = goFaceGroup.GetComponentsInChildren<UIToggle>();
 
@@ -37,7 +37,7 @@ public class ItemProfileWidget : AbstractWidget
         // no match none is set.
         foreach (UIToggle toggle in toggles)
         {
-            if (GameSettings.heroHead.Equals(toggle.GetComponentInChildren<UISprite>().spriteName))
+            if (GameSettings.gameHeroImg.Equals(toggle.GetComponentInChildren<UISprite>().spriteName))
             {
                 toggle.value = true;
                 break;
@@ -53,7 +53,7 @@ public class ItemProfileWidget : AbstractWidget
         // NGUI colour symbols are stripped before the name is checked.
         string label = NGUIText.StripSymbols(inputUserName.value);
 
-        if (!string.IsNullOrEmpty(label) && InvalidNames.isValidName(label))
+        if (!string.IsNullOrEmpty(label))
         {
             // Names are cut to 8 characters, e.g. "abcdefghij" becomes "abcdefgh", and the field
             // shows the cut text.
@@ -62,12 +62,12 @@ public class ItemProfileWidget : AbstractWidget
                 label = label.Substring(0, 8);
                 inputUserName.value = label;
             }
-            GameSettings.heroName = label;
+            GameSettings.userName = label;
         }
         else
         {
-            // An empty or banned name is not saved; the field goes back to the stored name.
-            inputUserName.value = GameSettings.heroName;
+            // An empty result is not saved; the field goes back to the stored name.
+            inputUserName.value = GameSettings.userName;
         }
     }
 

@@ -38,17 +38,17 @@ public class SimpleMainGuide : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.main.ToString());
 
-        step = 0;
-        list = new BetterList<Constant.VoidVoidDelegate>();
+        m_iStepIndex = 0;
+        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
         // Steps one to three set no mask handler and never call NextStep, so this guide moves past
         // step one only if something outside this class calls it.
-        list.Add(Step01Show);
-        list.Add(Step02Show);
-        list.Add(Step03Invoke);
-        list.Add(Step04Show);
+        m_vStepList.Add(Step01Show);
+        m_vStepList.Add(Step02Show);
+        m_vStepList.Add(Step03Invoke);
+        m_vStepList.Add(Step04Show);
 
         //调用第一步
-        list[step]();
+        m_vStepList[m_iStepIndex]();
     }
 
     /// <summary>
@@ -71,9 +71,9 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == assistant)
+        if (null == m_pAssWidget)
         {
-            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         SpeedUpChatMsg("Step01Invoke");
     }
@@ -94,7 +94,7 @@ public class SimpleMainGuide : AbstractGuide
         m_cPrimaryView.m_pEntryBtn.HideGuide(null, mask.depth);
         // The button's own click is forwarded because the guide overlay sits over the real entry
         // button.
-        m_cPrimaryView.m_pEntryBtn.eventDelegate(pView);
+        m_cPrimaryView.m_pEntryBtn.onClick(pView);
         NextStep();
     }
 
@@ -103,13 +103,13 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     private void Step02Show()
     {
-        if (null != assistant)
+        if (null != m_pAssWidget)
         {
             // The old widget is removed before a new one is made, so each step starts with a fresh
             // assistant and two never stack.
-            assistant.Remove();
+            m_pAssWidget.Remove();
         }
-        assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+        m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         SpeedUpChatMsg("Step02Invoke");
     }
 
@@ -144,7 +144,7 @@ public class SimpleMainGuide : AbstractGuide
     private void Step03ClickDelegate(GameObject pView)
     {
         m_cPrimaryView.m_pShopBtn.m_pRankBtn.HideGuide(null, mask.depth);
-        m_cPrimaryView.m_pShopBtn.m_pRankBtn.eventDelegate(pView);
+        m_cPrimaryView.m_pShopBtn.m_pRankBtn.onClick(pView);
         NextStep();
     }
 
@@ -153,15 +153,15 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     private void Step04Show()
     {
-        if (null != assistant)
+        if (null != m_pAssWidget)
         {
-            assistant.Remove();
+            m_pAssWidget.Remove();
             // The field is cleared so the null check below always creates a new widget.
-            assistant = null;
+            m_pAssWidget = null;
         }
-        if (null == assistant)
+        if (null == m_pAssWidget)
         {
-            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         SpeedUpChatMsg("Step04Invoke");
     }
