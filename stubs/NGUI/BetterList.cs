@@ -14,4 +14,5 @@ public class BetterList<T>
     }
 
     public void Add(T item) { items.Add(item); }
+    public bool Contains(T item) { return items.Contains(item); }
 }

@@ -4,7 +4,11 @@ using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
+    public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+
     public int depth;
+    public Pivot pivot = Pivot.Center;
+    public UIDrawCall drawCall;
     public int width;
     public int height;
     public Color color = Color.white;

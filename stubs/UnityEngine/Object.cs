@@ -89,6 +89,12 @@ namespace UnityEngine
 
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
+        public T GetComponentInChildren<T>() where T : class
+        {
+            T[] found = GetComponentsInChildren<T>();
+            return found.Length > 0 ? found[0] : null;
+        }
+
         public void SetActive(bool value)
         {
             activeSelfFlag = value;
@@ -173,7 +179,10 @@ namespace UnityEngine
         public string tag { get { return owner.tag; } set { owner.tag = value; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
         public AudioSource audio { get { return owner.GetComponent<AudioSource>(); } }
+        public Renderer renderer { get { return owner.GetComponent<Renderer>(); } }
+        public Camera camera { get { return owner.GetComponent<Camera>(); } }
 
+        public T GetComponentInChildren<T>() where T : class { return owner.GetComponentInChildren<T>(); }
         public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class { return owner.GetComponentsInChildren<T>(includeInactive); }
