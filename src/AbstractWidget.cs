@@ -17,8 +17,25 @@ public class AbstractWidget : MonoBehaviour
     /// </summary>
     private Dictionary<UIWidget, int> ownDepths;
 
+    /// <summary>
+    /// Start fits the widget to the screen; a widget under a parent that is fitted already clears it.
+    /// </summary>
+    public bool needScale;
+
     public virtual void Start()
     {
+        if (needScale)
+        {
+            AdaptView();
+        }
+    }
+
+    /// <summary>
+    /// Fits the widget to the screen the way Welcome fits the view to 1920 x 1080.
+    /// </summary>
+    public void AdaptView()
+    {
+        transform.localScale = Vector3.Scale(transform.localScale, new Vector3(Constant.widthRatio, Constant.heightRatio, 1f));
     }
 
     public void SetDelegate(UIEventListener.VoidDelegate del)

@@ -29,4 +29,12 @@ public class CarInfoManager
         }
         return null;
     }
+
+    /// <summary>
+    /// The player's own car, as the settings keep it.
+    /// </summary>
+    public static CarInfo GetCurrentCarInfo()
+    {
+        return GetCarInfoById(GameSettings.mainCarId);
+    }
 }

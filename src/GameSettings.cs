@@ -972,6 +972,7 @@ public class GameSettings
             _hasTestChance = PlayerPrefs.GetInt("has_test_chance", 1);
             // -1 means no car has been chosen for the test drive.
             _testCarId = PlayerPrefs.GetInt("test_car_id", -1);
+            _mainCarId = PlayerPrefs.GetInt("main_car_id", 0);
             _controlWay = PlayerPrefs.GetInt("control_way", 1);
             _driveView = PlayerPrefs.GetInt("drive_view", 1);
             _musicSwitch = PlayerPrefs.GetInt("music_switch", 1);
@@ -1127,10 +1128,6 @@ public class GameSettings
             PlayerPrefs.SetInt("main_car_id", _mainCarId);
         }
     }
-    /// <summary>
-    /// This field is not read by LoadData, so it stays 0 until the setter runs in the current
-    /// session.
-    /// </summary>
     private static int _mainCarId;
     #endregion
 

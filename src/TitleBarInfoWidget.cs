@@ -20,6 +20,17 @@ public class TitleBarInfoWidget : AbstractWidget
         UpdateData();
     }
 
+    /// <summary>
+    /// After a reward is credited, every title bar on screen shows the new balances.
+    /// </summary>
+    public static void UpdateDataAfterGetReward()
+    {
+        foreach (GameObject bar in GameObject.FindGameObjectsWithTag("TitleBarInfo"))
+        {
+            bar.GetComponent<TitleBarInfoWidget>().UpdateData();
+        }
+    }
+
     public void UpdateData()
     {
         labelCoin.text = GameSettings.countCoin.ToString();

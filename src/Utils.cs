@@ -10,4 +10,12 @@ public static class Utils
     {
         return value.ToString("00");
     }
+
+    /// <summary>
+    /// The x of item i in a row of count items, spacing apart and centred on 0.
+    /// </summary>
+    public static float GetPositionOfList(int i, int count, int spacing)
+    {
+        return (i - (count - 1) / 2f) * spacing;
+    }
 }
