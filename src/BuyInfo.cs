@@ -34,6 +34,14 @@ public class BuyInfo
         set { _categoryName = value; }
     }
 
+	// 价格的单位：0 为以分计的真实货币，1 为金币
+	private int _priceKind;
+    public int ࡰ
+    {
+        get { return _priceKind; }
+        set { _priceKind = value; }
+    }
+
 	// 用于表面显示的价格
 	private int price;
     public int Price

@@ -6,10 +6,12 @@ public class CarInfo
     private int _carId;
     private bool _locked;
     private int _paintIndex;
+    private PaintInfo[] _paints;
 
-    public CarInfo(int carId)
+    public CarInfo(int carId, PaintInfo[] paints)
     {
         _carId = carId;
+        _paints = paints;
     }
 
     public int carId
@@ -27,6 +29,24 @@ public class CarInfo
     {
         get { return _paintIndex; }
         set { _paintIndex = value; }
+    }
+
+    // 车漆列表
+    public PaintInfo[] edf
+    {
+        get { return _paints; }
+    }
+
+    /// <summary>
+    /// The car shows the paint at once; it keeps it (saved) only while the paint is not locked.
+    /// </summary>
+    public void ChangePaint(int index)
+    {
+        _paintIndex = index;
+        if (!_paints[index].edw)
+        {
+            GameSettings.SetIndexCarPaint(this, index);
+        }
     }
 
     /// <summary>

@@ -17,6 +17,7 @@ public class CommonController : AbstractController
     {
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
         primaryView.Init(this, this);
+        primaryView.onCustomClick = delegate { CarView.Create(this); };
     }
 
     private void Start()

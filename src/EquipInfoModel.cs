@@ -21,7 +21,7 @@ public class EquipInfoModel {
 			int lack = 0;
 			if(item.Equals(GameData.ItemTypeEnum.coin.ToString()))
 			{
-				lack = GameSettings.countOfCoin;
+				lack = GameSettings.countCoin;
 			}
 			else if(item.Equals(GameData.ItemTypeEnum.magnet.ToString()))
 			{
@@ -29,7 +29,7 @@ public class EquipInfoModel {
 			}
 			else if(item.Equals(GameData.ItemTypeEnum.diamond.ToString()))
 			{
-				lack = GameSettings.countOfDiamonds;
+				lack = GameSettings.countDiamond;
 			}
 			else if(item.Equals(GameData.ItemTypeEnum.n2o.ToString()))
 			{

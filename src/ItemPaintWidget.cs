@@ -67,13 +67,13 @@ public class ItemPaintWidget : AbstractWidget
 
             if (paintInfo.edx.ࠁ.ࡰ == 1)
             {
-                ࢶ.SetLabel(paintInfo.edx.ࠁ.egs.ToString());
+                ࢶ.SetLabel(paintInfo.edx.ࠁ.Price.ToString());
             }
 
             if (paintInfo.edx.ࠁ.ࡰ == 0)
             {
                 // egs is divided by 100 with integer division, so 650 shows as 6.
-                ࢶ.SetLabel(string.Format(i18n.GetString(358), paintInfo.edx.ࠁ.egs / 100) + i18n.GetString(7));
+                ࢶ.SetLabel(string.Format(i18n.GetString(358), paintInfo.edx.ࠁ.Price / 100) + i18n.GetString(7));
                 ࢶ.dai.gameObject.SetActive(false);
                 ࢶ.ࡻ.transform.localPosition = new Vector3(0f, 0f, 0f);
             }
@@ -92,8 +92,8 @@ public class ItemPaintWidget : AbstractWidget
     private void OnPaintUnlocked(GameObject go)
     {
         // Analytics event labelled by the current car and the paint.
-        UMengConstant.OnEvent("Color", string.Format("{0}_{1}", CarInfoManager.GetCurrentCarInfo().ecy, paintInfo.edp));
-        NewTitleBarInfoWidget.UpdateDataAfterGetReward();
+        UMengConstant.OnEvent("Color", string.Format("{0}_{1}", CarInfoManager.GetCurrentCarInfo().carId, paintInfo.paintId));
+        TitleBarInfoWidget.UpdateDataAfterGetReward();
         // Switches the button to the same unlocked layout UpdateInfo uses when edw is false.
         ࠤ.gameObject.SetActive(false);
         ࢶ.ࡻ.transform.localPosition = new Vector3(0f, 0f, 0f);

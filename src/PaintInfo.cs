@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// 车漆信息
 /// </summary>
@@ -5,11 +7,21 @@ public class PaintInfo
 {
     private int _paintId;
     private bool _available;
+    private Color _color;
+    private int _nameId;
+    private Price _price;
 
-    public PaintInfo(int paintId, bool available)
+    /// <summary>
+    /// An available paint is sold: it stays locked until bought at its price.
+    /// </summary>
+    public PaintInfo(int paintId, bool available, Color color, int nameId, BuyInfo price)
     {
         _paintId = paintId;
         _available = available;
+        _color = color;
+        _nameId = nameId;
+        _price = new Price();
+        _price.ࠁ = price;
     }
 
     public int paintId
@@ -20,5 +32,53 @@ public class PaintInfo
     public bool available
     {
         get { return _available; }
+    }
+
+    // 颜色
+    public Color edt
+    {
+        get { return _color; }
+    }
+
+    // 是否锁定
+    public bool edw
+    {
+        get { return GameSettings.GetPaintLocked(this); }
+    }
+
+    // 名称
+    public string edr
+    {
+        get { return i18n.GetString(_nameId); }
+    }
+
+    // 价格
+    public Price edx
+    {
+        get { return _price; }
+    }
+
+    /// <summary>
+    /// A coin price is taken from the balance, then the paint unlocks, the car keeps it if it wears
+    /// it, and del runs. Too few coins change nothing. A real-money price (ࡰ 0) is left to the
+    /// payment path, which answers unpaid here.
+    /// </summary>
+    public void UnlockPaint(AbstractController controller, UIEventListener.VoidDelegate del)
+    {
+        if (_price.ࠁ.ࡰ == 1 && GameSettings.SubCountCoin(_price.ࠁ.Price))
+        {
+            PlayerPrefs.SetInt(Constant.GetKeyCarPaintLocked(_paintId), -1);
+            CarInfo car = CarInfoManager.GetCurrentCarInfo();
+            car.ChangePaint(car.paintIndex);
+            del(null);
+        }
+    }
+
+    /// <summary>
+    /// 价格: what a locked paint is bought with.
+    /// </summary>
+    public class Price
+    {
+        public BuyInfo ࠁ;
     }
 }

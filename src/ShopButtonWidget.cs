@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 商店按钮组: holds the rank button that the simple main guide points at.
+/// 商店按钮组: holds the rank button that a simple guide points at (the main screen's shop, the
+/// garage's fragments).
 /// </summary>
 public class ShopButtonWidget : MonoBehaviour
 {
