@@ -101,6 +101,7 @@ public static class Start
     {
         StringBuilder sb = new StringBuilder();
         sb.Append("scene ").Append(EngineHost.LoadedScene).Append('\n');
+        if (Device.Clipboard != null) sb.Append("clipboard \"").Append(Device.Clipboard).Append("\"\n");
         foreach (GameObject root in EngineHost.Roots) Show(root.transform, 0, sb);
         return sb.ToString();
     }
@@ -124,6 +125,8 @@ public static class Start
             object v = m is FieldInfo f ? f.GetValue(c) : ((PropertyInfo)m).GetValue(c);
             sb.Append("  ").Append(shown[0]).Append('=').Append(v is string ? "\"" + v + "\"" : v);
         }
+        UIWidget widget = t.gameObject.GetComponent<UIWidget>();
+        if (widget != null && widget.alpha < 1f) sb.Append("  alpha=").Append(widget.alpha.ToString("0.##", CultureInfo.InvariantCulture));
         sb.Append('\n');
         foreach (Transform child in t) Show(child, depth + 1, sb);
     }

@@ -17,6 +17,9 @@ public class CommonController : AbstractController
     {
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
         primaryView.Init(this, this);
+        primaryView.onServiceClick = OnServiceClick;
+        mainView.optionDelegate = OnOptionClick;
+        mainView.helpAboutDelegate = OnHelpAboutClick;
     }
 
     private void Start()
@@ -33,6 +36,24 @@ public class CommonController : AbstractController
         primaryView.titleBarInfo.UpdateHeroInfo(go);
         mainView.buttonOption.SetLabel(GameSettings.heroName);
         mainView.buttonOption.SetFGImg("Avatar_" + GameSettings.avatarIndex);
+    }
+
+    private void OnServiceClick(GameObject go)
+    {
+        ServiceController.Create(this, this);
+    }
+
+    /// <summary>
+    /// The menu's option button shows the player's name and avatar: the options open on the profile.
+    /// </summary>
+    private void OnOptionClick(GameObject go)
+    {
+        OptionController.Create(this, OptionView.TAB_PROFILE, this);
+    }
+
+    private void OnHelpAboutClick(GameObject go)
+    {
+        OptionController.Create(this, OptionView.TAB_ABOUT, this);
     }
 
     /// <summary>

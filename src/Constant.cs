@@ -31,6 +31,11 @@ public class Constant
     /// </summary>
     public static DateTime? onlineDemoTime;
 
+    /// <summary>
+    /// 调试版本：关于页连点后才显示重置与全部解锁按钮；发布版本为 false
+    /// </summary>
+    public const bool DEBUG_MODE = false;
+
     public static string GetKeyTaskCompleted(int taskId) { return "task_completed_" + taskId; }
     public static string GetKeyTaskGot(int taskId) { return "task_got_" + taskId; }
     public static string GetKeyGiftGot(int giftId) { return "gift_got_" + giftId; }

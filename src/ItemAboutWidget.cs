@@ -103,6 +103,7 @@ public class ItemAboutWidget : AbstractWidget
     /// <param name="go">对象。</param>
     private void CopyTextQQGroupTagCallback(GameObject go)
     {
+        PlatformUtil.CopyText(labelAddressQQGroup.text);
         // Showing the tag resets it fully visible and removes any fade still running, so a repeat
         // tap restarts the one second hold.
         goQQGroupTagCopy.SetActive(true);
@@ -160,6 +161,7 @@ public class ItemAboutWidget : AbstractWidget
     /// <param name="go">对象。</param>
     private void CopyTextQQTagCallback(GameObject go)
     {
+        PlatformUtil.CopyText(labelAddressQQ.text);
         goQQTagCopy.SetActive(true);
         goQQTagCopy.GetComponent<UILabel>().alpha = 1;
         TweenAlpha alpha = goQQTagCopy.GetComponent<TweenAlpha>();

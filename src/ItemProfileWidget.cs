@@ -25,11 +25,11 @@ public class ItemProfileWidget : AbstractWidget
     public override void Start()
     {
         UMengConstant.CheckFirstPersonalView();
-        mCacheHeroName = GameSettings.userName;
+        mCacheHeroName = GameSettings.heroName;
         // The name and image at open are kept so Callback can compare them with the final values.
-        mCacheHeroImg = GameSettings.gameHeroImg;
+        mCacheHeroImg = GameSettings.heroHead;
 
-        inputUserName.value = GameSettings.userName;
+        inputUserName.value = GameSettings.heroName;
 
         UIToggle[] toggles = goFaceGroup.GetComponentsInChildren<UIToggle>();
 
@@ -37,7 +37,7 @@ public class ItemProfileWidget : AbstractWidget
         // no match none is set.
         foreach (UIToggle toggle in toggles)
         {
-            if (GameSettings.gameHeroImg.Equals(toggle.GetComponentInChildren<UISprite>().spriteName))
+            if (GameSettings.heroHead.Equals(toggle.GetComponentInChildren<UISprite>().spriteName))
             {
                 toggle.value = true;
                 break;
@@ -62,12 +62,12 @@ public class ItemProfileWidget : AbstractWidget
                 label = label.Substring(0, 8);
                 inputUserName.value = label;
             }
-            GameSettings.userName = label;
+            GameSettings.heroName = label;
         }
         else
         {
             // An empty result is not saved; the field goes back to the stored name.
-            inputUserName.value = GameSettings.userName;
+            inputUserName.value = GameSettings.heroName;
         }
     }
 
@@ -78,6 +78,14 @@ public class ItemProfileWidget : AbstractWidget
 
     public void Callback()
     {
+        // The face toggle that is on names the hero head.
+        foreach (UIToggle toggle in goFaceGroup.GetComponentsInChildren<UIToggle>())
+        {
+            if (toggle.value)
+            {
+                GameSettings.heroHead = toggle.GetComponentInChildren<UISprite>().spriteName;
+            }
+        }
         UMengConstant.CheckFirstPersonalChange(mCacheHeroName, mCacheHeroImg);
 
         // Refreshes every tagged title bar, then the level detail view if one exists, so they show

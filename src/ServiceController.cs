@@ -33,6 +33,7 @@ public class ServiceController : AbstractController
 
     private void OnCopyQQClick(GameObject net)
     {
+        PlatformUtil.CopyText(serviceView.qqCodeLabel.text);
         serviceView.QQCopyed();
     }
 
@@ -52,6 +53,7 @@ public class ServiceController : AbstractController
 
     private void OnCopyQQGroupClick(GameObject go)
     {
+        PlatformUtil.CopyText(serviceView.qqGroupCodeLabel.text);
         serviceView.QQGroupCopyed();
     }
 

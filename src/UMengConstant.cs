@@ -33,6 +33,32 @@ public class UMengConstant
         OnEventOnce("FirstPersonalNameChange", defaultName);
     }
 
+    public static void CheckFirstAboutView()
+    {
+        OnEventOnce("FirstAboutView", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstHelpView()
+    {
+        OnEventOnce("FirstHelpView", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstPersonalView()
+    {
+        OnEventOnce("FirstPersonalView", PlatformUtil.GetChannelId());
+    }
+
+    /// <summary>
+    /// Sent once, the first time the name or the face differs from the one the profile page opened with.
+    /// </summary>
+    public static void CheckFirstPersonalChange(string oldName, string oldHead)
+    {
+        if (oldName != GameSettings.heroName || oldHead != GameSettings.heroHead)
+        {
+            OnEventOnce("FirstPersonalChange", GameSettings.heroName + "_" + GameSettings.heroHead);
+        }
+    }
+
     /// <summary>
     /// Sent on every change of the avatar, with the new avatar's index.
     /// </summary>
