@@ -58,6 +58,11 @@ public static class Start
                     input.Submit();
                     EngineHost.Step();
                     return "typed into " + field.name + "\n";
+                case "race":
+                    if (RaceManager.instance == null) return "error: no race is running\n";
+                    RaceManager.instance.Finish(int.Parse(parts[1]), float.Parse(parts[2], CultureInfo.InvariantCulture));
+                    EngineHost.Step();
+                    return "";
                 case "back":
                     Input.PressKey(KeyCode.Escape);
                     EngineHost.Step();

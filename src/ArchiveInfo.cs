@@ -6,12 +6,14 @@ public class ArchiveInfo
     private int _nameId;
     private string _imageName;
     private int _target;
+    private string _spriteName;
 
-    public ArchiveInfo(int nameId, string imageName, int target)
+    public ArchiveInfo(int nameId, string imageName, int target, string spriteName)
     {
         _nameId = nameId;
         _imageName = imageName;
         _target = target;
+        _spriteName = spriteName;
     }
 
     public string Name
@@ -27,5 +29,18 @@ public class ArchiveInfo
     public int Target
     {
         get { return _target; }
+    }
+
+    public string SpriteName
+    {
+        get { return _spriteName; }
+    }
+
+    /// <summary>
+    /// The rank's place in the table: 0 for the first rank, which no exam gives.
+    /// </summary>
+    public int ArchiveProgress
+    {
+        get { return System.Array.IndexOf(ArchiveInfoData.ArchiveInfoArray, this); }
     }
 }

@@ -5,6 +5,6 @@ public class ArchiveInfoData
 {
     public static readonly ArchiveInfo[] ArchiveInfoArray = new ArchiveInfo[]
     {
-        new ArchiveInfo(36, "archive_01", 0),
+        new ArchiveInfo(36, "archive_01", 0, "archive_icon_01"),
     };
 }

@@ -6,10 +6,28 @@ public class CarInfo
     private int _carId;
     private bool _locked;
     private int _paintIndex;
+    private int _name;
+    private CarBrand _brand;
 
     public CarInfo(int carId)
     {
         _carId = carId;
+    }
+
+    public CarInfo(int carId, int name, CarBrand brand) : this(carId)
+    {
+        _name = name;
+        _brand = brand;
+    }
+
+    public string Name
+    {
+        get { return i18n.GetString(_name); }
+    }
+
+    public CarBrand Brand
+    {
+        get { return _brand; }
     }
 
     public int carId
@@ -40,5 +58,23 @@ public class CarInfo
         {
             del(null);
         }
+    }
+}
+
+/// <summary>
+/// 赛车品牌: ebb is the brand's code, which also names its icon ("Icon" + ebb).
+/// </summary>
+public class CarBrand
+{
+    private string _code;
+
+    public CarBrand(string code)
+    {
+        _code = code;
+    }
+
+    public string ebb
+    {
+        get { return _code; }
     }
 }

@@ -5,6 +5,6 @@ public class CarInfoData
 {
     public static readonly CarInfo[] carInfos = new CarInfo[]
     {
-        new CarInfo(0),
+        new CarInfo(0, 255, new CarBrand("Brand01")),
     };
 }

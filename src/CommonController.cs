@@ -16,6 +16,7 @@ public class CommonController : AbstractController
     private void Awake()
     {
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
+        mainView.levelDelegate = GetComponent<LevelView>().Show;
         primaryView.Init(this, this);
     }
 

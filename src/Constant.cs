@@ -31,6 +31,11 @@ public class Constant
     /// </summary>
     public static DateTime? onlineDemoTime;
 
+    /// <summary>
+    /// 加载界面要加载的比赛场景
+    /// </summary>
+    public static string LoadingInfo;
+
     public static string GetKeyTaskCompleted(int taskId) { return "task_completed_" + taskId; }
     public static string GetKeyTaskGot(int taskId) { return "task_got_" + taskId; }
     public static string GetKeyGiftGot(int giftId) { return "gift_got_" + giftId; }

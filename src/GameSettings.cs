@@ -1874,9 +1874,18 @@ public class GameSettings
     }
     public static void SetLevelLocked(LevelInfo li, bool locked)
     {
+        if (locked)
+        {
+            PlayerPrefs.SetInt(Constant.GetKeyLevelLocked(li.levelId), 1);
+        }
+        else
+        {
+            PlayerPrefs.SetInt(Constant.GetKeyLevelLocked(li.levelId), -1);
+        }
     }
     public static void UnlockLevel(LevelInfo li)
     {
+        SetLevelLocked(li, false);
     }
     /// <summary>
     /// A chapter reads as locked unless -1 has been stored for it.

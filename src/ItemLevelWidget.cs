@@ -34,6 +34,8 @@ public class ItemLevelWidget : AbstractWidget
     {
         if (info != null)
         {
+            dep.text = info.TrackInfo.TrackName;
+            ࢢ.SetMedal(GameSettings.GetLevelMedal(info.levelId));
             // Keeps the sprite 16 units wider than the label so it stays 8 units clear of the text
             // on each side.
             ࠍ.width = dep.width + 16;
@@ -57,7 +59,7 @@ public class ItemLevelWidget : AbstractWidget
     {
         GameObject.FindGameObjectWithTag("UIRoot").GetComponent<LevelView>().HidePanMain();
         // The grid index is stored before the detail screen opens.
-        GameSettings.ejt = levelIndex;
+        GameSettings.indexLevelItem = levelIndex;
         // The 0.1 second delay lets the main panel hide before the detail screen is built.
         base.Invoke("ShowDetailInvoke", 0.1f);
     }
@@ -85,8 +87,8 @@ public class ItemLevelWidget : AbstractWidget
         highlightTexture.color = new Color(1, 1, 1, 1); ;
 
         TweenAlpha tween = highlightTexture.gameObject.AddComponent<TweenAlpha>();
-        tween.ࠀ = 1;
-        tween.ࢺ = 0;
+        tween.from = 1;
+        tween.to = 0;
         tween.method = UITweener.Method.EaseInOut;
         tween.delay = 0.1f;
         tween.duration = 0.5f;

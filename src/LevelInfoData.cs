@@ -10,8 +10,14 @@ public class LevelInfoData
     /// </summary>
     public const int EXAM_CHAPTER = 9;
 
+    public static readonly ModeInfo MODE_RANK = new ModeInfo(0, 245, 246);
+
+    /// <summary>
+    /// A level runs two laps of its track, so its length is twice the track's distance.
+    /// </summary>
     public static readonly LevelInfo[] levelDatas = new LevelInfo[]
     {
-        new LevelInfo(0),
+        new LevelInfo(0, TrackInfoData.Track1, MODE_RANK, false, 3580, 100, 500, 5, 50, new int[] { 100, 200, 300 }, new int[] { 10, 20, 30 }, new float[] { 0f, 0f, 0f }, false),
+        new LevelInfo(1, TrackInfoData.Track2, MODE_RANK, false, 4416, 100, 600, 5, 60, new int[] { 120, 240, 360 }, new int[] { 12, 24, 36 }, new float[] { 0f, 0f, 0f }, false),
     };
 }

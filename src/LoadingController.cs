@@ -43,9 +43,9 @@ public class LoadingController : AbstractController
         // The async field must already be set by LoadScene, and this line completes the activation
         // that LoadScene held back.
         async.allowSceneActivation = true;      //加载Scene! 正式
-        UMengConstant.CheckPassEventFirstPlay(LevelInfoManager.GetSelectedLevelInfo().LevelIndex);
+        UMengConstant.CheckPassEventFirstPlay(LevelInfoManager.GetSelectedLevelInfo().levelId);
         UMengConstant.CheckFirstClickStart();
-        UMengConstant.StartLevel("Level-" + LevelInfoManager.GetSelectedLevelInfo().LevelID);
+        UMengConstant.StartLevel("Level-" + LevelInfoManager.GetSelectedLevelInfo().levelId);
     }
 
     IEnumerator LoadScene(string prepareToLoadScene)

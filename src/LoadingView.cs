@@ -81,20 +81,20 @@ public class LoadingView : AbstractView
         guideTipLabel.text = TipInfoModel.GetRandomTip();
 
         LevelInfo selectedLevelInfo = LevelInfoManager.GetSelectedLevelInfo();
-        string chapter = (selectedLevelInfo.ChapterID + 1).ToString();
+        string chapter = (selectedLevelInfo.chapter + 1).ToString();
 
         string description = selectedLevelInfo.TrackInfo.TrackName;
         // Levels are numbered within blocks of six; for example, LevelID 13 gives level 2.
-        int levelNumber = selectedLevelInfo.LevelID % 6 + 1;
+        int levelNumber = selectedLevelInfo.levelId % 6 + 1;
 
         // Chapters of 9 and above are exam chapters. They show "L" and number levels from the exam
         // chapter's first LevelID.
-        if (selectedLevelInfo.ChapterID >= 9)
+        if (selectedLevelInfo.chapter >= 9)
         {
             chapter = "L";
             // levelNumber here starts at 1 and also indexes the archive table, so entry 0 is never
             // shown.
-            levelNumber = selectedLevelInfo.LevelID - LevelInfoManager.GetExamChapter().LevelInfoArray[0].LevelID + 1;
+            levelNumber = selectedLevelInfo.levelId - LevelInfoManager.GetExamChapter().levels[0].levelId + 1;
             description = ArchiveInfoData.ArchiveInfoArray[levelNumber].Name;
             examInfo.text = string.Format(i18n.GetString(67), i18n.GetString(247));
             progressLabel.text = string.Format(i18n.GetString(41), chapter, levelNumber, string.Format(i18n.GetString(129),description));
@@ -120,7 +120,7 @@ public class LoadingView : AbstractView
         }
 
         trackIcon.spriteName = selectedLevelInfo.TrackInfo.ModelSceneName;
-        if (selectedLevelInfo.ChapterID >= 9)
+        if (selectedLevelInfo.chapter >= 9)
         {
             normalPanel.SetActive(false);
             examInfoPanel.SetActive(true);

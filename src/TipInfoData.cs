@@ -24,10 +24,11 @@ public class TipInfo
 public class TipInfoData
 {
     /// <summary>
-    /// Holds no entries, so any lookup by index finds nothing.
+    /// The loading screen's tips, as i18n ids.
     /// </summary>
     public static readonly TipInfo[] mData=new TipInfo[]{
-       
-        
+        new TipInfo(260),
+        new TipInfo(261),
+        new TipInfo(262),
     };
 }

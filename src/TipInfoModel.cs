@@ -2,11 +2,13 @@ using UnityEngine;
 
 public class TipInfoModel
 {
+    private static System.Random random = new System.Random();
+
     /// <summary>
-    /// Always returns an empty string; TipInfoData is not read here.
+    /// The text of one tip of TipInfoData, picked at random.
     /// </summary>
     public static string GetRandomTip()
     {
-        return "";
+        return i18n.GetString(TipInfoData.mData[random.Next(TipInfoData.mData.Length)].refID);
     }
 }

@@ -56,6 +56,34 @@ public class UMengConstant
         OnEventOnce("FirstEndGuide", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstIntoLoading()
+    {
+        OnEventOnce("FirstIntoLoading", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstClickStart()
+    {
+        OnEventOnce("FirstClickStart", PlatformUtil.GetChannelId());
+    }
+
+    /// <summary>
+    /// Sent the first time each level is played.
+    /// </summary>
+    public static void CheckPassEventFirstPlay(int levelId)
+    {
+        string key = "umeng_once_Pass_FirstPlay_" + levelId;
+        if (PlayerPrefs.GetInt(key, 0) == 0)
+        {
+            PlayerPrefs.SetInt(key, 1);
+            OnEvent("Pass", levelId + "_FirstPlay");
+        }
+    }
+
+    public static void StartLevel(string level)
+    {
+        PlatformUtil.StartLevel(level);
+    }
+
     public static void OnEvent(string eventId, string label)
     {
         PlatformUtil.OnEvent(eventId, label);

@@ -18,4 +18,13 @@ public static class Utils
     {
         return (i - (count - 1) / 2f) * spacing;
     }
+
+    /// <summary>
+    /// A race time as minutes, seconds and hundredths, e.g. 95.5 gives "01:35.50".
+    /// </summary>
+    public static string ConvertTime2String(float seconds)
+    {
+        int hundredths = (int)System.Math.Round(seconds * 100);
+        return (hundredths / 6000).FormatDoubleDigit() + ":" + (hundredths / 100 % 60).FormatDoubleDigit() + "." + (hundredths % 100).FormatDoubleDigit();
+    }
 }
