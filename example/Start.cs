@@ -72,9 +72,17 @@ public static class Start
         }
     }
 
-    /// <summary>The object at a path from a scene root, or the one active object of that name.</summary>
+    /// <summary>The object at a path from a scene root, or the one active object of that name
+    /// (NAME#i: the i-th of several, counted from 0 in the order show lists them).</summary>
     private static GameObject Find(string path)
     {
+        int hash = path.LastIndexOf('#');
+        if (hash > 0 && int.TryParse(path.Substring(hash + 1), out int pick))
+        {
+            List<GameObject> all = new List<GameObject>();
+            foreach (GameObject root in EngineHost.Roots) Collect(root.transform, path.Substring(0, hash), all);
+            if (pick < all.Count) return all[pick];
+        }
         foreach (GameObject root in EngineHost.Roots)
         {
             if (root.name == path) return root;

@@ -17,6 +17,7 @@ public class CommonController : AbstractController
     {
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
         primaryView.Init(this, this);
+        primaryView.onTaskClick = go => TaskController.Create(this, primaryView.UpdateTaskCount, primaryView.UpdateTitleBarData);
     }
 
     private void Start()

@@ -68,8 +68,20 @@ public class ItemTaskWidget : AbstractWidget
 	/// <param name="go">Go.</param>
 	public void GetReward(GameObject go)
 	{
-		// The claim is recorded before the row is disabled and the title bar refreshed, so the
-		// refresh sees the new totals.
+		// The reward is credited and the claim recorded before the row is disabled and the title
+		// bar refreshed, so the refresh sees the new totals.
+		if(_taskInfo.RewardType.Equals(GameData.ItemTypeEnum.coin.ToString()))
+		{
+			GameSettings.AddCountCoin(_taskInfo.RewardCount);
+		}
+		else if(_taskInfo.RewardType.Equals(GameData.ItemTypeEnum.diamond.ToString()))
+		{
+			GameSettings.AddCountDiamond(_taskInfo.RewardCount);
+		}
+		else if(_taskInfo.RewardType.Equals(GameData.ItemTypeEnum.n2o.ToString()))
+		{
+			GameSettings.AddCountN2O(_taskInfo.RewardCount);
+		}
 		GameSettings.GotTask(_taskInfo);
 		Disable();
 		TitleBarInfoWidget.UpdateDataAfterGetReward();

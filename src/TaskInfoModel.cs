@@ -45,10 +45,10 @@ public class TaskInfoModel
 	/// <param name="value">数量</param>
 	public static void CompleteTask(string scope, string condition, string type, float? value = null)
 	{
-		// Matches tasks by scope and type; at most one task is completed per call, the first that
-		// qualifies in table order.
+		// Matches tasks by scope and type; at most one task is completed per call, the first not yet
+		// complete that qualifies in table order.
 		foreach(TaskInfo info in TaskInfoData.taskInfo) {
-			if (info.Scope.Equals(scope) && info.Type.Equals(type)) {
+			if (info.Scope.Equals(scope) && info.Type.Equals(type) && !info.IsComplete) {
 				// A null value completes the first matching task with no threshold check.
 				if(value == null)
 				{
@@ -79,5 +79,6 @@ public class TaskInfoModel
 	/// <param name="value">Value.</param>
 	public static void CompleteTask4Level(LevelInfo info, string scope, string condition, string type, float? value)
 	{
+		CompleteTask(scope, condition, type, value);
 	}
 }

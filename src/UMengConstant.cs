@@ -56,6 +56,11 @@ public class UMengConstant
         OnEventOnce("FirstEndGuide", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstTaskView()
+    {
+        OnEventOnce("FirstTaskView", PlatformUtil.GetChannelId());
+    }
+
     public static void OnEvent(string eventId, string label)
     {
         PlatformUtil.OnEvent(eventId, label);

@@ -19,6 +19,12 @@ public static class TestWorld
         // GameSettings loads the saved data once per process; a fresh start loads it again.
         typeof(GameSettings).GetField("isSettingsDataLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         Start.Boot();
+        // The task table reads its saved state once per process, when it is built; a fresh start reads it again.
+        foreach (TaskInfo task in TaskInfoData.taskInfo)
+        {
+            task.IsComplete = GameSettings.GetTaskCompleted(task);
+            task.IsGot = GameSettings.GetTaskGot(task);
+        }
     }
 
     public static string Do(string command)
