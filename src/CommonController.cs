@@ -17,6 +17,7 @@ public class CommonController : AbstractController
     {
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
         primaryView.Init(this, this);
+        primaryView.onLoginAwardClick = go => SignInController.ShowSignIn(this, UpdateLoginAward);
     }
 
     private void Start()
@@ -33,6 +34,16 @@ public class CommonController : AbstractController
         primaryView.titleBarInfo.UpdateHeroInfo(go);
         mainView.buttonOption.SetLabel(GameSettings.heroName);
         mainView.buttonOption.SetFGImg("Avatar_" + GameSettings.avatarIndex);
+    }
+
+    /// <summary>
+    /// When the sign-in screen closes, the hub shows the balance with the reward and clears its
+    /// sign-in mark.
+    /// </summary>
+    private void UpdateLoginAward(GameObject go)
+    {
+        primaryView.UpdateTitleBarData();
+        primaryView.SetLoginAwardMark(0);
     }
 
     /// <summary>

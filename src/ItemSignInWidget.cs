@@ -80,6 +80,9 @@ public class ItemSignInWidget : AbstractWidget
         go.transform.localScale = parent.transform.localScale;
         go.transform.localEulerAngles = parent.transform.localEulerAngles;
 
-        return go.GetComponent<ItemSignInWidget>().ShowItem(index, currentDay, received);
+        ItemSignInWidget item = go.GetComponent<ItemSignInWidget>().ShowItem(index, currentDay, received);
+        if (null != item)
+            UIEventListener.Get(go).onClick = clickDelegate;
+        return item;
     }
 }

@@ -16,13 +16,13 @@ public class SignInController : AbstractController
     }
     private void PushAlertCheckBox(GameObject unused)
     {
-        if(GameSettings.autoAlert == 1)
+        if(GameSettings.dailyCheckInAutoAlert == 1)
         {
-            GameSettings.autoAlert = -1;
+            GameSettings.dailyCheckInAutoAlert = -1;
         }
         else
         {
-            GameSettings.autoAlert = 1;
+            GameSettings.dailyCheckInAutoAlert = 1;
         }
         m_view.RefreshAutoAlertCheckBox();
     }
@@ -32,25 +32,26 @@ public class SignInController : AbstractController
     /// </summary>
     public void SignIn(GameObject obj)
     {
+        if(m_bToday)return;
         UMengConstant.CheckFirstCheckin();
-        GameSettings.signInCount --;
+        GameSettings.countLoginDay --;
 		// Buttons are unbound first so a second tap cannot claim twice.
 		m_view.UnableBtnSignIn();
 		if(null!=m_itemSignInWidget)
 			m_itemSignInWidget.SetStateGetted();
 		// Obtain grants the reward and returns how long to wait before closing.
-		float delay = DailyInfoData.DAILYINFOS[m_iCurDailyInfo].Obtain();
+		float delay = DailyInfoData.DailyWorks[m_iCurDailyInfo].Obtain();
 		m_bToday = true;
-		GameSettings.strSignInDate = System.DateTime.Now.Date.ToString();
+		GameSettings.signInDataTime = System.DateTime.Now.Date.ToString();
 		// The slot saved is the one just claimed, not the advanced one, so ShowSignIn adds 1 on
 		// the next day.
-		GameSettings.iSignInCurDaily = m_iCurDailyInfo;
-		GameSettings.iSignInContinue = m_iContinueCount;
+		GameSettings.countSignIn = m_iCurDailyInfo;
+		GameSettings.countSignInContinue = m_iContinueCount;
 		// The cap comes after saving, so it only limits the event label to three digits. For
 		// example, 42 becomes "042_1" when the app was launched from a push, and "042_0"
 		// otherwise.
 		if(m_iContinueCount>999)m_iContinueCount = 999;
-		if(PlatformUtil.aUtil.Push_LaunchedFromPush())
+		if(PlatformUtil.Platform.Push_LaunchedFromPush())
 		{
 			UMengConstant.OnEvent("CheckIn", string.Format("{0}_{1}", string.Format("{0:D3}",m_iContinueCount), 1));
 		}
@@ -58,12 +59,12 @@ public class SignInController : AbstractController
 		{
 			UMengConstant.OnEvent("CheckIn", string.Format("{0}_{1}", string.Format("{0:D3}",m_iContinueCount), 0));
 		}
-		PlatformUtil.aUtil.Push_Signin();
+		PlatformUtil.Platform.Push_Signin();
 		// Reminders stay on only while the toggle is set and sign-ins remain.
-		if(GameSettings.autoAlert==1 && GameSettings.signInCount>0)
-			PlatformUtil.aUtil.Push_SetNeedPush(true);
+		if(GameSettings.dailyCheckInAutoAlert==1 && GameSettings.countLoginDay>0)
+			PlatformUtil.Platform.Push_SetNeedPush(true);
 		else
-			PlatformUtil.aUtil.Push_SetNeedPush(false);
+			PlatformUtil.Platform.Push_SetNeedPush(false);
 		// The index is advanced only to describe the next day's reward to the push service.
 		if(m_iCurDailyInfo == 6)
 		{
@@ -73,11 +74,11 @@ public class SignInController : AbstractController
 		{
 			m_iCurDailyInfo++;
 		}
-		PlatformUtil.aUtil.Push_SetSigninCount(DailyInfoData.DAILYINFOS[m_iCurDailyInfo].i_tier);
+		PlatformUtil.Platform.Push_SetSigninCount(DailyInfoData.DailyWorks[m_iCurDailyInfo].Count);
 		string strSignInType = "coin";
-		if(DailyInfoData.DAILYINFOS[m_iCurDailyInfo].egz.t_type == 3)
+		if(DailyInfoData.DailyWorks[m_iCurDailyInfo].Type.MapTabIndex == 3)
 			strSignInType = "n2o";
-		PlatformUtil.aUtil.Push_SetSigninType(strSignInType);
+		PlatformUtil.Platform.Push_SetSigninType(strSignInType);
         Invoke("Close", delay);
     }
     /// <summary>
@@ -128,9 +129,9 @@ public class SignInController : AbstractController
 		bool bToday = false;
 		// A stored date that is not in DateTime.Parse's format throws here, so it must be written
 		// as DateTime.Now.Date.ToString(), as SignIn does.
-		System.TimeSpan ts = (System.DateTime.Now.Date)-System.DateTime.Parse(GameSettings.strSignInDate);
+		System.TimeSpan ts = (System.DateTime.Now.Date)-System.DateTime.Parse(GameSettings.signInDataTime);
 		int iDays = ts.Days;
-		int iCurDailyInfo =  GameSettings.iSignInCurDaily;
+		int iCurDailyInfo =  GameSettings.countSignIn;
 		// Whole days since the last sign-in: 0 means today's reward is already claimed, 1
 		// continues the streak, and anything else restarts at day 0 with a count of 1.
 		if(iDays == 0){
@@ -138,8 +139,8 @@ public class SignInController : AbstractController
 		} else if(iDays == 1){
 			// The seven-slot cycle wraps after 6. For example, a last slot of 6 signed yesterday
 			// gives slot 0 and continue count + 1.
-			iCurDailyInfo = GameSettings.iSignInCurDaily + 1;
-			iContinueCount = GameSettings.iSignInContinue + 1;
+			iCurDailyInfo = GameSettings.countSignIn + 1;
+			iContinueCount = GameSettings.countSignInContinue + 1;
 			if(iCurDailyInfo>6){
 				iCurDailyInfo = 0;
 			}

@@ -28,6 +28,11 @@ public class UMengConstant
         OnEventOnce("FirstIntoAlipay", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstCheckin()
+    {
+        OnEventOnce("FirstCheckin", PlatformUtil.GetChannelId());
+    }
+
     public static void CheckFirstPersonalNameChange(string defaultName)
     {
         OnEventOnce("FirstPersonalNameChange", defaultName);
