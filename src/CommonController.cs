@@ -18,6 +18,8 @@ public class CommonController : AbstractController
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
         mainView.levelDelegate = GetComponent<LevelView>().Show;
         primaryView.Init(this, this);
+        primaryView.onTaskClick = go => TaskController.Create(this, primaryView.UpdateTaskCount, primaryView.UpdateTitleBarData);
+        primaryView.onLoginAwardClick = go => SignInController.ShowSignIn(this, UpdateLoginAward);
     }
 
     private void Start()
@@ -34,6 +36,16 @@ public class CommonController : AbstractController
         primaryView.titleBarInfo.UpdateHeroInfo(go);
         mainView.buttonOption.SetLabel(GameSettings.heroName);
         mainView.buttonOption.SetFGImg("Avatar_" + GameSettings.avatarIndex);
+    }
+
+    /// <summary>
+    /// When the sign-in screen closes, the hub shows the balance with the reward and clears its
+    /// sign-in mark.
+    /// </summary>
+    private void UpdateLoginAward(GameObject go)
+    {
+        primaryView.UpdateTitleBarData();
+        primaryView.SetLoginAwardMark(0);
     }
 
     /// <summary>

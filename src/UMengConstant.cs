@@ -28,6 +28,11 @@ public class UMengConstant
         OnEventOnce("FirstIntoAlipay", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstCheckin()
+    {
+        OnEventOnce("FirstCheckin", PlatformUtil.GetChannelId());
+    }
+
     public static void CheckFirstPersonalNameChange(string defaultName)
     {
         OnEventOnce("FirstPersonalNameChange", defaultName);
@@ -82,6 +87,11 @@ public class UMengConstant
     public static void StartLevel(string level)
     {
         PlatformUtil.StartLevel(level);
+    }
+
+    public static void CheckFirstTaskView()
+    {
+        OnEventOnce("FirstTaskView", PlatformUtil.GetChannelId());
     }
 
     public static void OnEvent(string eventId, string label)
