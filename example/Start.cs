@@ -58,6 +58,11 @@ public static class Start
                     input.Submit();
                     EngineHost.Step();
                     return "typed into " + field.name + "\n";
+                case "race":
+                    if (RaceManager.instance == null) return "error: no race is running\n";
+                    RaceManager.instance.Finish(int.Parse(parts[1]), float.Parse(parts[2], CultureInfo.InvariantCulture));
+                    EngineHost.Step();
+                    return "";
                 case "back":
                     Input.PressKey(KeyCode.Escape);
                     EngineHost.Step();
@@ -72,9 +77,17 @@ public static class Start
         }
     }
 
-    /// <summary>The object at a path from a scene root, or the one active object of that name.</summary>
+    /// <summary>The object at a path from a scene root, or the one active object of that name
+    /// (NAME#i: the i-th of several, counted from 0 in the order show lists them).</summary>
     private static GameObject Find(string path)
     {
+        int hash = path.LastIndexOf('#');
+        if (hash > 0 && int.TryParse(path.Substring(hash + 1), out int pick))
+        {
+            List<GameObject> all = new List<GameObject>();
+            foreach (GameObject root in EngineHost.Roots) Collect(root.transform, path.Substring(0, hash), all);
+            if (pick < all.Count) return all[pick];
+        }
         foreach (GameObject root in EngineHost.Roots)
         {
             if (root.name == path) return root;

@@ -16,7 +16,10 @@ public class CommonController : AbstractController
     private void Awake()
     {
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
+        mainView.levelDelegate = GetComponent<LevelView>().Show;
         primaryView.Init(this, this);
+        primaryView.onTaskClick = go => TaskController.Create(this, primaryView.UpdateTaskCount, primaryView.UpdateTitleBarData);
+        primaryView.onLoginAwardClick = go => SignInController.ShowSignIn(this, UpdateLoginAward);
         primaryView.onServiceClick = OnServiceClick;
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
@@ -54,6 +57,16 @@ public class CommonController : AbstractController
     private void OnHelpAboutClick(GameObject go)
     {
         OptionController.Create(this, OptionView.TAB_ABOUT, this);
+    }
+
+    /// <summary>
+    /// When the sign-in screen closes, the hub shows the balance with the reward and clears its
+    /// sign-in mark.
+    /// </summary>
+    private void UpdateLoginAward(GameObject go)
+    {
+        primaryView.UpdateTitleBarData();
+        primaryView.SetLoginAwardMark(0);
     }
 
     /// <summary>

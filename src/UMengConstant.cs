@@ -28,6 +28,11 @@ public class UMengConstant
         OnEventOnce("FirstIntoAlipay", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstCheckin()
+    {
+        OnEventOnce("FirstCheckin", PlatformUtil.GetChannelId());
+    }
+
     public static void CheckFirstPersonalNameChange(string defaultName)
     {
         OnEventOnce("FirstPersonalNameChange", defaultName);
@@ -80,6 +85,39 @@ public class UMengConstant
     public static void CheckFirstEndGuide()
     {
         OnEventOnce("FirstEndGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstIntoLoading()
+    {
+        OnEventOnce("FirstIntoLoading", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstClickStart()
+    {
+        OnEventOnce("FirstClickStart", PlatformUtil.GetChannelId());
+    }
+
+    /// <summary>
+    /// Sent the first time each level is played.
+    /// </summary>
+    public static void CheckPassEventFirstPlay(int levelId)
+    {
+        string key = "umeng_once_Pass_FirstPlay_" + levelId;
+        if (PlayerPrefs.GetInt(key, 0) == 0)
+        {
+            PlayerPrefs.SetInt(key, 1);
+            OnEvent("Pass", levelId + "_FirstPlay");
+        }
+    }
+
+    public static void StartLevel(string level)
+    {
+        PlatformUtil.StartLevel(level);
+    }
+
+    public static void CheckFirstTaskView()
+    {
+        OnEventOnce("FirstTaskView", PlatformUtil.GetChannelId());
     }
 
     public static void OnEvent(string eventId, string label)
