@@ -7,11 +7,33 @@ public class CarInfo
     private bool _locked;
     private int _paintIndex;
     private PaintInfo[] _paints;
+    private int _name;
+    private CarBrand _brand;
 
-    public CarInfo(int carId, PaintInfo[] paints)
+    public CarInfo(int carId)
     {
         _carId = carId;
+    }
+
+    public CarInfo(int carId, int name, CarBrand brand) : this(carId)
+    {
+        _name = name;
+        _brand = brand;
+    }
+
+    public CarInfo(int carId, int name, CarBrand brand, PaintInfo[] paints) : this(carId, name, brand)
+    {
         _paints = paints;
+    }
+
+    public string Name
+    {
+        get { return i18n.GetString(_name); }
+    }
+
+    public CarBrand Brand
+    {
+        get { return _brand; }
     }
 
     public int carId
@@ -60,5 +82,23 @@ public class CarInfo
         {
             del(null);
         }
+    }
+}
+
+/// <summary>
+/// 赛车品牌: ebb is the brand's code, which also names its icon ("Icon" + ebb).
+/// </summary>
+public class CarBrand
+{
+    private string _code;
+
+    public CarBrand(string code)
+    {
+        _code = code;
+    }
+
+    public string ebb
+    {
+        get { return _code; }
     }
 }

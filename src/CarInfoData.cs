@@ -7,7 +7,7 @@ public class CarInfoData
 {
     public static readonly CarInfo[] carInfos = new CarInfo[]
     {
-        new CarInfo(0, new PaintInfo[]
+        new CarInfo(0, 255, new CarBrand("Brand01"), new PaintInfo[]
         {
             new PaintInfo(0, false, new Color(1f, 1f, 1f), 0, null),
             new PaintInfo(1, false, new Color(1f, 0f, 0f), 0, null),

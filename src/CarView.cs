@@ -61,7 +61,7 @@ public class CarView : AbstractController
 
         for (int i = 0; i < CarInfoData.carInfos.Length; i++)
         {
-            ItemFragmentWidget.Create(m_pFragmentWidget.gameObject, i, GameData.ItemImgEnum.item_CAR_.ToString() + CarInfoData.carInfos[i].carId, string.Empty);
+            ItemFragmentWidget.Create(m_pFragmentWidget.gameObject, i, GameData.ItemImgEnum.item_CAR_.ToString() + CarInfoData.carInfos[i].carId, CarInfoData.carInfos[i].Name);
         }
         equipHint.SetActive(EquipInfoModel.IsAnyEquipLack());
     }

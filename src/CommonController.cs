@@ -16,8 +16,14 @@ public class CommonController : AbstractController
     private void Awake()
     {
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
+        mainView.levelDelegate = GetComponent<LevelView>().Show;
         primaryView.Init(this, this);
-        primaryView.onCustomClick = delegate { CarView.Create(this); };
+        primaryView.onTaskClick = go => TaskController.Create(this, primaryView.UpdateTaskCount, primaryView.UpdateTitleBarData);
+        primaryView.onLoginAwardClick = go => SignInController.ShowSignIn(this, UpdateLoginAward);
+        primaryView.onServiceClick = OnServiceClick;
+        mainView.optionDelegate = OnOptionClick;
+        mainView.helpAboutDelegate = OnHelpAboutClick;
+        primaryView.onCustomClick = go => CarView.Create(this);
     }
 
     private void Start()
@@ -34,6 +40,34 @@ public class CommonController : AbstractController
         primaryView.titleBarInfo.UpdateHeroInfo(go);
         mainView.buttonOption.SetLabel(GameSettings.heroName);
         mainView.buttonOption.SetFGImg("Avatar_" + GameSettings.avatarIndex);
+    }
+
+    private void OnServiceClick(GameObject go)
+    {
+        ServiceController.Create(this, this);
+    }
+
+    /// <summary>
+    /// The menu's option button shows the player's name and avatar: the options open on the profile.
+    /// </summary>
+    private void OnOptionClick(GameObject go)
+    {
+        OptionController.Create(this, OptionView.TAB_PROFILE, this);
+    }
+
+    private void OnHelpAboutClick(GameObject go)
+    {
+        OptionController.Create(this, OptionView.TAB_ABOUT, this);
+    }
+
+    /// <summary>
+    /// When the sign-in screen closes, the hub shows the balance with the reward and clears its
+    /// sign-in mark.
+    /// </summary>
+    private void UpdateLoginAward(GameObject go)
+    {
+        primaryView.UpdateTitleBarData();
+        primaryView.SetLoginAwardMark(0);
     }
 
     /// <summary>
