@@ -72,7 +72,7 @@ public class ItemPaintWidget : AbstractWidget
 
             if (paintInfo.edx.ࠁ.ࡰ == 0)
             {
-                // egs is divided by 100 with integer division, so 650 shows as 6.
+                // Price is divided by 100 with integer division, so 650 shows as 6.
                 ࢶ.SetLabel(string.Format(i18n.GetString(358), paintInfo.edx.ࠁ.Price / 100) + i18n.GetString(7));
                 ࢶ.dai.gameObject.SetActive(false);
                 ࢶ.ࡻ.transform.localPosition = new Vector3(0f, 0f, 0f);
