@@ -60,7 +60,8 @@ public static class Start
                     return "typed into " + field.name + "\n";
                 case "race":
                     if (RaceManager.instance == null) return "error: no race is running\n";
-                    RaceManager.instance.Finish(int.Parse(parts[1]), float.Parse(parts[2], CultureInfo.InvariantCulture));
+                    string[] result = parts[2].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    RaceManager.instance.Finish(int.Parse(parts[1]), float.Parse(result[0], CultureInfo.InvariantCulture), result.Length > 1 ? int.Parse(result[1]) : 0);
                     EngineHost.Step();
                     return "";
                 case "back":

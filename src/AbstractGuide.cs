@@ -54,6 +54,7 @@ public class AbstractGuide : MonoBehaviour
     protected int m_iStepIndex { get { return step; } set { step = value; } }
     protected BetterList<Constant.VoidVoidDelegate> m_vStepList { get { return list; } set { list = value; } }
     protected ItemAssistantWidget m_pAssWidget { get { return assistant; } set { assistant = value; } }
+    protected BetterList<Constant.VoidVoidDelegate> stepEvents { get { return list; } set { list = value; } }
 
     // Use this for initialization
     void Start()

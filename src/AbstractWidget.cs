@@ -57,6 +57,17 @@ public class AbstractWidget : MonoBehaviour
         UIEventListener.Get(gameObject).onClick = eventDelegate;
     }
 
+    // The result screens pass false; what true would change is not shown.
+    public void Disabled(bool flag)
+    {
+        Disabled();
+    }
+
+    public void Enabled(bool flag)
+    {
+        Enabled();
+    }
+
     public void Show()
     {
         gameObject.SetActive(true);
@@ -79,6 +90,17 @@ public class AbstractWidget : MonoBehaviour
     public void ShowGuide(List<string> names, int depth)
     {
         SetGuideDepth(names, depth);
+    }
+
+    /// <summary>
+    /// Raises the named parts above the mask and puts a guide pointer (decorated as decorate, with
+    /// the text labelID) over the widget; a tap on it goes to del.
+    /// </summary>
+    public void ShowGuide(List<string> names, int depth, int decorate, int? labelID, UIEventListener.VoidDelegate del)
+    {
+        SetGuideDepth(names, depth);
+        BoxCollider box = GetComponent<BoxCollider>();
+        ItemGuideWidget.Create(gameObject, transform.localPosition, depth, null == box ? Vector3.zero : box.size, GetComponent<UIWidget>(), decorate, labelID, del);
     }
 
     /// <summary>

@@ -8,12 +8,27 @@ public class ArchiveInfo
     private int _target;
     private string _spriteName;
 
+    private int _money;
+
     public ArchiveInfo(int nameId, string imageName, int target, string spriteName)
     {
         _nameId = nameId;
         _imageName = imageName;
         _target = target;
         _spriteName = spriteName;
+    }
+
+    public ArchiveInfo(int nameId, string imageName, int target, string spriteName, int money) : this(nameId, imageName, target, spriteName)
+    {
+        _money = money;
+    }
+
+    /// <summary>
+    /// The reward shown on reaching the rank.
+    /// </summary>
+    public int Money
+    {
+        get { return _money; }
     }
 
     public string Name
@@ -42,5 +57,24 @@ public class ArchiveInfo
     public int ArchiveProgress
     {
         get { return System.Array.IndexOf(ArchiveInfoData.ArchiveInfoArray, this); }
+    }
+
+    /// <summary>
+    /// Reached: the medal total comes up to the rank's target.
+    /// </summary>
+    public bool IsActive
+    {
+        get { return ArchiveInfoManager.sTotalUserMedal >= _target; }
+    }
+
+    /// <summary>
+    /// An exam passed gives the rank at once: the medal total is raised to its target.
+    /// </summary>
+    public void ObtainByExam()
+    {
+        if (!IsActive)
+        {
+            ArchiveInfoManager.AddSkillPoint(_target - ArchiveInfoManager.sTotalUserMedal);
+        }
     }
 }

@@ -26,6 +26,15 @@ public class ArchiveInfoManager
         }
     }
 
+    /// <summary>
+    /// Points earned in a race count toward the rank as medals do; the rank is taken again.
+    /// </summary>
+    public static void AddSkillPoint(int points)
+    {
+        GameSettings.AddCountMedal(points);
+        Init();
+    }
+
     public static ArchiveInfo GetCurrentArchivement()
     {
         return ArchiveInfoData.ArchiveInfoArray[currentIndex];

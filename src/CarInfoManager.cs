@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// 赛车信息管理类
 /// </summary>
@@ -28,6 +30,14 @@ public class CarInfoManager
             }
         }
         return null;
+    }
+
+    /// <summary>
+    /// The cars of the territory's class, in the table's order; the table's cars make one class.
+    /// </summary>
+    public static List<CarInfo> GetCurrentCarClassListInfo(int territoryId)
+    {
+        return new List<CarInfo>(CarInfoData.carInfos);
     }
 
     /// <summary>

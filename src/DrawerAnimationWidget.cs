@@ -5,4 +5,6 @@ using UnityEngine;
 /// </summary>
 public class DrawerAnimationWidget : MonoBehaviour
 {
+    // Where the panel slides in from, relative to its place.
+    public Vector3 positionOffSetIn;
 }

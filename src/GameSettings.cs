@@ -2046,9 +2046,17 @@ public class GameSettings
     {
         return PlayerPrefs.GetInt(Constant.GetKeyLevelMedal(levelNumber), 0);
     }
+    /// <summary>
+    /// Keeps the level's best medal count; the medal total grows by what the level gains.
+    /// </summary>
     public static void SetLevelMedal(LevelInfo li, int medal)
     {
-        return;
+        int best = GetLevelMedal(li.levelId);
+        if (medal > best)
+        {
+            PlayerPrefs.SetInt(Constant.GetKeyLevelMedal(li.levelId), medal);
+            AddCountMedal(medal - best);
+        }
     }
     /// <summary>
     /// Returns -1 when no record has been saved for the level.

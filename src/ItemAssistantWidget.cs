@@ -16,13 +16,22 @@ public class ItemAssistantWidget : AbstractWidget
         labelChat.text = chat;
     }
 
+    public void HideChat()
+    {
+        labelChat.enabled = false;
+    }
+
     /// <summary>
-    /// The simple guides pass isSimple true.
+    /// The simple guides pass isSimple true; a position, when given, places the assistant.
     /// </summary>
-    public static ItemAssistantWidget Create(GameObject parent, int depth, string text, bool isSimple = false)
+    public static ItemAssistantWidget Create(GameObject parent, int depth, string text, bool isSimple = false, Vector3? position = null)
     {
         GameObject go = new GameObject("ItemAssistant");
         go.transform.parent = parent.transform;
+        if (null != position)
+        {
+            go.transform.localPosition = position.Value;
+        }
         ItemAssistantWidget widget = go.AddComponent<ItemAssistantWidget>();
         widget.labelChat = go.AddComponent<UILabel>();
         widget.labelChat.depth = depth + 1;

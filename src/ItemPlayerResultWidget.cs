@@ -62,10 +62,11 @@ public class ItemPlayerResultWidget : AbstractWidget
             Object.Destroy(ࢊ);
         }
 
-        float time = 0;
+        float time = register.Time;
         if ((int)time > 0)
         {
             string timeText = Utils.ConvertTime2String(time);
+            dfc.text = timeText;
         }
 
         // dfe survives only on the last row.
@@ -167,6 +168,17 @@ public class ItemPlayerResultWidget : AbstractWidget
         get
         {
             return resultFlag;
+        }
+    }
+
+    /// <summary>
+    /// The coins the racer picked up in the race.
+    /// </summary>
+    public int countCollectorItem
+    {
+        get
+        {
+            return raceRegister.Coins;
         }
     }
 

@@ -18,8 +18,8 @@ public class ItemPlayerWidget : AbstractWidget
         base.Start();
         if (isHero)
         {
-            ࠚ.spriteName = GameSettings.ࣅ;
-            ࢢ.text = GameSettings.ejo;
+            ࠚ.spriteName = GameSettings.heroHead;
+            ࢢ.text = GameSettings.heroName;
             ࢢ.color = heroColor;
             // The hero entry destroys ࢠ.
             Object.Destroy(ࢠ);
@@ -55,8 +55,8 @@ public class ItemPlayerWidget : AbstractWidget
     {
         if (this.isHero)
         {
-            this.ࠚ.spriteName = GameSettings.ࣅ;
-            this.ࢢ.text = GameSettings.ejo;
+            this.ࠚ.spriteName = GameSettings.heroHead;
+            this.ࢢ.text = GameSettings.heroName;
         }
     }
 }

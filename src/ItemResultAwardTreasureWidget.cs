@@ -40,7 +40,7 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
             boxEffect = ParticleConstant.ShowEffectBox(gameObject, dfr);
             // A negative egl shows the medal box with no price label; otherwise it shows a diamond
             // price and the special box.
-            if (info.egl < 0)
+            if (info.SoundEffectID < 0)
             {
                 dfp.spriteName = "ico_medal";
                 Object.Destroy(dfq.gameObject);
@@ -112,8 +112,8 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
 
         // egm names the item type and is matched against the GameData.ItemTypeEnum names; for a
         // car, egn is the car id and not an amount.
-        string value = treasureInfo.egm;
-        int amount = treasureInfo.egn;
+        string value = treasureInfo.TreasureType;
+        int amount = treasureInfo.TreasureAmount;
         int num = amount;
         string text = null;
         if (value.Equals(GameData.ItemTypeEnum.coin.ToString()))
@@ -187,9 +187,9 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
                                     CarInfo carInfoById = CarInfoManager.GetCarInfoById(amount);
                                     if (carInfoById != null)
                                     {
-                                        dfr.spriteName = GameData.ItemImgEnum.item_CAR_.ToString() + carInfoById.ࢄ;
+                                        dfr.spriteName = GameData.ItemImgEnum.item_CAR_.ToString() + carInfoById.carId;
                                         GameSettings.UnlockCar(carInfoById);
-                                        text = carInfoById.ࡳ;
+                                        text = carInfoById.Name;
                                         // A car always counts as 1; an unknown car id gives an
                                         // empty sprite and 0.
                                         num = 1;

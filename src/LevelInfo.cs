@@ -122,7 +122,57 @@ public class LevelInfo
     public bool starAchieved
     {
         get { return GameSettings.GetLevelFirstPass(_levelId) == 1; }
+        set { GameSettings.SetLevelFirstPass(_levelId, value); }
     }
+
+    /// <summary>
+    /// The level's best time, as GameSettings keeps the record.
+    /// </summary>
+    public float Grade
+    {
+        get { return GameSettings.GetLevelRecord(_levelId); }
+        set { GameSettings.SetLevelRecord(_levelId, value); }
+    }
+
+    public bool IsUnlock
+    {
+        get { return !GameSettings.GetLevelLocked(this, null, false); }
+        set { GameSettings.SetLevelLocked(this, !value); }
+    }
+
+    /// <summary>
+    /// The level's territory is its chapter.
+    /// </summary>
+    public int TerritoryID
+    {
+        get { return chapter; }
+    }
+
+    public ChapterInfo localMember
+    {
+        get { return ChapterInfoData.statusChapters[chapter]; }
+    }
+
+    /// <summary>
+    /// Counts a lost race on the level with the saved data.
+    /// </summary>
+    public void Fail()
+    {
+        string key = "level_fail_count_" + _levelId;
+        UnityEngine.PlayerPrefs.SetInt(key, UnityEngine.PlayerPrefs.GetInt(key, 0) + 1);
+    }
+}
+
+/// <summary>
+/// 赛区类型: what the loss advice offers next, a car of the territory's class (Upgrade) or the next
+/// car of the table.
+/// </summary>
+public enum Territory
+{
+    Bottom,
+    Institute,
+    Large,
+    Upgrade
 }
 
 /// <summary>

@@ -13,12 +13,16 @@ public class LevelInfoManager
     public static void Init()
     {
         chapters.Clear();
-        chapters[LevelInfoData.EXAM_CHAPTER] = new ChapterInfo(LevelInfoData.EXAM_CHAPTER);
+        foreach (ChapterInfo chapter in ChapterInfoData.statusChapters)
+        {
+            chapter.levels.Clear();
+        }
+        chapters[LevelInfoData.EXAM_CHAPTER] = ChapterInfoData.statusChapters[LevelInfoData.EXAM_CHAPTER];
         foreach (LevelInfo level in LevelInfoData.levelDatas)
         {
             if (!chapters.ContainsKey(level.chapter))
             {
-                chapters[level.chapter] = new ChapterInfo(level.chapter);
+                chapters[level.chapter] = ChapterInfoData.statusChapters[level.chapter];
             }
             chapters[level.chapter].levels.Add(level);
         }
@@ -48,6 +52,24 @@ public class LevelInfoManager
     public static LevelInfo GetSelectedLevelInfo()
     {
         return GetLevelChapters()[GameSettings.indexLevelPage].levels[GameSettings.indexLevelItem];
+    }
+
+    /// <summary>
+    /// Opens the level after the chapter's furthest open one; after the chapter's last level, the
+    /// first level of the next chapter.
+    /// </summary>
+    public static void UnlockNextLevel(int chapter)
+    {
+        ChapterInfo current = ChapterInfoData.statusChapters[chapter];
+        int next = current.ProgressLevel + 1;
+        if (next < current.levels.Count)
+        {
+            GameSettings.UnlockLevel(current.levels[next]);
+        }
+        else if (chapter + 1 < LevelInfoData.EXAM_CHAPTER && ChapterInfoData.statusChapters[chapter + 1].levels.Count > 0)
+        {
+            GameSettings.UnlockLevel(ChapterInfoData.statusChapters[chapter + 1].levels[0]);
+        }
     }
 
     public static ChapterInfo GetExamChapter()

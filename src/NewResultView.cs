@@ -94,7 +94,7 @@ public class NewResultView : AbstractView
     }
     private void Start()
     {
-        UMengConstant.CheckFirstEndRace(LevelInfoManager.GetSelectedLevelInfo().AttemptKind);
+        UMengConstant.CheckFirstEndRace(LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit());
     }
     private void Log(string path, string fileName, string str)
     {
@@ -176,12 +176,12 @@ public class NewResultView : AbstractView
         {
             QuitButton.gameObject.SetActive(false);
             AnimationWinBotton.SetActive(true);
-            QuitButton.LabelButtonWidget.gameObject.SetActive(false);
+            QuitButton.gameObject.SetActive(false);
         }
         else
         {
             AnimationLoseBotton.SetActive(true);
-            TryAgainButton.LabelButtonWidget.gameObject.SetActive(false);
+            TryAgainButton.gameObject.SetActive(false);
         }
     }
     private void ShowBenefits(GameObject go)
@@ -191,7 +191,7 @@ public class NewResultView : AbstractView
         AnimationResultLevelUp.SetActive(true);
         BenefitBarge.SetActive(false);
         BenefitGroup.SetActive(true);
-        QuitButton.LabelButtonWidget.gameObject.SetActive(false);
+        QuitButton.gameObject.SetActive(false);
         IterateBenefits();
     }
     private void ShowBenefitGroup(GameObject go)
@@ -201,7 +201,7 @@ public class NewResultView : AbstractView
         AnimationResultLevelUp.SetActive(false);
         BenefitBarge.SetActive(true);
         BenefitGroup.SetActive(true);
-        QuitButton.LabelButtonWidget.gameObject.SetActive(false);
+        QuitButton.gameObject.SetActive(false);
         var invoke = 0.5f;
         if (IsLevelUp)
         {
@@ -275,11 +275,11 @@ public class NewResultView : AbstractView
     }
     private void IsPassLevel()
     {
-        int selectedLevelInfoOrder = LevelInfoManager.GetSelectedLevelInfo().CurrentLevelOrder;
-        if (ChapterInfoData.statusChapters[LevelInfoManager.GetSelectedLevelInfo().ChapterOrder].ProgressLevel ==
+        int selectedLevelInfoOrder = LevelInfoManager.GetSelectedLevelInfo().levelId;
+        if (ChapterInfoData.statusChapters[LevelInfoManager.GetSelectedLevelInfo().chapter].ProgressLevel ==
             selectedLevelInfoOrder % 6)
         {
-            LevelInfoManager.UnlockNextLevel(LevelInfoManager.GetSelectedLevelInfo().ChapterOrder);
+            LevelInfoManager.UnlockNextLevel(LevelInfoManager.GetSelectedLevelInfo().chapter);
         }
     }
 
@@ -303,13 +303,13 @@ public class NewResultView : AbstractView
         WhatRankLabel.text = i18n.GetString(98);
         // Rank is read before any reward is granted, so it can be compared with the rank after the
         // skill points land; a higher value afterwards means the player ranked up in this call.
-        int archivment = ArchiveInfoManager.GetCurrentArchivement().Archivement;
+        int archivment = ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress;
         int rememberedIndex = -1;
 
         if (isBest)
         {
-            UMengConstant.OnEvent("Pass", string.Format("{0}_PassCnt", LevelInfoManager.GetSelectedLevelInfo().AttemptKind));
-            UMengConstant.FinishLevel("Level-" + LevelInfoManager.GetSelectedLevelInfo().CurrentLevelOrder);
+            UMengConstant.OnEvent("Pass", string.Format("{0}_PassCnt", LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit()));
+            UMengConstant.FinishLevel("Level-" + LevelInfoManager.GetSelectedLevelInfo().levelId);
             // Nine rank slots are assumed: index archivment + 1 is used only while below 9,
             // otherwise the next-rank message is cleared.
             if (archivment + 1 < 9)
@@ -320,13 +320,13 @@ public class NewResultView : AbstractView
                 }
                 // The += appends the next-rank text to whatever the chapter line set, so that text
                 // is shown even when the chapter is already unlocked.
-                WinTitleLabel.text += string.Format(i18n.GetString(127), ArchiveInfoData.bestTeams[archivment + 1].RankName);
+                WinTitleLabel.text += string.Format(i18n.GetString(127), ArchiveInfoData.ArchiveInfoArray[archivment + 1].Name);
             }
             else
             {
                 WinTitleLabel.text = string.Empty;
             }
-            if (LevelInfoManager.GetSelectedLevelInfo().ChapterOrder == 9)
+            if (LevelInfoManager.GetSelectedLevelInfo().chapter == 9)
             {
                 QuitButton.SetDelegate(SharedCarDelegate);
                 ChooseLevelButton.Hide();
@@ -336,20 +336,20 @@ public class NewResultView : AbstractView
                 BigRankSprite.spriteName = "TextPASS";
                 // Maps the level to a rank slot counted from the first exam level, starting at 1;
                 // e.g. the third exam level gives index 3.
-                rememberedIndex = LevelInfoManager.GetSelectedLevelInfo().CurrentLevelOrder - LevelInfoManager.GetExamChapter().Levels[0].CurrentLevelOrder + 1;
+                rememberedIndex = LevelInfoManager.GetSelectedLevelInfo().levelId - LevelInfoManager.GetExamChapter().levels[0].levelId + 1;
                 // The first-pass analytics fire only while that rank slot is still inactive, so
                 // replaying an exam that was already passed sends nothing.
-                if (!ArchiveInfoData.bestTeams[rememberedIndex].IsActive)
+                if (!ArchiveInfoData.ArchiveInfoArray[rememberedIndex].IsActive)
                 {
-                    UMengConstant.OnEvent("CarUse", string.Format("{0}_{1}", LevelInfoManager.GetSelectedLevelInfo().AttemptKind, player.Data.CarData.ID));
+                    UMengConstant.OnEvent("CarUse", string.Format("{0}_{1}", LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit(), player.Data.CarData.ID));
                     string tmpStr;
                     // Car IDs 1–5 are sent zero-padded ("01".."05"), 6–10 collapse to "10" and
                     // anything higher to "20".
-                    if (LevelInfoManager.GetSelectedLevelInfo().CarID <= 5)
+                    if (player.Data.CarData.ID <= 5)
                     {
-                        tmpStr = "0" + LevelInfoManager.GetSelectedLevelInfo().CarID;
+                        tmpStr = "0" + player.Data.CarData.ID;
                     }
-                    else if (LevelInfoManager.GetSelectedLevelInfo().CarID <= 10)
+                    else if (player.Data.CarData.ID <= 10)
                     {
                         tmpStr = "10";
                     }
@@ -357,7 +357,7 @@ public class NewResultView : AbstractView
                     {
                         tmpStr = "20";
                     }
-                    UMengConstant.CheckPassEventFirstPass(LevelInfoManager.GetSelectedLevelInfo().AttemptKind, tmpStr);
+                    UMengConstant.CheckPassEventFirstPass(LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit(), tmpStr);
                 }
                 if (rememberedIndex < 9)
                 {
@@ -365,7 +365,7 @@ public class NewResultView : AbstractView
                     {
                         WinTitleLabel.text = string.Format(i18n.GetString(126), ChapterInfoData.statusChapters[rememberedIndex].ChapterName);
                     }
-                    WinTitleLabel.text += string.Format(i18n.GetString(127), ArchiveInfoData.bestTeams[rememberedIndex].RankName);
+                    WinTitleLabel.text += string.Format(i18n.GetString(127), ArchiveInfoData.ArchiveInfoArray[rememberedIndex].Name);
                 }
                 else
                 {
@@ -373,26 +373,26 @@ public class NewResultView : AbstractView
                 }
                 // Activates the rank earned by the exam, then unlocks the first rememberedIndex *
                 // 6 level layouts, six per chapter; e.g. index 3 opens layouts 0–17.
-                ArchiveInfoData.bestTeams[rememberedIndex].ObtainByExam();
+                ArchiveInfoData.ArchiveInfoArray[rememberedIndex].ObtainByExam();
                 for (int i = 0; i < rememberedIndex * 6; i++)
                 {
-                    if (!LevelInfoData.levelLayouts[i].IsUnlock)
+                    if (!LevelInfoData.levelDatas[i].IsUnlock)
                     {
-                        LevelInfoData.levelLayouts[i].IsUnlock = true;
+                        LevelInfoData.levelDatas[i].IsUnlock = true;
                     }
                 }
             }
             else
             {
-                if (LevelInfoManager.GetSelectedLevelInfo().IsChampionship == 0)
+                if (LevelInfoManager.GetSelectedLevelInfo().IsBoss == false)
                 {
-                    UMengConstant.OnEvent("CarUse", string.Format("{0}_{1}", LevelInfoManager.GetSelectedLevelInfo().AttemptKind, player.Data.CarData.ID));
+                    UMengConstant.OnEvent("CarUse", string.Format("{0}_{1}", LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit(), player.Data.CarData.ID));
                     string tmpStr;
-                    if (LevelInfoManager.GetSelectedLevelInfo().CarID <= 5)
+                    if (player.Data.CarData.ID <= 5)
                     {
-                        tmpStr = "0" + LevelInfoManager.GetSelectedLevelInfo().CarID;
+                        tmpStr = "0" + player.Data.CarData.ID;
                     }
-                    else if (LevelInfoManager.GetSelectedLevelInfo().CarID <= 10)
+                    else if (player.Data.CarData.ID <= 10)
                     {
                         tmpStr = "10";
                     }
@@ -400,10 +400,10 @@ public class NewResultView : AbstractView
                     {
                         tmpStr = "20";
                     }
-                    UMengConstant.CheckPassEventFirstPass(LevelInfoManager.GetSelectedLevelInfo().AttemptKind, tmpStr);
+                    UMengConstant.CheckPassEventFirstPass(LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit(), tmpStr);
                     if (star != 0)
                     {
-                        UMengConstant.OnEvent("Pass", string.Format("{0}_Star{1}", LevelInfoManager.GetSelectedLevelInfo().AttemptKind, star));
+                        UMengConstant.OnEvent("Pass", string.Format("{0}_Star{1}", LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit(), star));
                     }
                 }
                 LabelGroup.SetActive(true);
@@ -412,20 +412,20 @@ public class NewResultView : AbstractView
                 // the panels, 3 shows all three.
                 _lineResult = star;
                 BenefitTitles[0].text = i18n.GetString(104);
-                BenefitGolds[0].text = "+" + LevelInfoManager.GetSelectedLevelInfo().Coin;
-                BenefitExps[0].text = "+" + LevelInfoManager.GetSelectedLevelInfo().Money;
+                BenefitGolds[0].text = "+" + LevelInfoManager.GetSelectedLevelInfo().FirstPassGoldReward;
+                BenefitExps[0].text = "+" + LevelInfoManager.GetSelectedLevelInfo().FirstPassExpReward;
                 // Star texts sit at keys 105–107 and reward tables are indexed in reverse (3 -
                 // star), so star must be 1..3 here; 0 would index past the end.
                 BenefitTitles[1].text = i18n.GetString(105 + star - 1);
-                BenefitGolds[1].text = "+" + LevelInfoManager.GetSelectedLevelInfo().StarCoins[3 - star];
-                BenefitExps[1].text = "+" + LevelInfoManager.GetSelectedLevelInfo().skillPoints[3 - star];
+                BenefitGolds[1].text = "+" + LevelInfoManager.GetSelectedLevelInfo().StarReward[3 - star];
+                BenefitExps[1].text = "+" + LevelInfoManager.GetSelectedLevelInfo().StarExpReward[3 - star];
                 // Star coins and skill points are credited at once, not deferred to when the
                 // benefit panels animate.
-                GameSettings.AddCountCoin(LevelInfoManager.GetSelectedLevelInfo().StarCoins[3 - star]);
-                ArchiveInfoManager.AddSkillPoint(LevelInfoManager.GetSelectedLevelInfo().skillPoints[3 - star]);
+                GameSettings.AddCountCoin(LevelInfoManager.GetSelectedLevelInfo().StarReward[3 - star]);
+                ArchiveInfoManager.AddSkillPoint(LevelInfoManager.GetSelectedLevelInfo().StarExpReward[3 - star]);
                 BenefitTitles[2].text = i18n.GetString(108);
-                BenefitGolds[2].text = "+" + LevelInfoManager.GetSelectedLevelInfo().Boost;
-                BenefitExps[2].text = "+" + LevelInfoManager.GetSelectedLevelInfo().Coins;
+                BenefitGolds[2].text = "+" + LevelInfoManager.GetSelectedLevelInfo().FirstPassDiamondReward;
+                BenefitExps[2].text = "+" + LevelInfoManager.GetSelectedLevelInfo().UnlockingReward;
                 GoldIcon.spriteName = "Star" + star;
                 // IsPassLevel unlocks the next level only when this level's slot within its
                 // chapter (order % 6) equals the chapter's progress.
@@ -434,16 +434,16 @@ public class NewResultView : AbstractView
         }
         else
         {
-            UMengConstant.FailLevel("Level-" + LevelInfoManager.GetSelectedLevelInfo().CurrentLevelOrder);
-            UMengConstant.OnEvent("Pass", string.Format("{0}_FailCnt", LevelInfoManager.GetSelectedLevelInfo().AttemptKind));
-            if (LevelInfoManager.GetSelectedLevelInfo().ChapterOrder == 9)
+            UMengConstant.FailLevel("Level-" + LevelInfoManager.GetSelectedLevelInfo().levelId);
+            UMengConstant.OnEvent("Pass", string.Format("{0}_FailCnt", LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit()));
+            if (LevelInfoManager.GetSelectedLevelInfo().chapter == 9)
             {
                 LabelGroup.SetActive(false);
                 BigRankSprite.gameObject.SetActive(true);
                 BigRankSprite.spriteName = "TextFAIL";
                 // In exam chapter 9 a failure is recorded only while the current rank slot is
                 // still inactive.
-                if (!ArchiveInfoData.bestTeams[archivment].IsActive)
+                if (!ArchiveInfoData.ArchiveInfoArray[archivment].IsActive)
                 {
                     LevelInfoManager.GetSelectedLevelInfo().Fail();
                 }
@@ -452,7 +452,7 @@ public class NewResultView : AbstractView
             {
                 LabelGroup.SetActive(true);
                 BigRankSprite.gameObject.SetActive(false);
-                if (LevelInfoManager.GetSelectedLevelInfo().IsChampionship == 0)
+                if (LevelInfoManager.GetSelectedLevelInfo().IsBoss == false)
                 {
                     LevelInfoManager.GetSelectedLevelInfo().Fail();
                 }
@@ -475,7 +475,7 @@ public class NewResultView : AbstractView
                     var t2 = currentLocal.Count;
                     // Offers the next car only when the player's car is not the last one in the
                     // class list; the next car is taken as CarIndex + 1.
-                    if ((t2 > 0) && (currentLocal[t2 - 1].Id != player.Data.CarIndex))
+                    if ((t2 > 0) && (currentLocal[t2 - 1].carId != player.Data.CarIndex))
                     {
                         Losing.text = string.Format(i18n.GetString(120), CarInfoData.carInfos[player.Data.CarIndex + 1].Name);
                         _changedCar = player.Data.CarIndex + 1;
@@ -488,7 +488,7 @@ public class NewResultView : AbstractView
                     }
                 }
                 else if (((tmpLocal == Territory.Bottom) || (tmpLocal == Territory.Large) || (tmpLocal == Territory.Institute))
-                    && (player.Data.CarIndex != CarInfoData.carInfos[15].Id))
+                    && (player.Data.CarIndex != CarInfoData.carInfos[15].carId))
                 {
                     Losing.text = string.Format(i18n.GetString(120), CarInfoData.carInfos[player.Data.CarIndex + 1].Name);
                     _changedCar = player.Data.CarIndex + 1;
@@ -520,11 +520,11 @@ public class NewResultView : AbstractView
                 }
                 else
                 {
-                    if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 2)
+                    if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 2)
                     {
                         LosePlayerLabels[i].text = i18n.GetString(95);
                     }
-                    if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 1)
+                    if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 1)
                     {
                         LosePlayerLabels[i].text = i18n.GetString(96);
                     }
@@ -544,21 +544,21 @@ public class NewResultView : AbstractView
             // slot to close the gap.
             WinRankGroup.transform.localPosition = LoseGroups[RaceManager.levelConfig.LapCount].transform.localPosition;
         }
-        if (isBest && LevelInfoManager.GetSelectedLevelInfo().ChapterOrder != 9)
+        if (isBest && LevelInfoManager.GetSelectedLevelInfo().chapter != 9)
         {
             if (newRecord)
             {
-                GameSettings.AddCountCoin(LevelInfoManager.GetSelectedLevelInfo().Coin);
-                if ((LevelInfoManager.GetSelectedLevelInfo().ChapterOrder >= ArchiveInfoManager.GetCurrentArchivement().Archivement) && !LevelInfoManager.GetSelectedLevelInfo().IsUnlock)
+                GameSettings.AddCountCoin(LevelInfoManager.GetSelectedLevelInfo().FirstPassGoldReward);
+                if ((LevelInfoManager.GetSelectedLevelInfo().chapter >= ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress) && !LevelInfoManager.GetSelectedLevelInfo().IsUnlock)
                 {
                     LevelInfoManager.GetSelectedLevelInfo().IsUnlock = true;
-                    LevelInfoManager.GetSelectedLevelInfo().IsFistPassed = true;
-                    ArchiveInfoManager.AddSkillPoint(LevelInfoManager.GetSelectedLevelInfo().Money);
+                    LevelInfoManager.GetSelectedLevelInfo().starAchieved = true;
+                    ArchiveInfoManager.AddSkillPoint(LevelInfoManager.GetSelectedLevelInfo().FirstPassExpReward);
                 }
                 else if (LevelInfoManager.GetSelectedLevelInfo().IsUnlock)
                 {
                     BenefitExps[0].gameObject.SetActive(false);
-                    if (LevelInfoManager.GetSelectedLevelInfo().IsFistPassed)
+                    if (LevelInfoManager.GetSelectedLevelInfo().starAchieved)
                     {
                         BenefitBargeButtonLabel.text = i18n.GetString(72);
                     }
@@ -582,8 +582,8 @@ public class NewResultView : AbstractView
                  LevelInfoManager.GetSelectedLevelInfo().Grade > 0f) ||
                 LevelInfoManager.GetSelectedLevelInfo().Grade <= 0f)
             {
-                GameSettings.AddCountCoin(LevelInfoManager.GetSelectedLevelInfo().Boost);
-                ArchiveInfoManager.AddSkillPoint(LevelInfoManager.GetSelectedLevelInfo().Coins);
+                GameSettings.AddCountCoin(LevelInfoManager.GetSelectedLevelInfo().FirstPassDiamondReward);
+                ArchiveInfoManager.AddSkillPoint(LevelInfoManager.GetSelectedLevelInfo().UnlockingReward);
                 if (newRecord)
                 {
                     NoobSprite.spriteName = "TextFirstPass";
@@ -625,12 +625,12 @@ public class NewResultView : AbstractView
         }
         else
         {
-            if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 2)
+            if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 2)
             {
                 RunTimeLabel.text = i18n.GetString(95);
                 RunTimeTitleLabel.gameObject.SetActive(false);
             }
-            if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 1)
+            if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 1)
             {
                 RunTimeLabel.text = i18n.GetString(96);
                 RunTimeTitleLabel.gameObject.SetActive(false);
@@ -641,11 +641,11 @@ public class NewResultView : AbstractView
         LevelInfoManager.GetSelectedLevelInfo().Grade = scdRankingTime;
         if (scdRankingTime == -1f)
         {
-            if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 2)
+            if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 2)
             {
                 BestTimeLabel.text = i18n.GetString(95);
             }
-            if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 1)
+            if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 1)
             {
                 BestTimeLabel.text = i18n.GetString(96);
             }
@@ -654,7 +654,7 @@ public class NewResultView : AbstractView
         {
             BestTimeLabel.text = Utils.ConvertTime2String(scdRankingTime);
         }
-        if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 1)
+        if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 1)
         {
             for (int i = 0; i < CoinLabels.Length; i++)
             {
@@ -663,11 +663,11 @@ public class NewResultView : AbstractView
                     // Coin thresholds are listed from hardest to easiest (CoinLabels.Length - i);
                     // each shows its Oversleep time and how far this run was from it.
                     CoinLabels[i].text = string.Format(i18n.GetString(99), CoinLabels.Length - i,
-                        Utils.ConvertTime2String(LevelInfoManager.GetSelectedLevelInfo().Oversleep[i]), i18n.GetString(96));
+                        Utils.ConvertTime2String(LevelInfoManager.GetSelectedLevelInfo().starTimes[i]), i18n.GetString(96));
                 }
                 else
                 {
-                    float t = LevelInfoManager.GetSelectedLevelInfo().Oversleep[i] - scdRankingTime;
+                    float t = LevelInfoManager.GetSelectedLevelInfo().starTimes[i] - scdRankingTime;
                     if (t > 0f)
                     {
                         string timeStr = "+" + Utils.ConvertTime2String(t);
@@ -675,7 +675,7 @@ public class NewResultView : AbstractView
                             string.Format(
                                 i18n.GetString(99),
                                 CoinLabels.Length - i,
-                                Utils.ConvertTime2String(LevelInfoManager.GetSelectedLevelInfo().Oversleep[i]),
+                                Utils.ConvertTime2String(LevelInfoManager.GetSelectedLevelInfo().starTimes[i]),
                                 string.Format(i18n.GetString(20), timeStr));
                     }
                     else
@@ -685,7 +685,7 @@ public class NewResultView : AbstractView
                          string.Format(
                              i18n.GetString(99),
                              CoinLabels.Length - i,
-                             Utils.ConvertTime2String(LevelInfoManager.GetSelectedLevelInfo().Oversleep[i]),
+                             Utils.ConvertTime2String(LevelInfoManager.GetSelectedLevelInfo().starTimes[i]),
                              string.Format(i18n.GetString(21), timeStr));
                     }
                 }
@@ -697,16 +697,16 @@ public class NewResultView : AbstractView
         }
         if (isBest)
         {
-            if (LevelInfoManager.GetSelectedLevelInfo().ChapterOrder == 9)
+            if (LevelInfoManager.GetSelectedLevelInfo().chapter == 9)
             {
                 // Rank rose during this call because of the exam reward, so the text, analytics
                 // and level-up animation use the newly earned slot.
-                if (archivment < ArchiveInfoManager.GetCurrentArchivement().Archivement)
+                if (archivment < ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress)
                 {
-                    BenefitStarLabel.text = string.Format(i18n.GetString(123), ArchiveInfoData.bestTeams[rememberedIndex].PlayerNumber)
-                                                          + string.Format(i18n.GetString(124), ArchiveInfoData.bestTeams[rememberedIndex].Money);
-                    UMengConstant.OnEvent("Rank", string.Format("{0}_{1}", ArchiveInfoData.bestTeams[rememberedIndex].LevelName, LevelInfoManager.GetSelectedLevelInfo().AttemptKind));
-                    UMengConstant.SetPlayerLevel(ArchiveInfoManager.GetCurrentArchivement().Archivement);
+                    BenefitStarLabel.text = string.Format(i18n.GetString(123), ArchiveInfoData.ArchiveInfoArray[rememberedIndex].Target)
+                                                          + string.Format(i18n.GetString(124), ArchiveInfoData.ArchiveInfoArray[rememberedIndex].Money);
+                    UMengConstant.OnEvent("Rank", string.Format("{0}_{1}", ArchiveInfoData.ArchiveInfoArray[rememberedIndex].Name, LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit()));
+                    UMengConstant.SetPlayerLevel(ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress);
                     IsLevelUp = true;
                 }
                 else
@@ -714,47 +714,47 @@ public class NewResultView : AbstractView
                     BenefitStarLabel.text = i18n.GetString(73);
                     IsLevelUp = false;
                 }
-                ResultImageBarge.spriteName = ArchiveInfoData.bestTeams[rememberedIndex].SpriteName;
-                TextResultBigButton.spriteName = ArchiveInfoData.bestTeams[rememberedIndex].SpriteSomeName;
-                TextResultSomeButton.spriteName = ArchiveInfoData.bestTeams[rememberedIndex].SpriteBigName;
+                ResultImageBarge.spriteName = ArchiveInfoData.ArchiveInfoArray[rememberedIndex].SpriteName;
+                TextResultBigButton.spriteName = ArchiveInfoData.ArchiveInfoArray[rememberedIndex].ImageName;
+                TextResultSomeButton.spriteName = ArchiveInfoData.ArchiveInfoArray[rememberedIndex].SpriteName;
             }
             else
             {
                 // No rank change, so the text shows progress toward the next rank, or only the
                 // current count at the top rank.
-                if (archivment == ArchiveInfoManager.GetCurrentArchivement().Archivement)
+                if (archivment == ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress)
                 {
                     if (archivment < 9)
                     {
                         BenefitBargeLabel.text =
                             string.Format(i18n.GetString(125),
-                                ArchiveInfoData.bestTeams[archivment + 1].Money,
-                                (ArchiveInfoData.bestTeams[archivment + 1].PlayerNumber - ArchiveInfoManager.currentPlayerNumber));
+                                ArchiveInfoData.ArchiveInfoArray[archivment + 1].Money,
+                                (ArchiveInfoData.ArchiveInfoArray[archivment + 1].Target - ArchiveInfoManager.sTotalUserMedal));
                     }
                     else
                     {
-                        BenefitBargeLabel.text = string.Format(i18n.GetString(128), ArchiveInfoManager.currentPlayerNumber);
+                        BenefitBargeLabel.text = string.Format(i18n.GetString(128), ArchiveInfoManager.sTotalUserMedal);
                     }
                     IsLevelUp = false;
                 }
                 else
                 {
-                    BenefitBargeLabel.text = string.Format(i18n.GetString(110), ArchiveInfoManager.currentPlayerNumber)
+                    BenefitBargeLabel.text = string.Format(i18n.GetString(110), ArchiveInfoManager.sTotalUserMedal)
                                                           + string.Format(i18n.GetString(124), ArchiveInfoManager.GetCurrentArchivement().Money);
-                    UMengConstant.OnEvent("Rank", string.Format("{0}_{1}", ArchiveInfoManager.GetCurrentArchivement().LevelName, LevelInfoManager.GetSelectedLevelInfo().AttemptKind));
-                    UMengConstant.SetPlayerLevel(ArchiveInfoManager.GetCurrentArchivement().Archivement);
+                    UMengConstant.OnEvent("Rank", string.Format("{0}_{1}", ArchiveInfoManager.GetCurrentArchivement().Name, LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit()));
+                    UMengConstant.SetPlayerLevel(ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress);
                     IsLevelUp = true;
                 }
                 for (int i = 0; i < LevelSprites.Length; i++)
                 {
                     LevelSprites[i].spriteName = ArchiveInfoManager.GetCurrentArchivement().SpriteName;
                 }
-                ExpIcon.spriteName = ArchiveInfoManager.GetCurrentArchivement().SpriteSomeName;
-                ItemIcon.spriteName = ArchiveInfoManager.GetCurrentArchivement().SpriteBigName;
+                ExpIcon.spriteName = ArchiveInfoManager.GetCurrentArchivement().SpriteName;
+                ItemIcon.spriteName = ArchiveInfoManager.GetCurrentArchivement().ImageName;
                 // Reaching a rank opens the chapter with the same index at once.
-                if (ChapterInfoData.statusChapters[ArchiveInfoManager.GetCurrentArchivement().Archivement].IsLocked())
+                if (ChapterInfoData.statusChapters[ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress].IsLocked())
                 {
-                    ChapterInfoData.statusChapters[ArchiveInfoManager.GetCurrentArchivement().Archivement].UnlockChapterImmidietly(null);
+                    ChapterInfoData.statusChapters[ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress].UnlockChapterImmidietly(null);
                 }
             }
         }
@@ -771,7 +771,7 @@ public class NewResultView : AbstractView
                     RankRankLabels[i].text = "[FFFF00]" + (i + 1) + "[-]";
                     RankPlayerLabels[i].text = "[FFFF00]" + rankings[i].Data.PlayerName + "[-]";
                     RankTimeLabels[i].text = "[FFFF00]" + rankings[i].Data.Tag + "[-]";
-                    if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 2)
+                    if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 2)
                     {
                         // In rule 2 only the first two finishers show a time; the rest show key
                         // 95.
@@ -784,7 +784,7 @@ public class NewResultView : AbstractView
                             RankCarLabels[i].text = "[FFFF00]" + Utils.ConvertTime2String(rankings[i].Time) + "[-]";
                         }
                     }
-                    else if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 1)
+                    else if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 1)
                     {
                         if (rankings[i].Time < 0f)
                         {
@@ -805,7 +805,7 @@ public class NewResultView : AbstractView
                     RankRankLabels[i].text = (i + 1) + (string.Empty);
                     RankPlayerLabels[i].text = rankings[i].Data.PlayerName;
                     RankTimeLabels[i].text = rankings[i].Data.Tag;
-                    if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 2)
+                    if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 2)
                     {
                         if (i > 1)
                         {
@@ -816,11 +816,11 @@ public class NewResultView : AbstractView
                             RankCarLabels[i].text = Utils.ConvertTime2String(rankings[i].Time);
                         }
                     }
-                    else if (LevelInfoManager.GetSelectedLevelInfo().Rule.IsUnlimited == 1)
+                    else if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 1)
                     {
                         // Opponents who did not finish, or finished slower than the easiest coin
                         // threshold Oversleep[2], are shown as key 96.
-                        if (!rankings[i].IsFinished || rankings[i].Time > LevelInfoManager.GetSelectedLevelInfo().Oversleep[2])
+                        if (!rankings[i].IsFinished || rankings[i].Time > LevelInfoManager.GetSelectedLevelInfo().starTimes[2])
                         {
                             RankCarLabels[i].text = i18n.GetString(96);
                         }
@@ -848,7 +848,7 @@ public class NewResultView : AbstractView
     /// </summary>
     public void PlaySoundWin(float[] times)
     {
-        if (GameSettings.soundVolumeSetting == 1)
+        if (GameSettings.soundSwitch == 1)
         {
             foreach (float time in times)
             {

@@ -47,6 +47,8 @@ public class RaceRegister
     public LapInfo[] Laps;
     public float Time;
     public bool IsFinished;
+    // The coins the racer picked up on the track.
+    public int Coins;
 
     public RacerInfo drk { get { return Data; } }
     public RacerInfo orderInfo { get { return Data; } }

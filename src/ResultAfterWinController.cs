@@ -17,8 +17,8 @@ public class ResultAfterWinController : AbstractController
     private void Awake()
     {
         _view = GetComponent<ResultAfterWinView>();
-        _view.BlackR = BlackR;
-        _view.ReturnR = ReturnR;
+        _view.btnGiftDelegate = BlackR;
+        _view.btnRankDelegate = ReturnR;
     }
 
     private void Start()
@@ -33,7 +33,7 @@ public class ResultAfterWinController : AbstractController
 
     private void Init(ResultInfo info)
     {
-        ItemAssistantWidget.Create(_view.FatherPlace, 100, null, false, null);
+        ItemAssistantWidget.Create(_view.gameObj, 100, null, false, null);
         _view.Init(info);
         _backR = ReturnR;
         if (GuideConstant.NeedShowGuideOne())

@@ -42,10 +42,13 @@ public class ResultAfterWinView : AbstractView {
 	
 	public Constant.VoidVoidDelegate afterShowFinishDelegate;
 	
+	// Set by the reward guide, which waits for the chests to be shown.
+	public Constant.VoidVoidDelegate treasureFinishDelegate;
+	
 	void Awake() {
 		// With sound off, the particle effects are muted here so their audio sources play
 		// silently.
-		if (GameSettings.bnVoice == 0) {
+		if (GameSettings.soundSwitch == 0) {
            foreach(GameObject item in particles) {
            	  item.GetComponent<AudioSource>().volume = 0.0f;
            }
@@ -79,6 +82,7 @@ public class ResultAfterWinView : AbstractView {
 		resultInfo = info;
 		InitBackground();
 		InitResultAward();
+		InitTreasureWidgets();
 		
 		btnViewGift.SetDelegate(btnGiftDelegate);
 		btnViewRank.SetDelegate(btnRankDelegate);
@@ -103,8 +107,14 @@ public class ResultAfterWinView : AbstractView {
 		int coinVal = resultInfo.coinVal;
 		int extraCoin = resultInfo.extraCoin;
 		
-		// Adds number to the saved coin total when the view is set up, before the count-up starts.
+		// Adds number, the race's coins, to the saved coin total when the view is set up; the
+		// count-up then runs from the old total to the new one.
+		number = coreVal + coinVal + extraCoin;
+		labelCoin.text = number.ToString();
+		tempNumber = GameSettings.countCoin;
+		labelCurrentCoin.text = tempNumber.ToString();
 		GameSettings.AddCountCoin(number);
+		endNumber = GameSettings.countCoin;
 		// The wait grows with the chest count, 0.42 s per chest, e.g. 1.26 s for three.
 		Invoke("UpdateCoinInvoke", 0.42f * resultInfo.treasureCount);
 	}
@@ -135,11 +145,15 @@ public class ResultAfterWinView : AbstractView {
 		TreasureInfo info = null;
 		Constant.VoidVoidDelegate del = null;
 		
+		// The chests' groups rise with the chapter: T_1 to T_5, and T_D_1 to T_D_5 for the priced one.
+		int tier = Mathf.Min(resultInfo.level.chapter + 1, 5);
+		
 		// Always makes three chest slots; only the first treasureCount get a click handler that
 		// opens them.
 		for (int i = 0; i < 3; i++) {
 			if (i < resultInfo.treasureCount) {
 				activeState = true;
+				info = TreasureInfoModel.GetTreasureInfo("T_" + tier);
 				del = OpenTreasure;
 			}
 			else {
@@ -150,7 +164,7 @@ public class ResultAfterWinView : AbstractView {
 			
 			ItemResultAwardTreasureWidget widget = ItemResultAwardTreasureWidget
 				.Create(gameObject.GetComponent<ResultAfterWinController>(), 
-					beaconRoot, 
+					treasureRoot, 
 					i, 
 					activeState, 
 					info,
@@ -163,7 +177,7 @@ public class ResultAfterWinView : AbstractView {
 		}
 
 		activeState = true;
-		
+		info = TreasureInfoModel.GetTreasureInfo("T_D_" + tier);
 		del = null;
 		
 		// The beacon widget goes into slot index 3, after the three chests, and has no click

@@ -48,6 +48,8 @@ public class ResultController : AbstractController
 
 	private void ClickNext(GameObject go)
 	{
+		ResultAfterWinController.Create(resultInfo);
+		Remove();
 	}
 	
 	private void ClickHome(GameObject go)
@@ -69,6 +71,7 @@ public class ResultController : AbstractController
 	
 	private void ClickBack(GameObject go)
 	{
+		ClickHome(go);
 	}
 	
 	/// <summary>
@@ -85,14 +88,17 @@ public class ResultController : AbstractController
 		playerResultWidget = viewResult.PlayerResultWidget;
 
 		InitGameData();
+		float record = GameSettings.GetLevelRecord(resultInfo.level.levelId);
+		viewResult.UpdateResult(raceResult, null, record < 0 ? null : Utils.ConvertTime2String(record));
 	}
 	
 	private void InitGameData() {
 		LevelInfo currentLevel = LevelInfoManager.GetSelectedLevelInfo();
 		
 		resultInfo.level = currentLevel;
+		UpdateResultInfoRank(currentLevel);
 		
-		GameSettings.AddLevelPlayCount(currentLevel.LevelId);
+		GameSettings.AddLevelPlayCount(currentLevel.levelId);
 		// Play count and medal are saved before the tasks are checked, so the overall medal task
 		// sees the updated total.
 		GameSettings.SetLevelMedal(currentLevel, currentMedal);	
@@ -111,28 +117,28 @@ public class ResultController : AbstractController
 		
         // Analytics events use two-digit level ids; unknown control style or camera values are not
         // reported.
-        UMengConstant.OnEvent("FPS", string.Format("{0}_FPS_{1}", currentLevel.Order.FormatDoubleDigit(), UMengConstant.FormatFPS()));
-        UMengConstant.OnEvent("Tool", string.Format("{0}_N2_{1}", currentLevel.LevelId.FormatDoubleDigit(), playerResultWidget.NumberNOUsed));
-        UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Spurt_{1}", currentLevel.LevelId.FormatDoubleDigit(), playerResultWidget.NumberSpurtUsed));
-        UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Magnet_{1}", currentLevel.LevelId.FormatDoubleDigit(), playerResultWidget.NumberNormalBonus));
+        UMengConstant.OnEvent("FPS", string.Format("{0}_FPS_{1}", currentLevel.levelId.FormatDoubleDigit(), UMengConstant.FormatFPS()));
+        UMengConstant.OnEvent("Tool", string.Format("{0}_N2_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.ekh));
+        UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Spurt_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.eki));
+        UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Magnet_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.ࠓ));
 		
-		switch (GameSettings.levelControlStyle) {
+		switch (GameSettings.controlWay) {
 		case 0:
-			UMengConstant.OnEvent("Drive", string.Format("{0}_GS", currentLevel.LevelId.FormatDoubleDigit()));
+			UMengConstant.OnEvent("Drive", string.Format("{0}_GS", currentLevel.levelId.FormatDoubleDigit()));
 			break;
 		case 1:
-			UMengConstant.OnEvent("Drive", string.Format("{0}_TS", currentLevel.LevelId.FormatDoubleDigit()));
+			UMengConstant.OnEvent("Drive", string.Format("{0}_TS", currentLevel.levelId.FormatDoubleDigit()));
 			break;
 		default:
 			break;
 		}
 		
-		switch (GameSettings.levelDriveView) {
+		switch (GameSettings.driveView) {
 		case 1:
-			UMengConstant.OnEvent("Drive", string.Format("{0}_Near", currentLevel.LevelId.FormatDoubleDigit()));
+			UMengConstant.OnEvent("Drive", string.Format("{0}_Near", currentLevel.levelId.FormatDoubleDigit()));
 			break;
 		case 0:
-			UMengConstant.OnEvent("Drive", string.Format("{0}_Far", currentLevel.LevelId.FormatDoubleDigit()));
+			UMengConstant.OnEvent("Drive", string.Format("{0}_Far", currentLevel.levelId.FormatDoubleDigit()));
 			break;
 		default:
 			break;
@@ -145,17 +151,21 @@ public class ResultController : AbstractController
 				TaskInfo.ScopeEnum.overall.ToString(), 
 				TaskInfo.ConditionEnum.equal.ToString(), 
 				TaskInfo.TypeEnum.level_pass.ToString(), 
-				currentLevel.LevelId);
+				currentLevel.levelId);
+			// A win on the chapter's furthest open level opens the next one.
+			if (ChapterInfoData.statusChapters[currentLevel.chapter].ProgressLevel == currentLevel.levelId % LevelInfoData.LEVELS_PER_CHAPTER) {
+				LevelInfoManager.UnlockNextLevel(currentLevel.chapter);
+			}
 			
 			Invoke ("PlayEffectWinInvoke", 1f);
 			
 			
-			float record = GameSettings.GetLevelRecord(currentLevel.LevelId);
+			float record = GameSettings.GetLevelRecord(currentLevel.levelId);
 			// A negative stored record means no time has been set yet, so any finish time becomes
 			// the new record.
-			if (playerResultWidget.resultTime < record
+			if (playerResultWidget.ࢫ < record
 				|| record < 0) {
-					GameSettings.SetLevelRecord(currentLevel.LevelId, playerResultWidget.resultTime);
+					GameSettings.SetLevelRecord(currentLevel.levelId, playerResultWidget.ࢫ);
 					betterBefore = true;
 				}
 		}
@@ -179,7 +189,7 @@ public class ResultController : AbstractController
 	}
 	
 	private void UpdateResultInfoRank(LevelInfo level) {
-		UpdateResultInfo(level, playerResultWidget, playerResultWidget.resultTime);
+		UpdateResultInfo(level, playerResultWidget, playerResultWidget.ࢫ);
 	}
 	
 	private void UpdateResultInfoPickup(LevelInfo level) {
@@ -196,28 +206,38 @@ public class ResultController : AbstractController
 	
 	private void UpdateResultInfo(LevelInfo level, ItemPlayerResultWidget player, int effectCount) {
 		// A result that is not the local player counts as a loss with no medals.
-		if (player.isPlayer == false) {
+		if (player.ekk == false) {
 			raceResult = false;
 			currentMedal = 0;			
 		} 
 	}
 	
 	private void UpdateResultInfoNumberShua(LevelInfo level, ItemPlayerResultWidget player, int effectCount) {
-		if (player.isPlayer == false) {			
+		if (player.ekk == false) {			
 			raceResult = false;
 			currentMedal = 0;
 		} 
 	}
 	
 	private void UpdateResultInfo(LevelInfo level, ItemPlayerResultWidget player, float effectCount) {
-		if (player.isPlayer == false) {
+		if (player.ekk == false) {
 			raceResult = false;
 			currentMedal = 0;
-		} 
+		} else {
+			// One medal for each star goal met: a time within the goal's time in a timed level, else
+			// a place within the goal's rank; any medal passes the level.
+			currentMedal = 0;
+			for (int i = 0; i < (level.ModeInfo.ModeType == 2 ? 2 : 3); i++) {
+				if (level.ModeInfo.ModeType == 1 ? effectCount <= level.starTimes[i] : player.ekj <= i + 1) {
+					currentMedal++;
+				}
+			}
+			raceResult = currentMedal > 0;
+		}
 	}
 	
 	private void UpdateResultInfoNumberShua(LevelInfo level, ItemPlayerResultWidget player, float effectCount) {
-		if (player.isPlayer == false) {
+		if (player.ekk == false) {
 			raceResult = false;
 			currentMedal = 0;
 		} 

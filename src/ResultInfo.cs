@@ -22,11 +22,8 @@ public class ResultInfo
 		get { return 0; }
 	}
 	
-	/// <summary>
-	/// Always reads 0, just like coreVal.
-	/// </summary>
 	public int coinVal {
-		get { return 0; }
+		get { return _coinCount; }
 	}
 	
 	public LevelInfo level {

@@ -108,7 +108,7 @@ public class ResultRewardGuide : AbstractGuide
 	protected void Step02Event01Invoke()
     {
         //切换一次界面,显示宝箱
-		foreach (ItemResultAwardTreasureWidget treasureWidget in m_View.TreasurelistParent)
+		foreach (ItemResultAwardTreasureWidget treasureWidget in m_View.TreasureWidgets)
 		{
 			ItemResultAwardTreasureWidget treasure = treasureWidget;
 			// These named child parts stay above the mask at the guide depth.
@@ -176,9 +176,9 @@ public class ResultRewardGuide : AbstractGuide
     // 直接切换代理,只有当点击了UITexture红包区域才会回调给调用者
     private void OnEventCallback03(GameObject obj)
     {
-        ItemResultAwardTreasureWidget treasureWidget = m_View.ExpTreasure;
+        ItemResultAwardTreasureWidget treasureWidget = m_View.BeaconWidget;
         treasureWidget.HideGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"}, 0);
-        m_View.ExpTreasure.eventDelegate(obj);                    // 调用宝箱回调函数
+        m_View.BeaconWidget.eventDelegate(obj);                    // 调用宝箱回调函数
 
         // A 2 second wait gives the chest-open effect time to play before the next chat.
         Invoke("Step04EventInvoke", 2.0f);
@@ -212,7 +212,7 @@ public class ResultRewardGuide : AbstractGuide
     {
         SetMaskDelegate(null);
         SetLabelTip(null);
-        ItemResultAwardTreasureWidget treasureWidget = m_View.ExpTreasure;
+        ItemResultAwardTreasureWidget treasureWidget = m_View.BeaconWidget;
         // The exp chest is lifted again to the mask depth for the next chat.
         treasureWidget.HideGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"},this.mask.depth);
 
@@ -237,7 +237,7 @@ public class ResultRewardGuide : AbstractGuide
 
     private void OnEventCallback04(GameObject obj)
     {
-        this.m_View.btnRace.eventDelegate(obj);
+        this.m_View.btnViewRank.eventDelegate(obj);
         // Guide one is marked finished after the race tap is forwarded. Remove is never called
         // here.
         GuideConstant.FinishGuideOne();  // 完成引导1

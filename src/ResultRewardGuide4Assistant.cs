@@ -66,6 +66,6 @@ public class ResultRewardGuide4Assistant : AbstractGuide
     private void OnEventCallback01(GameObject obj)
     {
         // Forwards the tap to the race button; the guide is not removed here.
-        this.m_View.btnRace.eventDelegate(obj);
+        this.m_View.btnViewRank.eventDelegate(obj);
     }
 }

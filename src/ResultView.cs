@@ -37,11 +37,11 @@ public class ResultView : AbstractView
 	void Awake ()
 	{		
 		// Stretches the bonus panel's height and clip area by the screen height factor.
-		bonusPanel.transform.localPosition = Vector3.Scale(bonusPanel.transform.localPosition, new Vector3(1, Constant.ADAPTION_HEIGHT, 1));
-		bonusPanel.clipRange = Vector4.Scale(bonusPanel.clipRange, new Vector4(1, 1, 1, Constant.ADAPTION_HEIGHT));
+		bonusPanel.transform.localPosition = Vector3.Scale(bonusPanel.transform.localPosition, new Vector3(1, Constant.heightRatio, 1));
+		bonusPanel.clipRange = Vector4.Scale(bonusPanel.clipRange, new Vector4(1, 1, 1, Constant.heightRatio));
 		
 		// Sound is only switched on here; it is never switched off in this method.
-		if (GameSettings.bnVoice == 1) {
+		if (GameSettings.soundSwitch == 1) {
 			sound.enabled = true;
 		}
 	}
@@ -89,9 +89,11 @@ public class ResultView : AbstractView
 		}
 		
 		if (hit != null) {
+			labelHit.text = hit;
 			labelHit.gameObject.SetActive(true);
 		}
 		if (record != null) {
+			labelRecord.text = record;
 			labelRecord.gameObject.SetActive(true);
 		}
 		
@@ -152,7 +154,7 @@ public class ResultView : AbstractView
 	
 	
 	public void PlaySoundWin(float[] times) {
-		if (GameSettings.bnVoice == 1) {
+		if (GameSettings.soundSwitch == 1) {
 			foreach (float time in times) {
 				// Schedules one praise sound for each effect time; every call adds its own
 				// AudioSource, so the sounds can overlap.
@@ -177,7 +179,7 @@ public class ResultView : AbstractView
 		bonusPanel.depth = 0;
 		
 		// The star button hides once the super gift has been bought.
-		if (GiftInfoModel.GetSuperGiftInfo().IsGiftPurchased) {
+		if (GiftInfoModel.GetSuperGiftInfo().got) {
 			labelStar.Hide();
 		}
 	}

@@ -55,6 +55,6 @@ public class ResultWinGuide : AbstractGuide
 
     private void OnEventCallback01(GameObject obj)
     {
-        this.m_View.btnConfirm.eventDelegate(obj);
+        this.m_View.btnNext.eventDelegate(obj);
     }
 }

@@ -56,7 +56,7 @@ public class SimpleResultWinGuide : AbstractGuide
         {
             // If the view is null the callback is never hooked, so the tutorial never advances or
             // finishes.
-            resultWinView.OnItemResultAwardTreasureCallback = Step01Event02;
+            resultWinView.afterShowFinishDelegate = Step01Event02;
         }
     }
 
@@ -69,7 +69,7 @@ public class SimpleResultWinGuide : AbstractGuide
 
     protected void Step01Event01Invoke()
     {
-        foreach (ItemResultAwardTreasureWidget item in resultWinView.itemTreasureList)
+        foreach (ItemResultAwardTreasureWidget item in resultWinView.TreasureWidgets)
         {
             item.HideGuide(new List<string>() { "ImgTreasure", "ImgGet", "LabelItemGet" }, mask.depth);
         }
@@ -91,8 +91,8 @@ public class SimpleResultWinGuide : AbstractGuide
     /// </summary>
     void Step01Event01(GameObject go)
     {
-        ItemResultAwardTreasureWidget rewardTreasureWidget = go.GetComponent<ItemGuideWidget>().widgets.GetComponent<ItemResultAwardTreasureWidget>();
+        ItemResultAwardTreasureWidget rewardTreasureWidget = go.GetComponent<ItemGuideWidget>().ParentObject.GetComponent<ItemResultAwardTreasureWidget>();
         rewardTreasureWidget.HideGuide(new List<string>() { "ImgTreasure", "ImgGet", "LabelItemGet" }, 0);
-        rewardTreasureWidget.onClick_Treasure(go);
+        rewardTreasureWidget.eventDelegate(go);
     }
 }

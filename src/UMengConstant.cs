@@ -134,4 +134,70 @@ public class UMengConstant
     {
         return PlatformUtil.GetConfigParams(key, isMerge);
     }
+
+    public static void FinishLevel(string level)
+    {
+        PlatformUtil.FinishLevel(level);
+    }
+
+    public static void FailLevel(string level)
+    {
+        PlatformUtil.FailLevel(level);
+    }
+
+    public static void SetPlayerLevel(int level)
+    {
+        PlatformUtil.SetPlayerLevel(level);
+    }
+
+    public static void Bonus(string item, int amount, double price, int bonusType)
+    {
+        PlatformUtil.Bonus(item, amount, price, bonusType);
+    }
+
+    /// <summary>
+    /// The frame rate the game runs at, in frames a second.
+    /// </summary>
+    public static string FormatFPS()
+    {
+        return Mathf.RoundToInt(1f / Time.deltaTime).ToString();
+    }
+
+    public static void CheckFirstEndRace(string level)
+    {
+        OnEventOnce("FirstEndRace", level);
+    }
+
+    /// <summary>
+    /// Sent the first time each level is passed.
+    /// </summary>
+    public static void CheckPassEventFirstPass(string level, string car)
+    {
+        string key = "umeng_once_Pass_FirstPass_" + level;
+        if (PlayerPrefs.GetInt(key, 0) == 0)
+        {
+            PlayerPrefs.SetInt(key, 1);
+            OnEvent("Pass", level + "_FirstPass_" + car);
+        }
+    }
+
+    public static void CheckFirstOpenBox()
+    {
+        OnEventOnce("FirstOpenBox", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstOpenBoxVIP()
+    {
+        OnEventOnce("FirstOpenBoxVIP", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstIntoRewardGuide()
+    {
+        OnEventOnce("FirstIntoRewardGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstEndRewardGuide()
+    {
+        OnEventOnce("FirstEndRewardGuide", PlatformUtil.GetChannelId());
+    }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the race scene's own code, which is not among these files: the driving, the
 // rivals and the laps are not rebuilt. RaceManager runs a race that the start ends with
-// `race RANK SECONDS`; it then registers every racer (the player at that rank and time, each
-// rival of the scene's level config one second apart by rank) and prints the registers.
+// `race RANK SECONDS [COINS]`; it then registers every racer (the player at that rank and time
+// with the coins it picked up, each rival of the scene's level config one second apart by rank),
+// prints the registers and opens the result screen with them.
 // CarFacotry and MaterialFactory stand for the race's caches of car models and materials; this
 // race loads none, so they have nothing to release. Compiled with the game, whose types it uses.
 using System;
@@ -54,10 +55,10 @@ public class RaceManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Ends the race with the player at rank (1 is first) in seconds, and returns the registers in
-    /// the order of the ranking.
+    /// Ends the race with the player at rank (1 is first) in seconds with the coins picked up, and
+    /// returns the registers in the order of the ranking.
     /// </summary>
-    public RaceRegister[] Finish(int rank, float seconds)
+    public RaceRegister[] Finish(int rank, float seconds, int coins = 0)
     {
         int count = levelConfig.Rivals.Length + 1;
         if (rank < 1 || rank > count)
@@ -71,6 +72,7 @@ public class RaceManager : MonoBehaviour
             if (i + 1 == rank)
             {
                 registers[i] = Register(true, GameSettings.heroName, CarInfoManager.GetCurrentCarInfo(), rank, seconds);
+                registers[i].Coins = coins;
             }
             else
             {
@@ -79,7 +81,7 @@ public class RaceManager : MonoBehaviour
             }
             Debug.Log("[race] " + (i + 1) + ". " + registers[i].Data.PlayerName + "  " + registers[i].Data.Tag + "  " + Utils.ConvertTime2String(registers[i].Time) + (registers[i].Data.IsPlayer ? "  (player)" : ""));
         }
-        // The result screen is not built yet: ResultController.Create(registers) goes here.
+        ResultController.Create(registers);
         return registers;
     }
 

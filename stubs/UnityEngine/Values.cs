@@ -47,6 +47,7 @@ namespace UnityEngine
     {
         public static float Abs(float f) { return Math.Abs(f); }
         public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
+        public static int Min(int a, int b) { return Math.Min(a, b); }
     }
 
     public struct Color

@@ -1,0 +1,17 @@
+/// <summary>
+/// 玩家信息: a racer of a ranking row other than the hero, shown by its avatar sprite (egc).
+/// </summary>
+public class PlayerInfo
+{
+    private string _avatar;
+
+    public PlayerInfo(string avatar)
+    {
+        _avatar = avatar;
+    }
+
+    public string egc
+    {
+        get { return _avatar; }
+    }
+}
