@@ -123,6 +123,7 @@ public static class Start
     {
         new[] { "UILabel", "text" }, new[] { "UISprite", "spriteName" },
         new[] { "UIInput", "value" }, new[] { "UIToggle", "value" },
+        new[] { "AudioSource", "isPlaying" },
     };
 
     private static void Show(Transform t, int depth, StringBuilder sb)

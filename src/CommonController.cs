@@ -51,6 +51,12 @@ public class CommonController : AbstractController
     /// </summary>
     private void OnOptionClick(GameObject go)
     {
+        // The feature button (label 150) was optionDelegate's only button in the first commit: it opens the settings.
+        if (go == mainView.buttonFeature.gameObject)
+        {
+            SettingController.Create(this, null);
+            return;
+        }
         OptionController.Create(this, OptionView.TAB_PROFILE, this);
     }
 

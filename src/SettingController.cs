@@ -53,22 +53,22 @@ public class SettingController : AbstractController
 	
 	public void ControlKey(GameObject go) {
 		// A control style of 1 means keys and 0 means gravity; the view shows 1 as on.
-		GameSettings.levelControlStyle = 1;
-		CallbackListener("control_way", GameSettings.levelControlStyle);
+		GameSettings.controlWay = 1;
+		CallbackListener("control_way", GameSettings.controlWay);
 	}
 	public void ControlGravity(GameObject go) {
-		GameSettings.levelControlStyle = 0;
-		CallbackListener("control_way", GameSettings.levelControlStyle);
+		GameSettings.controlWay = 0;
+		CallbackListener("control_way", GameSettings.controlWay);
 	}
 	
 	public void DriveViewStandard(GameObject go) {
 		// A drive view of 1 means near and 0 means far, to match the analytics names.
-		GameSettings.levelDriveView = 1;
-		CallbackListener("drive_view", GameSettings.levelDriveView);
+		GameSettings.driveView = 1;
+		CallbackListener("drive_view", GameSettings.driveView);
 	}
 	public void DriveViewOverlook(GameObject go) {
-		GameSettings.levelDriveView = 0;
-		CallbackListener("drive_view", GameSettings.levelDriveView);
+		GameSettings.driveView = 0;
+		CallbackListener("drive_view", GameSettings.driveView);
 	}
 	
 	public void MusicSwitchOn(GameObject go) {
@@ -78,39 +78,39 @@ public class SettingController : AbstractController
 			bgmGameObj.GetComponent<TweenVolume>().enabled = true;
 			bgmGameObj.audio.Play();
 		}
-		GameSettings.bnMusic = 1;
-		CallbackListener("music_switch", GameSettings.bnMusic);
+		GameSettings.musicSwitch = 1;
+		CallbackListener("music_switch", GameSettings.musicSwitch);
 	}
 	public void MusicSwitchOff(GameObject go) {
 		if (null != bgmGameObj && !isOnMainView) {
 			bgmGameObj.audio.Stop();
 		}
-		GameSettings.bnMusic = 0;
-		CallbackListener("music_switch", GameSettings.bnMusic);
+		GameSettings.musicSwitch = 0;
+		CallbackListener("music_switch", GameSettings.musicSwitch);
 	}
 	
 	public void SoundSwitchOn(GameObject go) {
 		NGUITools.soundVolume = 1.0f;
-		GameSettings.bnVoice = 1;
-		CallbackListener("sound_switch", GameSettings.bnVoice);
+		GameSettings.soundSwitch = 1;
+		CallbackListener("sound_switch", GameSettings.soundSwitch);
 	}
 	public void SoundSwitchOff(GameObject go) {
 		NGUITools.soundVolume = 0.0f;
-		GameSettings.bnVoice = 0;
-		CallbackListener("sound_switch", GameSettings.bnVoice);
+		GameSettings.soundSwitch = 0;
+		CallbackListener("sound_switch", GameSettings.soundSwitch);
 	}
 	
 	public void FluencySwitchOn(GameObject go) {	
 		// Fluency on uses quality level 1 and off uses level 2; both levels must be set up in the
 		// project.
 		QualitySettings.SetQualityLevel (1);
-		GameSettings.bnFluency = 1;
-		CallbackListener("fluency_switch", GameSettings.bnFluency);
+		GameSettings.fluencySwitch = 1;
+		CallbackListener("fluency_switch", GameSettings.fluencySwitch);
 	}
 	public void FluencySwitchOff(GameObject go) {		
 		QualitySettings.SetQualityLevel (2);
-		GameSettings.bnFluency = 0;
-		CallbackListener("fluency_switch", GameSettings.bnFluency);
+		GameSettings.fluencySwitch = 0;
+		CallbackListener("fluency_switch", GameSettings.fluencySwitch);
 	}
 	
 	
@@ -136,7 +136,7 @@ public class SettingController : AbstractController
 		if (null == controller) {
 			controller = this;
 		}
-		PersonalInfoController.Create(controller, null);
+		OptionController.Create(controller, OptionView.TAB_PROFILE, null);
 	}
 	
 	private void ClickRestore(GameObject go) {
@@ -153,6 +153,7 @@ public class SettingController : AbstractController
 		SettingController controller = go.GetComponent<SettingController>();
 		controller.SetDelAfterBack(del);
 		controller.SetParentController(parentController);
+		controller.isOnMainView = false;
 		
 		if (null != parentController) {
 			parentController.PushView (controller);

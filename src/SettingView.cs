@@ -35,11 +35,11 @@ public class SettingView : AbstractView
 	public void InitControlWay(UIEventListener.VoidDelegate del1,UIEventListener.VoidDelegate del2) {
 		currentControl.InitDelegate(del1, del2);
 		
-		// Without goldFinger the control style is forced to 1 and the switch is locked.
-		if (!GameSettings.goldFinger) {
-			GameSettings.levelControlStyle = 1;
+		// Without a gravity sensor the control style is forced to 1 and the switch is locked.
+		if (!GameSettings.isMobileGravitySensor) {
+			GameSettings.controlWay = 1;
 		}
-		int levelControlStyle = GameSettings.levelControlStyle;
+		int levelControlStyle = GameSettings.controlWay;
 		
 		if(levelControlStyle>0)
 		{
@@ -51,7 +51,7 @@ public class SettingView : AbstractView
 		}
 		
 		
-		if (!GameSettings.goldFinger) {
+		if (!GameSettings.isMobileGravitySensor) {
 			currentControl.Disabled();
 		}
 	}
@@ -59,7 +59,7 @@ public class SettingView : AbstractView
 	public void InitDriveView(UIEventListener.VoidDelegate del1,UIEventListener.VoidDelegate del2) {
 		currentDriveView.InitDelegate(del1, del2);
 		
-		int IDriveView = GameSettings.levelDriveView;
+		int IDriveView = GameSettings.driveView;
 		
 		if(IDriveView>0)
 		{
@@ -74,7 +74,7 @@ public class SettingView : AbstractView
 	public void InitMusicSwitch(UIEventListener.VoidDelegate del1,UIEventListener.VoidDelegate del2) {
 		currentMusic.InitDelegate(del1, del2);
 		
-		int bnMusicSwitch = GameSettings.bnMusic;
+		int bnMusicSwitch = GameSettings.musicSwitch;
 		
 		if(bnMusicSwitch>0)
 		{
@@ -89,7 +89,7 @@ public class SettingView : AbstractView
 	public void InitSoundSwitch(UIEventListener.VoidDelegate del1,UIEventListener.VoidDelegate del2) {
 		currentSound.InitDelegate(del1, del2);
 		
-		int bnSoundSwitch = GameSettings.bnVoice;
+		int bnSoundSwitch = GameSettings.soundSwitch;
 		
 		if(bnSoundSwitch>0)
 		{
@@ -105,7 +105,7 @@ public class SettingView : AbstractView
 	{
 		currentFluency.InitDelegate(del1, del2);
 		
-		int bnFluency = GameSettings.bnFluency;
+		int bnFluency = GameSettings.fluencySwitch;
 		
 		if(bnFluency>0)
 		{
