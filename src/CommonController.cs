@@ -23,6 +23,7 @@ public class CommonController : AbstractController
         primaryView.onServiceClick = OnServiceClick;
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
+        primaryView.onCustomClick = go => CarView.Create(this);
     }
 
     private void Start()
