@@ -60,4 +60,67 @@ public class AbstractController : MonoBehaviour
         }
         Destroy(gameObject);
     }
+
+    /// <summary>
+    /// The view holds itself, as a root does: with no parent to push it, it takes the back key.
+    /// </summary>
+    public void Retain()
+    {
+        PushView(this);
+    }
+
+    /// <summary>
+    /// The open store's taps (the object tagged ViewStore) do nothing until EnableStoreView; with no
+    /// store open there is nothing to do.
+    /// </summary>
+    public void DisableStoreView()
+    {
+        GameObject store = GameObject.FindGameObjectWithTag("ViewStore");
+        if (null != store)
+        {
+            foreach (AbstractWidget widget in store.GetComponentsInChildren<AbstractWidget>())
+            {
+                widget.Disabled();
+            }
+        }
+    }
+
+    public void EnableStoreView()
+    {
+        GameObject store = GameObject.FindGameObjectWithTag("ViewStore");
+        if (null != store)
+        {
+            foreach (AbstractWidget widget in store.GetComponentsInChildren<AbstractWidget>())
+            {
+                widget.Enabled();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The level screen sits on the object tagged UIRoot; other scenes' roots carry none.
+    /// </summary>
+    public void DisableLevelView()
+    {
+        LevelView view = FindLevelView();
+        if (null != view)
+        {
+            view.DisableView();
+        }
+    }
+
+    public void EnableLevelView()
+    {
+        LevelView view = FindLevelView();
+        if (null != view)
+        {
+            view.EnableView();
+        }
+    }
+
+    private static LevelView FindLevelView()
+    {
+        GameObject root = GameObject.FindGameObjectWithTag("UIRoot");
+        return null == root ? null : root.GetComponent<LevelView>();
+    }
 }

@@ -11,4 +11,11 @@ public class AdDialogController : AbstractController
 		DisableStoreView();
 		DisableLevelView();
 	}
+
+	public override void Back(GameObject go)
+	{
+		EnableStoreView();
+		EnableLevelView();
+		Remove();
+	}
 }

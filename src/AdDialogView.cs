@@ -69,7 +69,7 @@ public class AdDialogView : AbstractView
 	/// <param name="go">Go.</param>
 	private void BackButtonCallback(GameObject go)
 	{
-		
+		GetComponent<AdDialogController>().Back(go);
 	}
 	#endregion
 	public void MoveOut()

@@ -14,7 +14,9 @@ public class ArchiveDialogController : AbstractController
 
 	public override void Back(GameObject go)
 	{
-		// Removes the dialog directly with no fade-out.
+		// Removes the dialog directly with no fade-out, once the views it disabled take taps again.
+		EnableStoreView();
+		EnableLevelView();
 		Remove();
 	}
 }

@@ -91,18 +91,18 @@ public class ArchiveDialogView : AbstractView
 	{
 		ExitButton.SetDelegate(exitCallback);
 		UIEventListener.Get(DialogBgSprite.gameObject).onClick = exitCallback;
-		ArchivePhoto.spriteName = ArchiveInfoManager.GetCurrentArchivement().ArchiveElePicture;
-		ArchiveIcon.spriteName = ArchiveInfoManager.GetCurrentArchivement().ArchiveFrame;
+		ArchivePhoto.spriteName = ArchiveInfoManager.GetCurrentArchivement().ImageName;
+		ArchiveIcon.spriteName = ArchiveInfoManager.GetCurrentArchivement().SpriteName;
 		ArchiveNameSprite.spriteName = ArchiveInfoManager.GetCurrentArchivement().ArchiveNameSprite;
 		LevelLabel.text = i18n.GetString(179);
 		DescriptionLabel.text = i18n.GetString(180);
-		CurrLevelLabel.text = ArchiveInfoManager.enemyCount.ToString();
+		CurrLevelLabel.text = ArchiveInfoManager.sTotalUserMedal.ToString();
 		// Levels run 0 to 9; only below the top level is a next level shown with the kills still
 		// needed.
-		if(ArchiveInfoManager.GetCurrentArchivement().ArchiveLevel+1 < 10)
+		if(ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress+1 < 10)
 		{
-			int enemyleft = ArchiveInfoData.ArchivesInfo[ArchiveInfoManager.GetCurrentArchivement().ArchiveLevel+1].NeedKillEnemy - ArchiveInfoManager.enemyCount;
-			KillEnemyLabel.text = string.Format(i18n.GetString(182), enemyleft, ArchiveInfoData.ArchivesInfo[ArchiveInfoManager.GetCurrentArchivement().ArchiveLevel+1].ArchiveName);
+			int enemyleft = ArchiveInfoData.ArchiveInfoArray[ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress+1].Target - ArchiveInfoManager.sTotalUserMedal;
+			KillEnemyLabel.text = string.Format(i18n.GetString(182), enemyleft, ArchiveInfoData.ArchiveInfoArray[ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress+1].Name);
 			AwardLabel.text = i18n.GetString(183);
 		}
 		else
@@ -110,11 +110,8 @@ public class ArchiveDialogView : AbstractView
 			KillEnemyLabel.gameObject.SetActive(false);
 			AwardLabel.gameObject.SetActive(false);
 		}
-		// This overwrites the kill text set above and sets it even when the label is hidden at the
-		// top level.
-		KillEnemyLabel.text = string.Format(i18n.GetString(127), ArchiveInfoManager.GetCurrentArchivement().ArchiveConsume);
 		//缩略图
-		currentArcivemnets = ArchiveInfoManager.GetCurrentArchivement().ArchiveLevel/3;
+		currentArcivemnets = ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress/3;
 		currentArcivemnets *= 3;
 		// Level 9 would give 9, whose page runs past the last entry, so it is moved to 7 to show
 		// levels 7 to 9.
@@ -160,17 +157,17 @@ public class ArchiveDialogView : AbstractView
 	{
 		for(int i = 0; i < 3;i++)
 		{
-			UIthumb[i].spriteName = ArchiveInfoData.ArchivesInfo[currentArcivemnets + i].ArchiveElePicture ;
-			UIthumbledemo[i].spriteName = ArchiveInfoData.ArchivesInfo[currentArcivemnets + i].ArchiveFrame;
+			UIthumb[i].spriteName = ArchiveInfoData.ArchiveInfoArray[currentArcivemnets + i].ImageName ;
+			UIthumbledemo[i].spriteName = ArchiveInfoData.ArchiveInfoArray[currentArcivemnets + i].SpriteName;
 			// The current level is drawn in yellow using NGUI color tags.
-			if(currentArcivemnets + i == ArchiveInfoManager.GetCurrentArchivement().ArchiveLevel)
+			if(currentArcivemnets + i == ArchiveInfoManager.GetCurrentArchivement().ArchiveProgress)
 			{
-				UILevelLabel[i].text = "[FFE400]"+ArchiveInfoData.ArchivesInfo[currentArcivemnets + i].NeedKillEnemy.ToString() +"[-]" ;
-				UIArchiveName[i].text = "[FFE400]"+ArchiveInfoData.ArchivesInfo[currentArcivemnets + i].ArchiveName+"[-]";
+				UILevelLabel[i].text = "[FFE400]"+ArchiveInfoData.ArchiveInfoArray[currentArcivemnets + i].Target.ToString() +"[-]" ;
+				UIArchiveName[i].text = "[FFE400]"+ArchiveInfoData.ArchiveInfoArray[currentArcivemnets + i].Name+"[-]";
 			}else
 			{
-				UILevelLabel[i].text = ArchiveInfoData.ArchivesInfo[currentArcivemnets + i].NeedKillEnemy.ToString() ;
-				UIArchiveName[i].text = ArchiveInfoData.ArchivesInfo[currentArcivemnets + i].ArchiveName;
+				UILevelLabel[i].text = ArchiveInfoData.ArchiveInfoArray[currentArcivemnets + i].Target.ToString() ;
+				UIArchiveName[i].text = ArchiveInfoData.ArchiveInfoArray[currentArcivemnets + i].Name;
 			}
 		}
 	}

@@ -7,9 +7,11 @@ public class ArchiveInfo
     private string _imageName;
     private int _target;
     private string _spriteName;
+    private string _nameSpriteName;
 
-    public ArchiveInfo(int nameId, string imageName, int target, string spriteName)
+    public ArchiveInfo(int nameId, string imageName, int target, string spriteName, string nameSpriteName)
     {
+        _nameSpriteName = nameSpriteName;
         _nameId = nameId;
         _imageName = imageName;
         _target = target;
@@ -34,6 +36,14 @@ public class ArchiveInfo
     public string SpriteName
     {
         get { return _spriteName; }
+    }
+
+    /// <summary>
+    /// The image of the rank's name.
+    /// </summary>
+    public string ArchiveNameSprite
+    {
+        get { return _nameSpriteName; }
     }
 
     /// <summary>

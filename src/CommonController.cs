@@ -23,6 +23,8 @@ public class CommonController : AbstractController
         primaryView.onServiceClick = OnServiceClick;
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
+        mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
+        mainView.advDelegate = OnAdvClick;
     }
 
     private void Start()
@@ -57,6 +59,24 @@ public class CommonController : AbstractController
     private void OnHelpAboutClick(GameObject go)
     {
         OptionController.Create(this, OptionView.TAB_ABOUT, this);
+    }
+
+    /// <summary>
+    /// A dialog pushed on the main screen closes by going back off the top of the stack.
+    /// </summary>
+    private void CloseDialog(GameObject go)
+    {
+        PopView();
+    }
+
+    /// <summary>
+    /// The menu's ad offers the coin pack that the shop suggests when no pack covers the shortfall:
+    /// the largest. Its buy is not joined until the store's buy path exists.
+    /// </summary>
+    private void OnAdvClick(GameObject go)
+    {
+        ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), int.MaxValue);
+        ComponentConstant.CreateAdDialog(null, this, pack, null, null);
     }
 
     /// <summary>
