@@ -97,12 +97,9 @@ public class AbstractController : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// The level screen sits on the object tagged UIRoot; other scenes' roots carry none.
-    /// </summary>
     public void DisableLevelView()
     {
-        LevelView view = FindLevelView();
+        LevelView view = FindView<LevelView>();
         if (null != view)
         {
             view.DisableView();
@@ -111,16 +108,41 @@ public class AbstractController : MonoBehaviour
 
     public void EnableLevelView()
     {
-        LevelView view = FindLevelView();
+        LevelView view = FindView<LevelView>();
         if (null != view)
         {
             view.EnableView();
         }
     }
 
-    private static LevelView FindLevelView()
+    /// <summary>
+    /// Only an open garage (a CarView below the UIRoot) takes part; with none there is nothing to do.
+    /// </summary>
+    public void DisableCarView()
+    {
+        CarView view = FindView<CarView>();
+        if (null != view)
+        {
+            view.DisableView();
+        }
+    }
+
+    public void EnableCarView()
+    {
+        CarView view = FindView<CarView>();
+        if (null != view)
+        {
+            view.EnableView();
+        }
+    }
+
+    /// <summary>
+    /// The level screen sits on the object tagged UIRoot and an open garage below it; other scenes'
+    /// roots hold neither.
+    /// </summary>
+    private static T FindView<T>() where T : class
     {
         GameObject root = GameObject.FindGameObjectWithTag("UIRoot");
-        return null == root ? null : root.GetComponent<LevelView>();
+        return null == root ? null : root.GetComponentInChildren<T>();
     }
 }

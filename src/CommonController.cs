@@ -23,6 +23,7 @@ public class CommonController : AbstractController
         primaryView.onServiceClick = OnServiceClick;
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
+        primaryView.onCustomClick = go => CarView.Create(this);
         mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
         mainView.advDelegate = OnAdvClick;
     }
