@@ -71,12 +71,12 @@ public class CommonController : AbstractController
     }
 
     /// <summary>
-    /// The menu's ad offers the coin pack that the shop suggests when no pack covers the shortfall:
-    /// the largest. Its buy is not joined until the store's buy path exists.
+    /// The menu's ad offers the coin pack that the shop suggests for the least shortfall. Its buy
+    /// is not joined until the store's buy path exists.
     /// </summary>
     private void OnAdvClick(GameObject go)
     {
-        ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), int.MaxValue);
+        ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
         ComponentConstant.CreateAdDialog(null, this, pack, null, null);
     }
 
