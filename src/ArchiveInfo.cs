@@ -11,11 +11,11 @@ public class ArchiveInfo
 
     public ArchiveInfo(int nameId, string imageName, int target, string spriteName, string nameSpriteName)
     {
-        _nameSpriteName = nameSpriteName;
         _nameId = nameId;
         _imageName = imageName;
         _target = target;
         _spriteName = spriteName;
+        _nameSpriteName = nameSpriteName;
     }
 
     public string Name
