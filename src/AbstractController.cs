@@ -60,4 +60,89 @@ public class AbstractController : MonoBehaviour
         }
         Destroy(gameObject);
     }
+
+    /// <summary>
+    /// The view holds itself, as a root does: with no parent to push it, it takes the back key.
+    /// </summary>
+    public void Retain()
+    {
+        PushView(this);
+    }
+
+    /// <summary>
+    /// The open store's taps (the object tagged ViewStore) do nothing until EnableStoreView; with no
+    /// store open there is nothing to do.
+    /// </summary>
+    public void DisableStoreView()
+    {
+        GameObject store = GameObject.FindGameObjectWithTag("ViewStore");
+        if (null != store)
+        {
+            foreach (AbstractWidget widget in store.GetComponentsInChildren<AbstractWidget>())
+            {
+                widget.Disabled();
+            }
+        }
+    }
+
+    public void EnableStoreView()
+    {
+        GameObject store = GameObject.FindGameObjectWithTag("ViewStore");
+        if (null != store)
+        {
+            foreach (AbstractWidget widget in store.GetComponentsInChildren<AbstractWidget>())
+            {
+                widget.Enabled();
+            }
+        }
+    }
+
+    public void DisableLevelView()
+    {
+        LevelView view = FindView<LevelView>();
+        if (null != view)
+        {
+            view.DisableView();
+        }
+    }
+
+    public void EnableLevelView()
+    {
+        LevelView view = FindView<LevelView>();
+        if (null != view)
+        {
+            view.EnableView();
+        }
+    }
+
+    /// <summary>
+    /// Only an open garage (a CarView below the UIRoot) takes part; with none there is nothing to do.
+    /// </summary>
+    public void DisableCarView()
+    {
+        CarView view = FindView<CarView>();
+        if (null != view)
+        {
+            view.DisableView();
+        }
+    }
+
+    public void EnableCarView()
+    {
+        CarView view = FindView<CarView>();
+        if (null != view)
+        {
+            view.EnableView();
+        }
+    }
+
+    /// <summary>
+    /// The level screen sits on the object tagged UIRoot and an open garage below it; other scenes'
+    /// roots hold neither.
+    /// </summary>
+    private static T FindView<T>() where T : class
+    {
+        GameObject root = GameObject.FindGameObjectWithTag("UIRoot");
+        return null == root ? null : root.GetComponentInChildren<T>();
+    }
 }

@@ -24,6 +24,8 @@ public class CommonController : AbstractController
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
         primaryView.onCustomClick = go => CarView.Create(this);
+        mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
+        mainView.advDelegate = OnAdvClick;
     }
 
     private void Start()
@@ -64,6 +66,24 @@ public class CommonController : AbstractController
     private void OnHelpAboutClick(GameObject go)
     {
         OptionController.Create(this, OptionView.TAB_ABOUT, this);
+    }
+
+    /// <summary>
+    /// A dialog pushed on the main screen closes by going back off the top of the stack.
+    /// </summary>
+    private void CloseDialog(GameObject go)
+    {
+        PopView();
+    }
+
+    /// <summary>
+    /// The menu's ad offers the coin pack that the shop suggests for the least shortfall. Its buy
+    /// is not joined until the store's buy path exists.
+    /// </summary>
+    private void OnAdvClick(GameObject go)
+    {
+        ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
+        ComponentConstant.CreateAdDialog(null, this, pack, null, null);
     }
 
     /// <summary>
