@@ -7,28 +7,23 @@ public class ArchiveInfo
     private string _imageName;
     private int _target;
     private string _spriteName;
+    private string _nameSpriteName;
 
-    private int _money;
-
-    public ArchiveInfo(int nameId, string imageName, int target, string spriteName)
+    public ArchiveInfo(int nameId, string imageName, int target, string spriteName, string nameSpriteName)
     {
         _nameId = nameId;
         _imageName = imageName;
         _target = target;
         _spriteName = spriteName;
-    }
-
-    public ArchiveInfo(int nameId, string imageName, int target, string spriteName, int money) : this(nameId, imageName, target, spriteName)
-    {
-        _money = money;
+        _nameSpriteName = nameSpriteName;
     }
 
     /// <summary>
-    /// The reward shown on reaching the rank.
+    /// The reward shown on reaching the rank: the table gives the ranks none.
     /// </summary>
     public int Money
     {
-        get { return _money; }
+        get { return 0; }
     }
 
     public string Name
@@ -49,6 +44,14 @@ public class ArchiveInfo
     public string SpriteName
     {
         get { return _spriteName; }
+    }
+
+    /// <summary>
+    /// The image of the rank's name.
+    /// </summary>
+    public string ArchiveNameSprite
+    {
+        get { return _nameSpriteName; }
     }
 
     /// <summary>

@@ -817,13 +817,15 @@ public class BuyInfoData
 	public const int BuyId397 = 397;
 
 	/// <summary>
-	/// This array has length zero and its length can never change, so indexing any element throws
-	/// IndexOutOfRangeException, while a foreach over it or a Length check simply sees nothing. The
-	/// readonly modifier only stops the field from being pointed at another array. A zero-length
-	/// array has no slots, so nothing can be stored through this field as it stands. Any code that
-	/// wants entries here has to create a new array and assign it to a different, non-readonly
-	/// location. Code that reads it should treat an empty result as the normal case rather than as
-	/// an error.
+	/// The goods bought by id. The result screen's priced chests (TreasureInfoData's T_D_1 to
+	/// T_D_5) cost diamonds (pay type 1), more for a richer group.
 	/// </summary>
-	public static readonly BuyInfo[] BuyInfos = new BuyInfo[0];
+	public static readonly BuyInfo[] BuyInfos = new BuyInfo[]
+	{
+		new BuyInfo(BuyId172, 1, string.Empty, 10, 100, 0, 1, null, null),
+		new BuyInfo(BuyId173, 1, string.Empty, 20, 100, 0, 1, null, null),
+		new BuyInfo(BuyId174, 1, string.Empty, 30, 100, 0, 1, null, null),
+		new BuyInfo(BuyId175, 1, string.Empty, 40, 100, 0, 1, null, null),
+		new BuyInfo(BuyId176, 1, string.Empty, 50, 100, 0, 1, null, null),
+	};
 }

@@ -2047,7 +2047,8 @@ public class GameSettings
         return PlayerPrefs.GetInt(Constant.GetKeyLevelMedal(levelNumber), 0);
     }
     /// <summary>
-    /// Keeps the level's best medal count; the medal total grows by what the level gains.
+    /// Keeps the level's best medal count; the medal total, and the rank it gives, grow by what the
+    /// level gains.
     /// </summary>
     public static void SetLevelMedal(LevelInfo li, int medal)
     {
@@ -2056,6 +2057,7 @@ public class GameSettings
         {
             PlayerPrefs.SetInt(Constant.GetKeyLevelMedal(li.levelId), medal);
             AddCountMedal(medal - best);
+            ArchiveInfoManager.Init();
         }
     }
     /// <summary>

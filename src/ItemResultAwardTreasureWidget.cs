@@ -10,6 +10,7 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
     private LevelInfo levelInfo;
     private Constant.VoidVoidDelegate openCallback;
     private GameObject boxEffect;
+    private BuyInfo buyInfo;
 
     public UISprite dfp;
     public UILabel dfq;
@@ -38,8 +39,8 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
         if (hasTreasure)
         {
             boxEffect = ParticleConstant.ShowEffectBox(gameObject, dfr);
-            // A negative egl shows the medal box with no price label; otherwise it shows a diamond
-            // price and the special box.
+            // A negative SoundEffectID (the chest's buy id) shows the medal box with no price label;
+            // otherwise it shows a diamond price and the special box.
             if (info.SoundEffectID < 0)
             {
                 dfp.spriteName = "ico_medal";
@@ -49,8 +50,8 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
             else
             {
                 dfp.spriteName = "ico_diamond";
-                BuyInfo buyInfo = new BuyInfo();
-                dfq.text = buyInfo.egs.ToString();
+                buyInfo = System.Array.Find(BuyInfoData.BuyInfos, b => b.BuyId == info.SoundEffectID);
+                dfq.text = buyInfo.Price.ToString();
                 dfr.spriteName = "item_treasure_sp";
             }
 
@@ -74,8 +75,15 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
         }
     }
 
+    /// <summary>
+    /// A priced chest opens once its price in diamonds is paid; short of diamonds it stays shut.
+    /// </summary>
     private void OnBoxClick(GameObject go)
     {
+        if (null == buyInfo || GameSettings.SubCountDiamond(buyInfo.Price))
+        {
+            OpenTreasure(null);
+        }
     }
 
     /// <summary>
@@ -83,9 +91,7 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
     /// </summary>
     private void OpenTreasure(string unused)
     {
-        BuyInfo buyInfo = new BuyInfo();
-        // buyInfo was just created here, so this always takes the VIP branch and every "buyInfo ==
-        // null" bonus event below is skipped.
+        // A priced chest counts as a VIP box; the free medal chests send the bonus events below.
         if (buyInfo != null)
         {
             UMengConstant.CheckFirstOpenBoxVIP();
@@ -110,8 +116,8 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
             dfr.transform.localScale = new Vector3(1f, 1f, 1f);
         }
 
-        // egm names the item type and is matched against the GameData.ItemTypeEnum names; for a
-        // car, egn is the car id and not an amount.
+        // TreasureType names the item type and is matched against the GameData.ItemTypeEnum names;
+        // for a car, TreasureAmount is the car id and not an amount.
         string value = treasureInfo.TreasureType;
         int amount = treasureInfo.TreasureAmount;
         int num = amount;
@@ -207,6 +213,8 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
             }
         }
 
+        ࡲ.text = null != text ? text : "+" + num;
+
         // The result view appears 0.5 seconds after the box opens.
         base.Invoke("OpenTreasureInvoke", 0.5f);
         if (openCallback != null)
@@ -219,6 +227,7 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
     protected void OpenTreasureInvoke()
     {
         dfs.gameObject.SetActive(true);
+        ࡲ.gameObject.SetActive(true);
     }
 
     public static ItemResultAwardTreasureWidget Create(AbstractController owner, GameObject parent, int position, bool treasure, TreasureInfo info, LevelInfo level, Constant.VoidVoidDelegate callback)

@@ -42,7 +42,7 @@ public class ResultAfterWinView : AbstractView {
 	
 	public Constant.VoidVoidDelegate afterShowFinishDelegate;
 	
-	// Set by the reward guide, which waits for the chests to be shown.
+	// Runs once the chests have been shown, as the coin update starts; the reward guide sets it.
 	public Constant.VoidVoidDelegate treasureFinishDelegate;
 	
 	void Awake() {
@@ -120,6 +120,9 @@ public class ResultAfterWinView : AbstractView {
 	}
 	
 	protected void UpdateCoinInvoke() {
+		if (treasureFinishDelegate != null) {
+			treasureFinishDelegate();
+		}
 		if(resultInfo.coreVal > 0) {
 			UpdateCoinCount();
 
