@@ -33,7 +33,8 @@ public class TaskInfoData
 	/// One row per IDX, id = index: (id, scope, description, description i18n id, count i18n id
 	/// ({0} = N), type, N, reward type, reward count). The guide task completes when a guide ends,
 	/// the medal tasks after a race (medals in that race / all medals), and the level tasks when
-	/// the last level of each of the chapters before the exam chapter is passed (6 levels a chapter).
+	/// the first level, then the last level of each chapter before the exam chapter, is passed (6
+	/// levels a chapter).
 	/// Built after the saved data loads (MetaData.LoadDatas), since each row reads its saved state.
 	/// </summary>
 	public static readonly TaskInfo[] taskInfo = new TaskInfo[]
@@ -48,7 +49,7 @@ public class TaskInfoData
 		new TaskInfo(IDX8, "overall", null, 50008, 50103, "medal_amount", 30, "coin", 20000),
 		new TaskInfo(IDX9, "overall", null, 50009, 50103, "medal_amount", 40, "diamond", 20),
 		new TaskInfo(IDX10, "overall", null, 50010, 50103, "medal_amount", 50, "diamond", 20),
-		new TaskInfo(IDX11, "overall", null, 50011, 50104, "level_pass", 5, "diamond", 20),
+		new TaskInfo(IDX11, "overall", null, 50011, 50104, "level_pass", 0, "diamond", 20),
 		new TaskInfo(IDX12, "overall", null, 50012, 50104, "level_pass", 11, "diamond", 20),
 		new TaskInfo(IDX13, "overall", null, 50013, 50104, "level_pass", 17, "diamond", 20),
 		new TaskInfo(IDX14, "overall", null, 50014, 50104, "level_pass", 23, "diamond", 20),
