@@ -126,6 +126,14 @@ public class BuyInfo
         set { chargeAnimPath = value; }
     }
 
+    // 物品种类: the kind of goods by name, compared with the GameData.ItemTypeEnum names
+    private string _tid;
+    public string tid
+    {
+        get { return _tid; }
+        set { _tid = value; }
+    }
+
     public BuyInfo()
     {
     }

@@ -23,6 +23,7 @@ public class CommonController : AbstractController
         primaryView.onServiceClick = OnServiceClick;
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
+        mainView.shopDelegate = go => StoreController.Create(this, (int)StoreController.StoreEnum.DEFAULT, this);
     }
 
     private void Start()

@@ -70,6 +70,7 @@ public class ItemStoreGoodsWidget : AbstractWidget
 	//---
 	public void BuyRequest(GameObject go)
 	{
+		BuyInfoModel.Buy(this.buyInfo, this.buyInfo.Price, context, this.RequestCallbak, null);
 	}
 
 	
@@ -82,12 +83,31 @@ public class ItemStoreGoodsWidget : AbstractWidget
 		{
 			goCarEquip.GetComponent<CarEquipView>().UpdateEquipInfo(null);
 		}
+		// Every tile still on screen and every title bar shows the new counts and balances.
+		for(int i = 0; i < SavedGoodList.size; i++)
+		{
+			if(null != SavedGoodList[i])
+			{
+				SavedGoodList[i].UpdateMarkLabel();
+			}
+		}
+		TitleBarInfoWidget.UpdateDataAfterGetReward();
 	}
 	//---
 
 	//---
 	public void Init(AbstractController context, ShopInfo shopInfo, int category)
 	{
+		this.context = context;
+		this.shopInfo = shopInfo;
+		this.buyInfo = shopInfo.buyInfo;
+		this.category = category;
+		labelTop.text = buyInfo.Name;
+		labelBottom.text = buyInfo.categoryName;
+		labelCoins.text = "x" + buyInfo.CountPerTicket;
+		// A price in yuan is kept in cents and shown as ItemNewStoreGoodsWidget shows it.
+		labelPrice.text = buyInfo.PayType == 2 ? String.Format(i18n.GetString(358), buyInfo.Price / 100f) : buyInfo.Price.ToString();
+		UpdateMarkLabel();
 	}
 	//---
 
@@ -110,25 +130,24 @@ public class ItemStoreGoodsWidget : AbstractWidget
 		int value = 0;
 		if(name.Equals(GameData.ItemTypeEnum.coin.ToString()))
 		{
-			// Coin and diamond show the player's balance, while the other items show owned counts;
-			// the dash item reads the repair count.
-			value = GameSettings.playerProp_coin;
+			// Coin and diamond show the player's balance, while the other items show owned counts.
+			value = GameSettings.countCoin;
 		}
 		else if(name.Equals(GameData.ItemTypeEnum.magnet.ToString()))
 		{
-			value = GameSettings.playerPropCnt_magnet;
+			value = GameSettings.countMagnet;
 		}
 		else if(name.Equals(GameData.ItemTypeEnum.diamond.ToString()))
 		{
-			value = GameSettings.playerProp_diamond;
+			value = GameSettings.countDiamond;
 		}
 		else if(name.Equals(GameData.ItemTypeEnum.n2o.ToString()))
 		{
-			value = GameSettings.playerPropCnt_nitrogen;
+			value = GameSettings.countN2O;
 		}
 		else if(name.Equals(GameData.ItemTypeEnum.dash.ToString()))
 		{
-			value = GameSettings.playerPropCnt_repair;
+			value = GameSettings.countDash;
 		}
 		// Any tid that matches none of the names shows 0 rather than leaving the old value.
 		this.itemMarkCornerWidget.SetValue(value);

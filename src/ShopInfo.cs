@@ -34,9 +34,9 @@ public class ShopInfo
 		this._originalprice = originalprice;
 		this.price = price;
 		this._limitedDailyCount = limitedDailyCount;
-		// _restoreType is taken from paymentItem, not restoreType; restoreTimes, categoryId,
-		// bonusRatio, plural, validUntil and payType are not stored.
-		this._restoreType = paymentItem;
+		// restoreTimes, categoryId, bonusRatio, plural, validUntil, payType and paymentItem are not
+		// stored.
+		this._restoreType = restoreType;
 		
 		BuildObject();
 	}
@@ -49,12 +49,10 @@ public class ShopInfo
 		_shopType = source.shopType;
 		_searchKey = source.searchKey;
 		_hasDiscount = source._hasDiscount;
-		// The copy reads the ids back from the looked-up TypeInfo entries, so those ids must equal
-		// their index in typeInfoList.
-		itemType = source.itemInfo.tId;
+		itemType = source.itemType;
 		_amount = source.amount;
 		_originalprice = source.originalprice;
-		price = source.itemPrice.tId;
+		price = source.price;
 		_limitedDailyCount = source.limitedDailyCount;
 		_restoreType = source.restoreType;
 		
@@ -63,8 +61,11 @@ public class ShopInfo
 
 	private void BuildObject()
 	{
-		// The BuyInfo is rebuilt from these fields each time, so a copy gets its own instance.
-		_buyInfo = new BuyInfo(enable, _cashMoneyType, string.Empty, itemType, _amount, price, _limitedDailyCount, null, _restoreType);
+		// The BuyInfo is rebuilt from these fields each time, so a copy gets its own instance. It
+		// gives limitedDailyCount of the shop type's goods for amount: cents of yuan when itemType
+		// is 0 (pay type 2), coins when it is 1 (pay type 0).
+		_buyInfo = new BuyInfo(enable, _limitedDailyCount, string.Empty, _amount, _originalprice ?? -1, itemType, itemType == 0 ? 2 : 0, null, null);
+		_buyInfo.tid = _shopType.Substring("SHOP_".Length).ToLower();
 		_buyInfo.Name = i18n.GetString(_tId);
 		_buyInfo.categoryName = i18n.GetString(_restoreType);
 	}

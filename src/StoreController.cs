@@ -259,8 +259,36 @@ public class StoreController : AbstractController
 		_storeView.SetDelegate((int)StoreEnum.EXCHANGE, new UIEventListener.VoidDelegate(StoreExchangeButtonCallback));
 		_storeView.SetDelegate((int)StoreEnum.CAR_PACK, new UIEventListener.VoidDelegate(StoreCarButtonCallback));
 		_storeView.SetDelegate((int)StoreEnum.ITEM, new UIEventListener.VoidDelegate(StoreItemButtonCallback));
+		_compList = CreateGoods((int)StoreEnum.DIAMOND);
+		_compList2 = CreateGoods((int)StoreEnum.EXCHANGE);
+		_compList3 = CreateGoods((int)StoreEnum.CAR_PACK);
+		_compList4 = CreateGoods((int)StoreEnum.ITEM);
 		// selectType must be a valid StoreEnum index; it is used directly as an array index.
 		_storeView.SetSelected(selectType);
+	}
+
+	/// <summary>
+	/// 商品页: the page of each tab holds a tile for each of the goods of the shop type in the same
+	/// place (DIAMOND the coin packs, EXCHANGE N2O, CAR_PACK the cars, ITEM SHOP_URD); a page that
+	/// scrolls takes the scrolling tiles.
+	/// </summary>
+	private List<ItemStoreGoodsWidget> CreateGoods(int storeType)
+	{
+		List<ItemStoreGoodsWidget> list = new List<ItemStoreGoodsWidget>();
+		GameObject page = _storeView.AllCarPorts[storeType];
+		List<ShopInfo> infos = ShopInfoManager.GetShopInfoByShopType(((ShopInfoManager.ShopType)storeType).ToString());
+		for(int i = 0; i < infos.Count; i++)
+		{
+			if(null != page.GetComponent<UIDraggablePanel>())
+			{
+				list.Add(ItemStoreGoodsWidget.Create4Scroll(this, page, infos[i], i, infos.Count));
+			}
+			else
+			{
+				list.Add(ItemStoreGoodsWidget.Create(this, page, infos[i], i, infos.Count));
+			}
+		}
+		return list;
 	}
 
 	/// <summary>
@@ -269,7 +297,9 @@ public class StoreController : AbstractController
 	/// <param name="backButton">Back button.</param>
 	public override void Back(GameObject backButton)
 	{
-		// Without a garage controller nothing is restored on back.
+		// The level view, hidden in Init, is shown again and the store is removed; without a garage
+		// controller nothing else is restored.
+		ShowLevelView();
 		if (null != _storeAndLevelController)
 		{
 			_storeAndLevelController.EnableView();
@@ -278,6 +308,7 @@ public class StoreController : AbstractController
 				_storeAndLevelController.ShowCarView();
 			}
 		}
+		Remove();
 	}
 
 	/// <summary>

@@ -12,11 +12,11 @@ public class TitleBarInfoWidget : AbstractWidget
     public AbstractWidget btnBack;
 
     /// <summary>
-    /// The back button goes back on the given controller.
+    /// The back button closes the top view that the given controller holds.
     /// </summary>
     public void SetNeededController(AbstractController controller, CommonController container)
     {
-        btnBack.SetDelegate(controller.Back);
+        btnBack.SetDelegate(delegate { controller.PopView(); });
         UpdateData();
     }
 

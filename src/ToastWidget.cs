@@ -19,6 +19,18 @@ public class ToastWidget : MonoBehaviour
         return SHOW_TIME;
     }
 
+    /// <summary>
+    /// The same over the given window.
+    /// </summary>
+    public static float Toast(GameObject parent, string text)
+    {
+        GameObject go = new GameObject("Toast");
+        go.transform.parent = parent.transform;
+        go.AddComponent<UILabel>().text = text;
+        go.AddComponent<ToastWidget>().Invoke("Remove", SHOW_TIME);
+        return SHOW_TIME;
+    }
+
     protected void Remove()
     {
         Destroy(gameObject);

@@ -28,6 +28,31 @@ public class UMengConstant
         OnEventOnce("FirstIntoAlipay", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstStoreView()
+    {
+        OnEventOnce("FirstStoreView", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstStoreTab01()
+    {
+        OnEventOnce("FirstStoreTab01", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstStoreTab02()
+    {
+        OnEventOnce("FirstStoreTab02", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstStoreTab03()
+    {
+        OnEventOnce("FirstStoreTab03", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstStoreTab04()
+    {
+        OnEventOnce("FirstStoreTab04", PlatformUtil.GetChannelId());
+    }
+
     public static void CheckFirstCheckin()
     {
         OnEventOnce("FirstCheckin", PlatformUtil.GetChannelId());

@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class StoreTests
+{
+    private static string Prefs()
+    {
+        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
+    }
+
+    [Fact]
+    public void ACarBoughtWithCoinsTakesItsPriceAndTooFewCoinsChangeNothing()
+    {
+        TestWorld.Boot("{ \"count_coin\": \"30000\" }");
+        TestWorld.Do("wait 3");
+        TestWorld.Do("tap ButtonShop");
+        string store = TestWorld.Do("show");
+        Assert.Contains("LabelTop  UILabel=\"#312\"", store);
+        Assert.Contains("LabelTop  UILabel=\"#320\"", store);
+
+        TestWorld.Do("tap TabCarPack");
+        Assert.Equal(-3840f, GameObject.FindGameObjectWithTag("ViewStore").GetComponent<StoreView>().table.transform.localPosition.x);
+        TestWorld.Do("tap ItemStoreGoodsScroll#1");
+        Assert.Contains("LabelCoin  UILabel=\"2000\"", TestWorld.Do("show"));
+        Assert.Contains("\"count_coin\": \"2000\"", Prefs());
+        Assert.Contains("\"car_locked_1\": -1", Prefs());
+
+        TestWorld.Do("tap ItemStoreGoodsScroll#3");
+        Assert.Contains("Toast  UILabel=\"-126000\"", TestWorld.Do("show"));
+        Assert.Contains("\"count_coin\": \"2000\"", Prefs());
+        Assert.DoesNotContain("car_locked_3", Prefs());
+
+        TestWorld.Do("back");
+        Assert.DoesNotContain("ViewStore", TestWorld.Do("show"));
+    }
+
+    [Fact]
+    public void ATileInYuanOrOfGoodsThatNothingHoldsTakesAndGivesNothing()
+    {
+        TestWorld.Boot("{ \"count_coin\": \"30000\" }");
+        TestWorld.Do("wait 3");
+        TestWorld.Do("tap ButtonShop");
+        TestWorld.Do("tap ItemStoreGoods#3");
+        TestWorld.Do("tap ItemStoreGoodsScroll#33");
+        TestWorld.Do("wait 1");
+        Assert.Equal(30000, GameSettings.countCoin);
+        Assert.Equal(5, GameSettings.countN2O);
+        Assert.DoesNotContain("Toast", TestWorld.Do("show"));
+    }
+}
