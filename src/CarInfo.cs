@@ -6,6 +6,7 @@ public class CarInfo
     private int _carId;
     private bool _locked;
     private int _paintIndex;
+    private PaintInfo[] _paints;
     private int _name;
     private CarBrand _brand;
 
@@ -18,6 +19,11 @@ public class CarInfo
     {
         _name = name;
         _brand = brand;
+    }
+
+    public CarInfo(int carId, int name, CarBrand brand, PaintInfo[] paints) : this(carId, name, brand)
+    {
+        _paints = paints;
     }
 
     public string Name
@@ -45,6 +51,24 @@ public class CarInfo
     {
         get { return _paintIndex; }
         set { _paintIndex = value; }
+    }
+
+    // 车漆列表
+    public PaintInfo[] edf
+    {
+        get { return _paints; }
+    }
+
+    /// <summary>
+    /// The car shows the paint at once; it keeps it (saved) only while the paint is not locked.
+    /// </summary>
+    public void ChangePaint(int index)
+    {
+        _paintIndex = index;
+        if (!_paints[index].edw)
+        {
+            GameSettings.SetIndexCarPaint(this, index);
+        }
     }
 
     /// <summary>

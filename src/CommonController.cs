@@ -24,6 +24,7 @@ public class CommonController : AbstractController
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
         mainView.shopDelegate = go => StoreController.Create(this, (int)StoreController.StoreEnum.DEFAULT, this);
+        primaryView.onCustomClick = go => CarView.Create(this);
     }
 
     private void Start()
