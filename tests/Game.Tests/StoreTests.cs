@@ -37,7 +37,7 @@ public class StoreTests
     }
 
     [Fact]
-    public void ATileInYuanOrOfGoodsThatNothingHoldsTakesAndGivesNothing()
+    public void ATileInYuanOrOfGoodsThatNothingHoldsChangesNothingAndTheTitleBarClosesTheStore()
     {
         TestWorld.Boot("{ \"count_coin\": \"30000\" }");
         TestWorld.Do("wait 3");
@@ -48,5 +48,8 @@ public class StoreTests
         Assert.Equal(30000, GameSettings.countCoin);
         Assert.Equal(5, GameSettings.countN2O);
         Assert.DoesNotContain("Toast", TestWorld.Do("show"));
+
+        TestWorld.Do("tap UIRoot/ViewStore/TitleBar/BtnBack");
+        Assert.DoesNotContain("ViewStore", TestWorld.Do("show"));
     }
 }
