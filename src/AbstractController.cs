@@ -60,4 +60,20 @@ public class AbstractController : MonoBehaviour
         }
         Destroy(gameObject);
     }
+
+    /// <summary>
+    /// A store switches the car view off while it is open; going back it switches it on again,
+    /// unless another store (tagged ViewStore) is still open over it.
+    /// </summary>
+    public bool IsNeedSwitchCarView()
+    {
+        foreach (GameObject store in GameObject.FindGameObjectsWithTag("ViewStore"))
+        {
+            if (store != gameObject)
+            {
+                return false;
+            }
+        }
+        return true;
+    }
 }

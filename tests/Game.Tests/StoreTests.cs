@@ -19,6 +19,7 @@ public class StoreTests
         string store = TestWorld.Do("show");
         Assert.Contains("LabelTop  UILabel=\"#312\"", store);
         Assert.Contains("LabelTop  UILabel=\"#320\"", store);
+        Assert.DoesNotContain("\n  CarView\n", store);
 
         TestWorld.Do("tap TabCarPack");
         Assert.Equal(-3840f, GameObject.FindGameObjectWithTag("ViewStore").GetComponent<StoreView>().table.transform.localPosition.x);
@@ -33,7 +34,9 @@ public class StoreTests
         Assert.DoesNotContain("car_locked_3", Prefs());
 
         TestWorld.Do("back");
-        Assert.DoesNotContain("ViewStore", TestWorld.Do("show"));
+        string closed = TestWorld.Do("show");
+        Assert.DoesNotContain("ViewStore", closed);
+        Assert.Contains("\n  CarView\n", closed);
     }
 
     [Fact]
