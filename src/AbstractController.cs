@@ -62,6 +62,91 @@ public class AbstractController : MonoBehaviour
     }
 
     /// <summary>
+    /// The view holds itself, as a root does: with no parent to push it, it takes the back key.
+    /// </summary>
+    public void Retain()
+    {
+        PushView(this);
+    }
+
+    /// <summary>
+    /// The open store's taps (the object tagged ViewStore) do nothing until EnableStoreView; with no
+    /// store open there is nothing to do.
+    /// </summary>
+    public void DisableStoreView()
+    {
+        GameObject store = GameObject.FindGameObjectWithTag("ViewStore");
+        if (null != store)
+        {
+            foreach (AbstractWidget widget in store.GetComponentsInChildren<AbstractWidget>())
+            {
+                widget.Disabled();
+            }
+        }
+    }
+
+    public void EnableStoreView()
+    {
+        GameObject store = GameObject.FindGameObjectWithTag("ViewStore");
+        if (null != store)
+        {
+            foreach (AbstractWidget widget in store.GetComponentsInChildren<AbstractWidget>())
+            {
+                widget.Enabled();
+            }
+        }
+    }
+
+    public void DisableLevelView()
+    {
+        LevelView view = FindView<LevelView>();
+        if (null != view)
+        {
+            view.DisableView();
+        }
+    }
+
+    public void EnableLevelView()
+    {
+        LevelView view = FindView<LevelView>();
+        if (null != view)
+        {
+            view.EnableView();
+        }
+    }
+
+    /// <summary>
+    /// Only an open garage (a CarView below the UIRoot) takes part; with none there is nothing to do.
+    /// </summary>
+    public void DisableCarView()
+    {
+        CarView view = FindView<CarView>();
+        if (null != view)
+        {
+            view.DisableView();
+        }
+    }
+
+    public void EnableCarView()
+    {
+        CarView view = FindView<CarView>();
+        if (null != view)
+        {
+            view.EnableView();
+        }
+    }
+
+    /// <summary>
+    /// The level screen sits on the object tagged UIRoot and an open garage below it; other scenes'
+    /// roots hold neither.
+    /// </summary>
+    private static T FindView<T>() where T : class
+    {
+        GameObject root = GameObject.FindGameObjectWithTag("UIRoot");
+        return null == root ? null : root.GetComponentInChildren<T>();
+    }
+
+    /// <summary>
     /// A store switches the car view off while it is open; going back it switches it on again,
     /// unless another store (tagged ViewStore) is still open over it.
     /// </summary>
@@ -75,5 +160,30 @@ public class AbstractController : MonoBehaviour
             }
         }
         return true;
+    }
+
+    private bool levelViewHidden;
+
+    /// <summary>
+    /// A window that opens over the level screen hides it (in its Init) and shows it again when it
+    /// goes back; a level screen that was not open stays closed.
+    /// </summary>
+    public void HideLevelView()
+    {
+        LevelView view = FindView<LevelView>();
+        levelViewHidden = null != view && view.viewLevel.activeSelf;
+        if (levelViewHidden)
+        {
+            view.viewLevel.SetActive(false);
+        }
+    }
+
+    public void ShowLevelView()
+    {
+        if (levelViewHidden)
+        {
+            FindView<LevelView>().viewLevel.SetActive(true);
+            levelViewHidden = false;
+        }
     }
 }

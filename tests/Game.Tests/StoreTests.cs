@@ -40,11 +40,13 @@ public class StoreTests
     }
 
     [Fact]
-    public void ATileInYuanOrOfGoodsThatNothingHoldsChangesNothingAndTheTitleBarClosesTheStore()
+    public void OverTheLevelScreenATileInYuanOrOfGoodsThatNothingHoldsChangesNothingAndBackShowsTheLevelsAgain()
     {
         TestWorld.Boot("{ \"count_coin\": \"30000\" }");
         TestWorld.Do("wait 3");
+        TestWorld.Do("tap ButtonLevel");
         TestWorld.Do("tap ButtonShop");
+        Assert.DoesNotContain("ViewLevel", TestWorld.Do("show"));
         TestWorld.Do("tap ItemStoreGoods#3");
         TestWorld.Do("tap ItemStoreGoodsScroll#33");
         TestWorld.Do("wait 1");
@@ -53,6 +55,8 @@ public class StoreTests
         Assert.DoesNotContain("Toast", TestWorld.Do("show"));
 
         TestWorld.Do("tap UIRoot/ViewStore/TitleBar/BtnBack");
-        Assert.DoesNotContain("ViewStore", TestWorld.Do("show"));
+        string closed = TestWorld.Do("show");
+        Assert.DoesNotContain("ViewStore", closed);
+        Assert.Contains("ViewLevel", closed);
     }
 }
