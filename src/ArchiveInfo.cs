@@ -18,6 +18,14 @@ public class ArchiveInfo
         _nameSpriteName = nameSpriteName;
     }
 
+    /// <summary>
+    /// The reward shown on reaching the rank: the table gives the ranks none.
+    /// </summary>
+    public int Money
+    {
+        get { return 0; }
+    }
+
     public string Name
     {
         get { return i18n.GetString(_nameId); }
@@ -52,5 +60,24 @@ public class ArchiveInfo
     public int ArchiveProgress
     {
         get { return System.Array.IndexOf(ArchiveInfoData.ArchiveInfoArray, this); }
+    }
+
+    /// <summary>
+    /// Reached: the medal total comes up to the rank's target.
+    /// </summary>
+    public bool IsActive
+    {
+        get { return ArchiveInfoManager.sTotalUserMedal >= _target; }
+    }
+
+    /// <summary>
+    /// An exam passed gives the rank at once: the medal total is raised to its target.
+    /// </summary>
+    public void ObtainByExam()
+    {
+        if (!IsActive)
+        {
+            ArchiveInfoManager.AddSkillPoint(_target - ArchiveInfoManager.sTotalUserMedal);
+        }
     }
 }

@@ -33,6 +33,12 @@ public class CommonController : AbstractController
     {
         mainView.PlayBackgroundMusic();
         primaryView.InitTestDrive();
+        // Back from a race's rank or level exit, the level screen opens.
+        if (SceneConstant.commonSceneIndex == 1)
+        {
+            mainView.levelDelegate(null);
+        }
+        SceneConstant.commonSceneIndex = 0;
     }
 
     /// <summary>
@@ -55,6 +61,12 @@ public class CommonController : AbstractController
     /// </summary>
     private void OnOptionClick(GameObject go)
     {
+        // The feature button (label 150) was optionDelegate's only button in the first commit: it opens the settings.
+        if (go == mainView.buttonFeature.gameObject)
+        {
+            SettingController.Create(this, null);
+            return;
+        }
         OptionController.Create(this, OptionView.TAB_PROFILE, this);
     }
 
