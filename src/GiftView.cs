@@ -100,10 +100,10 @@ public class GiftView : AbstractView
         }
         // The price block is kept only when eef exists and egs is positive. Otherwise wr is
         // destroyed, so it must not be used afterwards.
-        if (info.eef != null && info.eef.egs > 0)
+        if (info.eef != null && info.eef.Price > 0)
         {
             ࡂ.text = info.eei.ToString();
-            ࠀ.text = info.eef.egs.ToString();
+            ࠀ.text = info.eef.Price.ToString();
             // Only ࡰ == 1 changes the icons to coins. Any other value keeps the sprites set in the
             // prefab.
             if (info.eef.ࡰ == 1)
@@ -183,9 +183,9 @@ public class GiftView : AbstractView
         }
         else if (giftInfo.ࢥ.Equals(GiftInfo.TypeEnum.superpack.ToString()))
         {
-            // The superpack format string takes {0} = eei and {1} = eef.egs. This branch assumes
+            // The superpack format string takes {0} = eei and {1} = eef.Price. This branch assumes
             // eef is not null.
-            ࡉ.text = string.Format(giftInfo.ࡠ, giftInfo.eei, giftInfo.eef.egs);
+            ࡉ.text = string.Format(giftInfo.ࡠ, giftInfo.eei, giftInfo.eef.Price);
         }
         else
         {

@@ -37,7 +37,7 @@ public class ItemNewStoreGoodsWidget : AbstractWidget
 	//---
 	private void Click(GameObject uiRoot) 
 	{
-		BuyInfoModel.Buy(this.buyInfo, this.buyInfo.itemPrice, context, this.RequestCallbak, null);
+		BuyInfoModel.Buy(this.buyInfo, this.buyInfo.Price, context, this.RequestCallbak, null);
 	}
 	
 	private void RequestCallbak(string str)

@@ -88,15 +88,15 @@ public class ItemTeamBonusWidget : AbstractWidget
 		if(bonusCount >= shopInfos.Length)
 		{
 			btnBuy.gameObject.SetActive(false);
-			// The label named priceCoin shows buyTargetCount, the amount received, not a price.
-			priceDiamond.text = shopInfos[shopInfos.Length - 1].buyInfo.itemPrice.ToString();
-			priceCoin.text = shopInfos[shopInfos.Length - 1].buyInfo.buyTargetCount.ToString();
+			// The label named priceCoin shows CountPerTicket, the amount received, not a price.
+			priceDiamond.text = shopInfos[shopInfos.Length - 1].buyInfo.Price.ToString();
+			priceCoin.text = shopInfos[shopInfos.Length - 1].buyInfo.CountPerTicket.ToString();
 		}
 		else
 		{
 			btnBuy.gameObject.SetActive(true);
-			priceDiamond.text = shopInfos[bonusCount].buyInfo.itemPrice.ToString();
-			priceCoin.text = shopInfos[bonusCount].buyInfo.buyTargetCount.ToString();
+			priceDiamond.text = shopInfos[bonusCount].buyInfo.Price.ToString();
+			priceCoin.text = shopInfos[bonusCount].buyInfo.CountPerTicket.ToString();
 		}
 
 		// Runs on every check, including from Init, so the callback must already be set before

@@ -28,8 +28,8 @@ public class NewStoreView: AbstractView
 	void Awake()
 	{
 		// Balances are read once on load; OnChanged must be called to show later changes.
-		lblCoin.text = GameSettings.playerProp_coin.ToString();
-		lblDiamond.text = GameSettings.playerProp_diamond.ToString();
+		lblCoin.text = GameSettings.countCoin.ToString();
+		lblDiamond.text = GameSettings.countDiamond.ToString();
 
 	}
 	
@@ -82,7 +82,7 @@ public class NewStoreView: AbstractView
 
 	public void OnChanged(GameObject viewRoot)
 	{
-		lblCoin.text = GameSettings.playerProp_coin.ToString();
-		lblDiamond.text = GameSettings.playerProp_diamond.ToString();
+		lblCoin.text = GameSettings.countCoin.ToString();
+		lblDiamond.text = GameSettings.countDiamond.ToString();
 	}
 }
