@@ -27,6 +27,8 @@ public class CommonController : AbstractController
         primaryView.onCustomClick = go => CarView.Create(this);
         mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
         mainView.advDelegate = OnAdvClick;
+        primaryView.onTestDriveClick = OnTestDriveClick;
+        primaryView.onChargeClick = OnChargeClick;
     }
 
     private void Start()
@@ -91,6 +93,26 @@ public class CommonController : AbstractController
     {
         ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
         ComponentConstant.CreateAdDialog(null, this, pack, null, null);
+    }
+
+    /// <summary>
+    /// The test-drive button offers the test car's pack; buying or closing it updates the button.
+    /// </summary>
+    private void OnTestDriveClick(GameObject go)
+    {
+        GiftController.Create(null, this, GiftInfoModel.GetTestCarGiftInfo(), 0, primaryView.UpdateBtnCharge, primaryView.UpdateBtnCharge, primaryView.btnTestDrive.transform.localPosition);
+    }
+
+    /// <summary>
+    /// Until the first charge, the charge button offers the first purchase; its close updates the
+    /// button (purple once the first-pay gift can be received).
+    /// </summary>
+    private void OnChargeClick(GameObject go)
+    {
+        if (GameSettings.isCharged != 1)
+        {
+            FirstConsumptionController.Create(this, primaryView.UpdateBtnCharge);
+        }
     }
 
     /// <summary>

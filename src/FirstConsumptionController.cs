@@ -24,11 +24,17 @@ public class FirstConsumptionController : AbstractController
         HideLevelView();
         m_delegator = controller;
         this.del = actionController;
-        m_view.SetDelegate(new UIEventListener.VoidDelegate(GoBack), new UIEventListener.VoidDelegate(Buy));
+        shopInfo = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
+        m_view.SetDelegate(new UIEventListener.VoidDelegate(Buy), new UIEventListener.VoidDelegate(GoBack));
     }
 
+    /// <summary>
+    /// Buys the first coin pack (the least the shop suggests) through BuyInfoModel; a price in yuan
+    /// goes to the payment path.
+    /// </summary>
     public void Buy(GameObject obj)
     {
+        BuyInfoModel.Buy(shopInfo.buyInfo, shopInfo.buyInfo.Price, this, BuySuccess, null);
     }
 
     /// <summary>

@@ -11,8 +11,8 @@ public class FirstConsumptionView : AbstractView
     // Use this for initialization
     void Awake()
     {
-        lbCoin.text = GameSettings.countOfCoin.ToString();
-        lbDiamond.text = GameSettings.countOfDiamonds.ToString();
+        lbCoin.text = GameSettings.countCoin.ToString();
+        lbDiamond.text = GameSettings.countDiamond.ToString();
     }
 
     /// <summary>
@@ -26,7 +26,7 @@ public class FirstConsumptionView : AbstractView
 
     public void OnChanged(GameObject unused)
     {
-        lbCoin.text = GameSettings.countOfCoin.ToString();
-        lbDiamond.text = GameSettings.countOfDiamonds.ToString();
+        lbCoin.text = GameSettings.countCoin.ToString();
+        lbDiamond.text = GameSettings.countDiamond.ToString();
     }
 }

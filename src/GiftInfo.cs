@@ -1,8 +1,20 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// 礼包信息
 /// </summary>
 public class GiftInfo
 {
+    /// <summary>
+    /// The pack types, in the order of their ids (GiftInfoModel).
+    /// </summary>
+    public enum TypeEnum
+    {
+        testcar,
+        firstpay,
+        superpack,
+    }
+
     private int _id;
     private bool _got;
 
@@ -30,4 +42,30 @@ public class GiftInfo
     {
         get { return GameSettings.isCharged == 1 && !_got; }
     }
+
+    /// <summary>
+    /// 类型: a TypeEnum name, the one of the pack's id.
+    /// </summary>
+    public string ࢥ
+    {
+        get { return ((TypeEnum)_id).ToString(); }
+    }
+
+    // 标题
+    public string ࡗ;
+
+    // 描述
+    public string eeg;
+
+    // 提示的格式: the test car's takes the time left ({0}), the superpack's the original price ({0}) and the price ({1})
+    public string ࡠ;
+
+    // 原价
+    public int eei;
+
+    // 礼包的价格和购买
+    public BuyInfo eef;
+
+    // 礼包里的物品; a superpack shows the first one apart
+    public List<GiftItemInfo> ࢷ = new List<GiftItemInfo>();
 }

@@ -159,7 +159,7 @@ public class GiftView : AbstractView
         {
             // ࡐ is read as seconds on the same scale as DateTime.Now.Ticks / 10^7. Example: if
             // 1800 s have passed since the session start, 7200 - 1800 = 5400 s remain.
-            double sessionautostart = Convert.ToDouble(GameSettings.ࡐ);
+            double sessionautostart = Convert.ToDouble(GameSettings.testDriveGiftTime);
             double updatetimes = new TimeSpan(DateTime.Now.Ticks).TotalSeconds;
             remainingSeconds = 7200 - (int)(updatetimes - sessionautostart);
             if (remainingSeconds <= 0)
@@ -226,8 +226,8 @@ public class GiftView : AbstractView
             attachedObject.GetComponent<SwitchWidget>().Out();
         }
         TweenAlpha tween = gameObject.AddComponent<TweenAlpha>();
-        tween.ࠀ = 1;
-        tween.ࢺ = 0;
+        tween.from = 1;
+        tween.to = 0;
         tween.duration = 0.2f;
         tween.method = UITweener.Method.EaseOut;
     }

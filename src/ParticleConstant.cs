@@ -46,4 +46,12 @@ public class ParticleConstant
     {
         return ShowEffect("EffectHaloNew", parent, null == at ? target : at.transform, widget);
     }
+
+    /// <summary>
+    /// The glow behind an item of a gift pack, at its image.
+    /// </summary>
+    public static GameObject ShowEffectPropBG03(GameObject parent, Transform target, GameObject at, UIWidget widget)
+    {
+        return ShowEffect("EffectPropBG03", parent, null == at ? target : at.transform, widget);
+    }
 }

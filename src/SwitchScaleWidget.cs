@@ -5,8 +5,17 @@ using UnityEngine;
 /// </summary>
 public class SwitchScaleWidget : MonoBehaviour
 {
+    /// <summary>
+    /// Where the window shrinks to, e.g. the button that opened it; null shrinks it in place.
+    /// </summary>
+    public Vector3? ekm;
+
     public void Out()
     {
         transform.localScale = Vector3.zero;
+        if (ekm.HasValue)
+        {
+            transform.localPosition = ekm.Value;
+        }
     }
 }

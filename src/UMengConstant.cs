@@ -53,6 +53,11 @@ public class UMengConstant
         OnEventOnce("FirstStoreTab04", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckUnlockFirstConsumption()
+    {
+        OnEventOnce("UnlockFirstConsumption", PlatformUtil.GetChannelId());
+    }
+
     public static void CheckFirstCheckin()
     {
         OnEventOnce("FirstCheckin", PlatformUtil.GetChannelId());

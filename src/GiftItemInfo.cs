@@ -1,0 +1,8 @@
+/// <summary>
+/// 礼包里的一项: its image and count.
+/// </summary>
+public class GiftItemInfo
+{
+    public string een;
+    public int eeo;
+}

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class GiftTests
+{
+    private static string Prefs()
+    {
+        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
+    }
+
+    /// <summary>
+    /// A saved test drive of the car 0 that started the given seconds ago (seconds since tick 0, as
+    /// GameSettings.UseTestChance writes it).
+    /// </summary>
+    private static string TestDrive(double secondsAgo, string more = "")
+    {
+        double start = new TimeSpan(DateTime.Now.Ticks).TotalSeconds - secondsAgo;
+        return "{ \"test_car_id\": 0, \"has_test_chance\": -1, \"test_drive_gift_time\": \"" + start.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"" + more + " }";
+    }
+
+    private static int SecondsLeft(string shown)
+    {
+        Match tip = Regex.Match(shown, "LabelTip  UILabel=\"#52002 (\\d+):(\\d+):(\\d+)\"");
+        Assert.True(tip.Success, shown);
+        return int.Parse(tip.Groups[1].Value) * 3600 + int.Parse(tip.Groups[2].Value) * 60 + int.Parse(tip.Groups[3].Value);
+    }
+
+    [Fact]
+    public void FirstPurchaseOfferBuysUnpaidAndCancelClosesIt()
+    {
+        TestWorld.Boot();
+        TestWorld.Do("wait 3");
+        TestWorld.Do("tap BtnCharge");
+        Assert.Contains("ViewFirstConsumption", TestWorld.Do("show"));
+
+        TestWorld.Do("tap BtnConsumption");
+        TestWorld.Do("wait 1");
+        Assert.Contains("ViewFirstConsumption", TestWorld.Do("show"));
+        Assert.DoesNotContain("TagFirstConsumption", Prefs());
+        Assert.Equal(10000, GameSettings.countCoin);
+
+        TestWorld.Do("tap BtnCancel");
+        TestWorld.Do("wait 0.5");
+        Assert.DoesNotContain("ViewFirstConsumption", TestWorld.Do("show"));
+    }
+
+    [Fact]
+    public void TestDrivePackCountsDownTheTwoHoursFromTheSavedStartAndBuysUnpaid()
+    {
+        TestWorld.Boot(TestDrive(1800));
+        TestWorld.Do("wait 3");
+        TestWorld.Do("tap BtnTestDrive");
+        string pack = TestWorld.Do("show");
+        Assert.Contains("Icon  UISprite=\"item_CAR_0\"", pack);
+        Assert.Contains("LabelPrice  UILabel=\"600\"", pack);
+        int left = SecondsLeft(pack);
+        Assert.InRange(left, 5300, 5400);
+        TestWorld.Do("wait 2");
+        Assert.InRange(SecondsLeft(TestWorld.Do("show")), left - 3, left - 1);
+
+        TestWorld.Do("tap BtnBuy");
+        Assert.DoesNotContain("gift_got_0", Prefs());
+        TestWorld.Do("tap BtnClose");
+        TestWorld.Do("wait 0.5");
+        string closed = TestWorld.Do("show");
+        Assert.DoesNotContain("ViewGift", closed);
+        Assert.Contains("BtnTestDrive", closed);
+    }
+
+    [Fact]
+    public void TestDriveButtonHidesWhenTheTwoHoursAreOverTheClockIsBeforeTheStartOrThePackIsGot()
+    {
+        foreach (string prefs in new[] { TestDrive(3 * 3600), TestDrive(-600), TestDrive(1800, ", \"gift_got_0\": 1") })
+        {
+            TestWorld.Boot(prefs);
+            TestWorld.Do("wait 3");
+            Assert.DoesNotContain("BtnTestDrive", TestWorld.Do("show"));
+        }
+    }
+}
