@@ -96,9 +96,7 @@ public class ActivityController : AbstractController
 		m_view.SetDelegate((int)ActivityEnum.CONSUMPTION_BENEFIT, new UIEventListener.VoidDelegate(PushViewConsumptionBenefit));
 		m_view.SetDelegate((int)ActivityEnum.DAILY_BENEFIT, new UIEventListener.VoidDelegate(PushViewDailyBenefit));
 		m_view.SetSelected(curView);
-		// This runs last, so the page shown after Init is always the limit-double one; curView
-		// only decides which tab was selected just before.
-		ShowCoinPanel(null);
+		SwitchView(curView);
 
 	}
     private void SwitchView(int curView)
@@ -125,13 +123,11 @@ public class ActivityController : AbstractController
     }
 
     /// <summary>
-    /// Every child widget uses this as its refresh callback. It returns to the first page and
-    /// reloads the coin and diamond labels.
+    /// Every child widget uses this as its refresh callback. It reloads the coin and diamond
+    /// labels and stays on the page shown.
     /// </summary>
     private void ShowCoinPanel(GameObject unused)
     {
-        m_view.SetSelected((int)ActivityEnum.LIMIT_DOUBLE);
-        PushViewLimitDouble(null);
         m_view.OnChanged();
     }
 

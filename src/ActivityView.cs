@@ -72,7 +72,7 @@ public class ActivityView : AbstractView {
 
     public void OnChanged()
     {
-        lbCoin.text = GameSettings.countOfCoin.ToString();
-        lbDiamond.text = GameSettings.countOfDiamonds.ToString();
+        lbCoin.text = GameSettings.countCoin.ToString();
+        lbDiamond.text = GameSettings.countDiamond.ToString();
     }
 }

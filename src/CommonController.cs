@@ -27,6 +27,8 @@ public class CommonController : AbstractController
         primaryView.onCustomClick = go => CarView.Create(this);
         mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
         mainView.advDelegate = OnAdvClick;
+        // The menu's animate button (活动, the activity events) opens the activity hub; closing it shows the new balances.
+        mainView.animateDelegate = go => ActivityController.Create(this, (int)ActivityController.ActivityEnum.DEFAULT, g => primaryView.UpdateTitleBarData());
     }
 
     private void Start()

@@ -9,7 +9,7 @@ public class ConsumptionManager
     /// write and a later read must use the same format and culture.
     /// </summary>
     private const string PREFS_CONSUMPTIONED_TAG = "TagConsumptioned";
-    private const string PREFS_DAILY_UNLOCK_TIME_TAG = "TagDailyBenefitUnlockTime";
+    public const string PREFS_DAILY_UNLOCK_TIME_TAG = "TagDailyBenefitUnlockTime";
     private const string PREFS_LAST_OBTAIN_TIME_TAG = "TagDailyBenefitLastObtainTime";
     private static int curId;
 

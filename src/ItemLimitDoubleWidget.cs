@@ -20,8 +20,14 @@ public class ItemLimitDoubleWidget : AbstractWidget
 	{
 	}
 
+	/// <summary>
+	/// The pack, the shop table's first row, is paid in real money through the payment path; once
+	/// it is paid the balances are refreshed.
+	/// </summary>
 	private void Buy(GameObject obj)
 	{
+		BuyInfo pack = ShopInfoData.Items[ShopInfoData.Row0].buyInfo;
+		BuyInfoModel.Buy(pack, pack.Price, m_delegator, delegate(string name) { Refresh(null); }, null);
 	}
 
 	/// <summary>

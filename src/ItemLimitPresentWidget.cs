@@ -11,16 +11,23 @@ public class ItemLimitPresentWidget : AbstractWidget
 	private int unpackState;
 	public UIEventListener.VoidDelegate del;
 
-	public void BuyRequest(GameObject obj){}
+	/// <summary>
+	/// The pack is paid in real money through the payment path; BuySuccess runs once it is paid.
+	/// </summary>
+	public void BuyRequest(GameObject obj)
+	{
+		BuyInfoModel.Buy(buyInfo, buyInfo.Price, m_delegator, BuySuccess, null);
+	}
 
 	/// <summary>
-	/// Stores the unlock flag, shows a toast on the object tagged "ViewActivity", then refreshes
-	/// through del, which must be set.
+	/// Stores the unlock flag and unlocks the daily benefit from today, shows a toast on the object
+	/// tagged "ViewActivity", then refreshes through del, which must be set.
 	/// </summary>
 	private void BuySuccess(string productId)
 	{
 		UMengConstant.CheckUnlockLimitPresent();
 		PlayerPrefs.SetInt(PREF_KEY_LIMIT_PRESENT_UNLOCK, 1);
+		PlayerPrefs.SetString(ConsumptionManager.PREFS_DAILY_UNLOCK_TIME_TAG, System.DateTime.Now.Date.ToString());
 		ToastWidget.Toast(GameObject.FindGameObjectWithTag("ViewActivity"),productId);
 		del(null);
 	}
@@ -28,7 +35,9 @@ public class ItemLimitPresentWidget : AbstractWidget
 	public void Init(AbstractController controller,UIEventListener.VoidDelegate actionController)
 	{
 		m_delegator = controller;
-		buyInfo = shopInfo.Info;
+		// The pack is the shop table's row shopId (its first row: nothing sets another).
+		shopInfo = ShopInfoData.Items[shopId];
+		buyInfo = shopInfo.buyInfo;
 		del = actionController;
 		SetDelegate(new UIEventListener.VoidDelegate(BuyRequest));
 	}

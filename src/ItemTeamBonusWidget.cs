@@ -37,6 +37,14 @@ public class ItemTeamBonusWidget : AbstractWidget
 		{
 			return;
 		}
+		// Today's tier is paid in diamonds, its price, for its count of coins; with too few
+		// diamonds nothing changes.
+		BuyInfo tier = shopInfos[bonusCount].buyInfo;
+		if(GameSettings.SubCountDiamond(tier.Price))
+		{
+			GameSettings.AddCountCoin(tier.CountPerTicket);
+			RequestCallbak(tier.Name);
+		}
 	}
 	
 	private void RequestCallbak(string str)
@@ -58,6 +66,8 @@ public class ItemTeamBonusWidget : AbstractWidget
 	{
 		this.context = context;
 		this.onBuyCallback = callback;
+		// The day's tiers are the shop's coin packs, one after another.
+		shopInfos = ShopInfoManager.GetShopInfoByShopType(ShopInfoManager.ShopType.SHOP_COIN.ToString()).ToArray();
 		CheckDateModifiedAndReset();
 		SetDelegate(BuyRequest);
 	}
@@ -82,9 +92,9 @@ public class ItemTeamBonusWidget : AbstractWidget
 		{
 			bonusCount = PlayerPrefs.GetInt(TagTeamBonusBuyCountToday, 0);
 		}
+		lblBuyCount.text = bonusCount.ToString();
 
-		// When every tier is used, the button is hidden and the last tier's price stays shown;
-		// when no tiers exist, this indexes an empty array.
+		// When every tier is used, the button is hidden and the last tier's price stays shown.
 		if(bonusCount >= shopInfos.Length)
 		{
 			btnBuy.gameObject.SetActive(false);

@@ -225,4 +225,17 @@ public class UMengConstant
     {
         OnEventOnce("FirstEndRewardGuide", PlatformUtil.GetChannelId());
     }
+
+    public static void CheckUnlockLimitPresent()
+    {
+        OnEventOnce("UnlockLimitPresent", PlatformUtil.GetChannelId());
+    }
+
+    /// <summary>
+    /// Sent the first time the team bonus is bought count times in a day.
+    /// </summary>
+    public static void CheckTeamBonusDailyCount(int count)
+    {
+        OnEventOnce("TeamBonusDailyCount_" + count, PlatformUtil.GetChannelId());
+    }
 }
