@@ -52,12 +52,40 @@ public class BuyInfoModel
 	}
 
 	/// <summary>
-	/// The payment path: an order in real money is paid through Payment, which the top-up work
-	/// joins here. Until then nothing is paid and nothing given, and no callback runs.
+	/// The payment path: an order in real money is paid through Payment. Paid, the goods are
+	/// credited and onDone gets their name; unpaid, nothing is given and onFail, or else a toast,
+	/// gets the failure code.
 	/// </summary>
 	private static void Pay(BuyInfo buyInfo, AbstractController context, Constant.VoidStringDelegate onDone, Constant.VoidStringDelegate onFail)
 	{
-		Debug.Log("BuyInfoModel: order " + buyInfo.BuyId + " waits for the payment path");
+		Payment.Pay(buyInfo, context, delegate(bool isSuccess, int failedCode)
+		{
+			if(!isSuccess)
+			{
+				if(null != onFail)
+				{
+					onFail(failedCode.ToString());
+				}
+				else
+				{
+					ToastWidget.Toast(failedCode.ToString());
+				}
+				return;
+			}
+			Give(buyInfo.tid, buyInfo.CountPerTicket);
+			if(null != onDone)
+			{
+				onDone(buyInfo.Name);
+			}
+		});
+	}
+
+	/// <summary>
+	/// The name of the goods of an order, as the pay channel shows it.
+	/// </summary>
+	public static string GetItemName(Payment.PayInfo payInfo)
+	{
+		return payInfo.buyInfo.Name;
 	}
 
 	/// <summary>

@@ -27,6 +27,7 @@ public class CommonController : AbstractController
         primaryView.onCustomClick = go => CarView.Create(this);
         mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
         mainView.advDelegate = OnAdvClick;
+        primaryView.onChargeClick = go => NewStoreController.Create(this, this, primaryView.UpdateBtnCharge, (int)NewStoreController.StoreEnum.COIN);
     }
 
     private void Start()
@@ -84,13 +85,23 @@ public class CommonController : AbstractController
     }
 
     /// <summary>
-    /// The menu's ad offers the coin pack that the shop suggests for the least shortfall. Its buy
-    /// is not joined until the store's buy path exists.
+    /// The menu's ad offers the coin pack that the shop suggests for the least shortfall; its buy
+    /// pays for the pack as the top-up's tiles do.
     /// </summary>
     private void OnAdvClick(GameObject go)
     {
         ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
-        ComponentConstant.CreateAdDialog(null, this, pack, null, null);
+        ComponentConstant.CreateAdDialog(null, this, pack, buy => BuyInfoModel.Buy(pack.buyInfo, pack.buyInfo.Price, this, OnAdvBought, null), null);
+    }
+
+    /// <summary>
+    /// A bought ad pack shows its name; the hub shows the new balance and the charge button the first charge.
+    /// </summary>
+    private void OnAdvBought(string name)
+    {
+        ToastWidget.Toast(name);
+        primaryView.UpdateTitleBarData();
+        primaryView.UpdateBtnCharge(null);
     }
 
     /// <summary>

@@ -37,6 +37,11 @@ public class Constant
     public const bool DEBUG_MODE = false;
 
     /// <summary>
+    /// 支付成功时上报统计 (PayResult): on, the pay and first-pay events are sent
+    /// </summary>
+    public const bool synchronize_new_API = true;
+
+    /// <summary>
     /// 加载界面要加载的比赛场景
     /// </summary>
     public static string LoadingInfo;

@@ -117,6 +117,8 @@ public class NewStoreController : AbstractController
 		_view.SetDelegate(0,OnClickTab1);
 		_view.SetDelegate(1,OnClickTab2);		
 		_view.SetDelegate(2,OnClickTab3);
+		coinList = CreateGoods(ShopInfoManager.ShopType.SHOP_COIN, (int)StoreEnum.COIN);
+		itemList = CreateGoods(ShopInfoManager.ShopType.SHOP_N2O, (int)StoreEnum.ITEM);
 		selectedIndex = defaultSelected;
 		_view.SetSelected(defaultSelected);
 		_view.SwitchStorePage(defaultSelected);
@@ -126,6 +128,27 @@ public class NewStoreController : AbstractController
 	}
 	
 	#endregion
+
+	/// <summary>
+	/// 商品页: the page holds a tile for each pack of the shop type (the coin page the coin packs,
+	/// the item page the N2O packs; the shop sells no diamonds). A buy shows the new balances.
+	/// </summary>
+	private List<ItemNewStoreGoodsWidget> CreateGoods(ShopInfoManager.ShopType shopType, int page)
+	{
+		List<ItemNewStoreGoodsWidget> list = new List<ItemNewStoreGoodsWidget>();
+		List<ShopInfo> infos = ShopInfoManager.GetShopInfoByShopType(shopType.ToString());
+		for(int i = 0; i < infos.Count; i++)
+		{
+			list.Add(ItemNewStoreGoodsWidget.Create(this, _view.itemPages[page], infos[i], i, OnGoodsBought));
+		}
+		return list;
+	}
+
+	private void OnGoodsBought(GameObject go)
+	{
+		_view.OnChanged(null);
+		TitleBarInfoWidget.UpdateDataAfterGetReward();
+	}
 
 	private void OnDragFinishedForItem()
 	{

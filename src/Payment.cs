@@ -227,7 +227,7 @@ public class PayResult : MonoBehaviour
 	
 	public void onPayResult(string results)
 	{		
-		Payment.Log(TAG, "onPayResult entry:" + results + "coin:" + GameSettings.coinNum);
+		Payment.Log(TAG, "onPayResult entry:" + results + "coin:" + GameSettings.countCoin);
 		
 		GameObject[] objs = GameObject.FindGameObjectsWithTag("DialogLoading");
 		foreach(GameObject obj in objs)
@@ -243,23 +243,25 @@ public class PayResult : MonoBehaviour
 			{
 				string code = results.Substring(results.IndexOf('#') + 1);
 				synchronizedCode = Payment.currentPlugin.HandleSuccessCode(code);
+				// A success code that the plugin refuses (MM's ID_BUY_CANCEL) is a cancel: nothing is paid.
+				failedCode = synchronizedCode ? failedCode : (int)FailCodeEnum.Cancelled;
 			}
 			synchronizedCode = synchronizedCode && Constant.synchronize_new_API;
 			if(synchronizedCode){
 				UMengConstant.Pay(Payment.currentPayInfo.coinValueCent / 100, 1);
 				UMengConstant.OnEvent("Pay", string.Format("{0}_PayOK_{1}", Payment.currentPayInfo.payMethodTag, Payment.currentBuyID));
-				if(GameSettings.firstPayStatus == -1){
+				if(GameSettings.isCharged == -1){
 					//首充
-					UMengConstant.OnEvent("FirstPay", string.Format("{0}_{1}", string.Format("{0:d5}", GameSettings.levelNum), Payment.currentPayInfo.payMethodTag));
+					UMengConstant.OnEvent("FirstPay", string.Format("{0}_{1}", string.Format("{0:d5}", GameSettings.maxRaceLevelPassed), Payment.currentPayInfo.payMethodTag));
 					//首充成功.
 					GameSettings.Charged();
 				}				
-			}else{
-				if(GameSettings.firstPayStatus == -1){
+			}else if(failedCode == (int)FailCodeEnum.NULL){
+				if(GameSettings.isCharged == -1){
 					GameSettings.Charged();					
 				}
 			}
-			isSuccess = true;
+			isSuccess = failedCode == (int)FailCodeEnum.NULL;
 		}
 		else
 		{
@@ -281,9 +283,9 @@ public class PayResult : MonoBehaviour
 				Debug.Log("code : " + code + "; failedCode : " + failedCode);
 			}				
 		}
-		Payment.Log(TAG, "onPayResult entry:" + isSuccess + ", " + failedCode + ",coin:" + GameSettings.coinNum);
+		Payment.Log(TAG, "onPayResult entry:" + isSuccess + ", " + failedCode + ",coin:" + GameSettings.countCoin);
 		Payment.CallPayResult(isSuccess, failedCode);
-		Payment.Log(TAG, "onPayResult after:" + isSuccess + ", " + failedCode + ",coin:" + GameSettings.coinNum);
+		Payment.Log(TAG, "onPayResult after:" + isSuccess + ", " + failedCode + ",coin:" + GameSettings.countCoin);
 		
 	}
 }

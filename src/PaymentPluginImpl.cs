@@ -6,7 +6,7 @@ public class PayAnd_FREE : AbstractPayPlugin
 {
 	public override void Pay(int buyCode)
 	{
-		PlatformUtil.mPlatformIP.Pay_Order("paypoint", string.Empty, string.Empty, string.Empty);
+		PlatformUtil.Platform.Pay_Order("paypoint", string.Empty, string.Empty, string.Empty);
 	}
 	
 	public override bool HandleSuccessCode(string code)
@@ -32,7 +32,7 @@ public class PayAnd_MM : AbstractPayPlugin
 	public const int ID_BUY_CANCEL = 104;
 	public override void Pay(int buyCode)
 	{
-		PlatformUtil.mPlatformIP.Pay_Order(PaymentSettings.kPaymentCode[buyCode], string.Empty, string.Empty, string.Empty);
+		PlatformUtil.Platform.Pay_Order(PaymentSettings.kPaymentCode[buyCode], string.Empty, string.Empty, string.Empty);
 	}
 	
 	public override bool HandleSuccessCode(string code)
@@ -88,7 +88,7 @@ public class PayIOS_Appstore : AbstractPayPlugin
 	};
 	public override void Pay(int buyCode)
 	{
-		PlatformUtil.mPlatformIP.Pay_Order(PaymentSettings.kIOSAPIDA[buyCode], string.Empty, string.Empty, string.Empty);
+		PlatformUtil.Platform.Pay_Order(PaymentSettings.kIOSAPIDA[buyCode], string.Empty, string.Empty, string.Empty);
 	}
 
 	public override bool HandleSuccessCode(string code)
@@ -124,7 +124,7 @@ public class PayAnd_CM : AbstractPayPlugin
 {
 	public override void Pay(int buyCode)
 	{
-		PlatformUtil.mPlatformIP.Pay_Order(PaymentSettings.kCTAppID[buyCode,1], PaymentSettings.kCTAppID[buyCode,0], string.Empty, string.Empty);
+		PlatformUtil.Platform.Pay_Order(PaymentSettings.kCTAppID[buyCode,1], PaymentSettings.kCTAppID[buyCode,0], string.Empty, string.Empty);
 	}
 
 	public override bool HandleSuccessCode(string code)
@@ -223,7 +223,7 @@ public class PayAnd_ZYF : AbstractPayPlugin
 
 public class PayAnd_CT : AbstractPayPlugin{
 	public override void Pay(int buyCode){
-		PlatformUtil.mPlatformIP.Pay_Order(PaymentSettings.kCTAppIDA[buyCode], string.Empty, string.Empty, string.Empty);
+		PlatformUtil.Platform.Pay_Order(PaymentSettings.kCTAppIDA[buyCode], string.Empty, string.Empty, string.Empty);
 	}
 	public override bool HandleSuccessCode(string code){
 		bool synchronizedCode = true;
@@ -251,7 +251,7 @@ public class PayAnd_CT : AbstractPayPlugin{
 // CU优化
 public class PayAnd_CU : AbstractPayPlugin{
 	public override void Pay(int buyCode){
-		PlatformUtil.mPlatformIP.Pay_Order(PaymentSettings.kCmBillingID[buyCode, 0], string.Empty, string.Empty, string.Empty);
+		PlatformUtil.Platform.Pay_Order(PaymentSettings.kCmBillingID[buyCode, 0], string.Empty, string.Empty, string.Empty);
 	}
 	public override bool HandleSuccessCode(string code){
 		bool synchronizedCode = true;
@@ -280,7 +280,7 @@ public class PayAnd_CU : AbstractPayPlugin{
 //支付宝
 public class PayAnd_ALIPAY : AbstractPayPlugin{
 	public override void Pay(int pointNum){		
-		PlatformUtil.mPlatformIP.Pay_Order(BuyInfoModel.GetItemName(Payment.getCurrentPayInfo()), Payment.getCurrentPayInfo().payPoint.ToString(), Payment.getCurrentPayInfo().coinValueCent/100 + ".00", string.Empty);
+		PlatformUtil.Platform.Pay_Order(BuyInfoModel.GetItemName(Payment.getCurrentPayInfo()), Payment.getCurrentPayInfo().payPoint.ToString(), Payment.getCurrentPayInfo().coinValueCent/100 + "." + (Payment.getCurrentPayInfo().coinValueCent%100).ToString("00"), string.Empty);
 	}
 	public override bool HandleSuccessCode(string code){
 		bool synchronizedCode = true;

@@ -150,6 +150,11 @@ public class UMengConstant
         PlatformUtil.OnEvent(eventId, label);
     }
 
+    public static void Pay(double money, double coins)
+    {
+        PlatformUtil.Pay(money, coins);
+    }
+
     public static void Use(string item, int amount, double price)
     {
         PlatformUtil.Use(item, amount, price);

@@ -22,6 +22,9 @@ namespace UnityEngine
 
             /// <summary>A failed order. Code 1 reads as a failure, not a cancel, in every pay plugin.</summary>
             public const string FailedResult = "failed#1";
+
+            /// <summary>How long the SDK's pay screen stays up before the order is answered.</summary>
+            public const float AnswerSeconds = 0.5f;
         }
 
         /// <summary>The text last copied through the SDK.</summary>
@@ -97,7 +100,7 @@ namespace UnityEngine
 
         /// <summary>
         /// The SDK answers an order later, through the player: onPayResult reaches the object
-        /// tagged ObjPay on the next pass of the frame loop, not inside the call.
+        /// tagged ObjPay after Billing.AnswerSeconds of frames, not inside the call.
         /// </summary>
         private static object Order(object[] args)
         {
@@ -115,7 +118,8 @@ namespace UnityEngine
 
         private static IEnumerator SendPayResult(string result)
         {
-            yield return null;
+            float due = Time.time + Billing.AnswerSeconds;
+            while (Time.time < due) yield return null;
             GameObject obj = GameObject.FindGameObjectWithTag("ObjPay");
             if (obj != null) obj.SendMessage("onPayResult", result);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -47,12 +48,13 @@ public class StoreTests
         TestWorld.Do("tap ButtonLevel");
         TestWorld.Do("tap ButtonShop");
         Assert.DoesNotContain("ViewLevel", TestWorld.Do("show"));
-        TestWorld.Do("tap ItemStoreGoods#3");
         TestWorld.Do("tap ItemStoreGoodsScroll#33");
+        TestWorld.Do("tap ItemStoreGoods#3");
         TestWorld.Do("wait 1");
         Assert.Equal(30000, GameSettings.countCoin);
         Assert.Equal(5, GameSettings.countN2O);
-        Assert.DoesNotContain("Toast", TestWorld.Do("show"));
+        // Only the order in yuan answers, unpaid.
+        Assert.Equal(new[] { "Toast  UILabel=\"1\"" }, TestWorld.Do("show").Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("Toast")));
 
         TestWorld.Do("tap UIRoot/ViewStore/TitleBar/BtnBack");
         string closed = TestWorld.Do("show");
