@@ -29,6 +29,7 @@ public class CommonController : AbstractController
         mainView.advDelegate = OnAdvClick;
         // The menu's animate button (活动, the activity events) opens the activity hub; closing it shows the new balances.
         mainView.animateDelegate = go => ActivityController.Create(this, (int)ActivityController.ActivityEnum.DEFAULT, g => primaryView.UpdateTitleBarData());
+        primaryView.onChargeClick = go => NewStoreController.Create(this, this, primaryView.UpdateBtnCharge, (int)NewStoreController.StoreEnum.COIN);
     }
 
     private void Start()
@@ -86,13 +87,23 @@ public class CommonController : AbstractController
     }
 
     /// <summary>
-    /// The menu's ad offers the coin pack that the shop suggests for the least shortfall. Its buy
-    /// is not joined until the store's buy path exists.
+    /// The menu's ad offers the coin pack that the shop suggests for the least shortfall; its buy
+    /// pays for the pack as the top-up's tiles do.
     /// </summary>
     private void OnAdvClick(GameObject go)
     {
         ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
-        ComponentConstant.CreateAdDialog(null, this, pack, null, null);
+        ComponentConstant.CreateAdDialog(null, this, pack, buy => BuyInfoModel.Buy(pack.buyInfo, pack.buyInfo.Price, this, OnAdvBought, null), null);
+    }
+
+    /// <summary>
+    /// A bought ad pack shows its name; the hub shows the new balance and the charge button the first charge.
+    /// </summary>
+    private void OnAdvBought(string name)
+    {
+        ToastWidget.Toast(name);
+        primaryView.UpdateTitleBarData();
+        primaryView.UpdateBtnCharge(null);
     }
 
     /// <summary>

@@ -130,17 +130,28 @@ public class ActivityTests
     }
 
     [Fact]
-    public void TheLimitPagesBuyThroughThePaymentPathWhichLeavesThemUnpaid()
+    public void TheLimitPagesBuyThroughThePaymentPathUnpaidAndAPaidLimitPresentUnlocksTheDailyBenefit()
     {
         Boot("{}");
         TestWorld.Do("tap ButtonAnimate");
         TestWorld.Do("tap UIRoot/ViewActivity/Pages/PageLimitDouble/ItemLimitDouble/BtnBuy");
+        Assert.Contains("DialogLoading", TestWorld.Do("show"));
         TestWorld.Do("tap TabLimitPresent");
         TestWorld.Do("tap ItemLimitPresent");
         TestWorld.Do("wait 1");
+        string unpaid = TestWorld.Do("show");
+        Assert.DoesNotContain("DialogLoading", unpaid);
+        Assert.Contains("Toast  UILabel=\"1\"", unpaid);
         Assert.Equal(-7680f, PageX());
         Assert.Equal(10000, GameSettings.countCoin);
         Assert.False(ConsumptionManager.IsDailyBenefitUnlocked());
-        Assert.DoesNotContain("TagLimitPresentWidget", Prefs());
+
+        Device.Billing.PaidForTests = true;
+        TestWorld.Do("tap ItemLimitPresent");
+        TestWorld.Do("wait 1");
+        BuyInfo pack = ShopInfoData.Items[0].buyInfo;
+        Assert.Contains("LabelCoin  UILabel=\"" + (10000 + pack.CountPerTicket) + "\"", TestWorld.Do("show"));
+        Assert.Contains("\"TagDailyBenefitUnlockTime\": \"" + DateTime.Now.Date + "\"", Prefs());
+        Assert.Equal(-7680f, PageX());
     }
 }
