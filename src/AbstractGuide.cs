@@ -41,6 +41,11 @@ public class AbstractGuide : MonoBehaviour
     public UISprite border;
     public UIEventListener.VoidDelegate delConfirm;
 
+    /// <summary>
+    /// i18n id of the text beside the hint that a step lays over the button it points at.
+    /// </summary>
+    protected const int HINT_LABEL_ID = 600;
+
     private string chatF3;
     private string fromWhere;
     protected ItemAssistantWidget assistant;
@@ -62,7 +67,7 @@ public class AbstractGuide : MonoBehaviour
     }
     private void OnBtnSkipTouch(GameObject obj)
     {
-
+        delConfirm(obj);
     }
     /// <summary>
     /// Each skip marks its guides finished in the saved settings and then returns to the common

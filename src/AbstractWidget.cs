@@ -11,6 +11,7 @@ public class AbstractWidget : MonoBehaviour
 
     // The stored click handler, as some guides call it.
     public UIEventListener.VoidDelegate onClick { get { return eventDelegate; } }
+    public UIEventListener.VoidDelegate ejy { get { return eventDelegate; } }
 
     /// <summary>
     /// The parts' own depths, taken the first time a guide moves them.
@@ -82,10 +83,39 @@ public class AbstractWidget : MonoBehaviour
     }
 
     /// <summary>
-    /// With the mask's depth the parts stay above the mask; with 0 they return to their own depth.
+    /// Raises the parts as above and lays the guide's hint over the widget: a tap on the hint goes
+    /// to del, which passes it on to the widget. decorate places the hint's bubble (DecorateEnum),
+    /// labelID is its text.
+    /// </summary>
+    public void ShowGuide(List<string> names, int depth, int decorate, int? labelID, UIEventListener.VoidDelegate del)
+    {
+        SetGuideDepth(names, depth);
+        UIWidget pic = GetComponent<UIWidget>();
+        Vector3 size = null != pic ? new Vector3(pic.width, pic.height, 0f) : Vector3.zero;
+        ItemGuideWidget.Create(gameObject, transform.localPosition, depth, size, pic, decorate, labelID, del);
+    }
+
+    /// <summary>
+    /// Takes away the guide's hint laid over this widget.
+    /// </summary>
+    public void HideGuideHint()
+    {
+        foreach (ItemGuideWidget hint in transform.parent.GetComponentsInChildren<ItemGuideWidget>())
+        {
+            if (hint.ParentObject == gameObject)
+            {
+                Destroy(hint.gameObject);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Takes the hint away. With the mask's depth the parts stay above the mask; with 0 they return
+    /// to their own depth.
     /// </summary>
     public void HideGuide(List<string> names, int depth)
     {
+        HideGuideHint();
         SetGuideDepth(names, depth);
     }
 

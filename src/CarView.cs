@@ -64,6 +64,15 @@ public class CarView : AbstractController
             ItemFragmentWidget.Create(m_pFragmentWidget.gameObject, i, GameData.ItemImgEnum.item_CAR_.ToString() + CarInfoData.carInfos[i].carId, CarInfoData.carInfos[i].Name);
         }
         equipHint.SetActive(EquipInfoModel.IsAnyEquipLack());
+
+        if (GuideConstant.NeedShowGuideTwo())
+        {
+            CarGuide.Create(gameObject, 0, this);
+        }
+        else if (GuideConstant.NeedShowGuideSimpleCar())
+        {
+            SimpleCarGuide.Create(gameObject, 0, this);
+        }
     }
 
     /// <summary>
@@ -92,6 +101,10 @@ public class CarView : AbstractController
     {
         edi.SetActive(true);
         edi.GetComponent<CarEquipView>().UpdateEquipInfo(null);
+        if (GuideConstant.NeedShowGuideSimpleCarEquip())
+        {
+            SimpleCarEquipGuide.Create(edi, 0, edi.GetComponent<CarEquipView>());
+        }
     }
 
     /// <summary>

@@ -30,6 +30,20 @@ public class CommonController : AbstractController
     {
         mainView.PlayBackgroundMusic();
         primaryView.InitTestDrive();
+        // The views wire their buttons in their own Start; the guide comes once that is done.
+        Invoke("ShowGuide", 0f);
+    }
+
+    protected void ShowGuide()
+    {
+        if (GuideConstant.NeedShowGuideThree())
+        {
+            primaryView.ShowGuideMain4Assistant(this);
+        }
+        else
+        {
+            primaryView.CheckNeedShowGuideSimpleMain(this);
+        }
     }
 
     /// <summary>

@@ -366,12 +366,12 @@ public class GameSettings
     private static int _guideFinishedFragment;
 
     /// <summary>
-    /// Calls FinishGuideSimple first, then sets the field.
+    /// Calls FinishGuideSimple first, then saves the flag.
     /// </summary>
     public static void FinishGuideFragment()
     {
         FinishGuideSimple();
-        _guideFinishedFragment = 1;
+        guideFinishedFragment = 1;
     }
     /// <summary>
     /// 完成引导新手的单局scroll
@@ -555,11 +555,9 @@ public class GameSettings
     /// </summary>
     public static int guideFinishedSimple
     {
-        // The getter always reports 1, whatever the setter stored or LoadData read into
-        // _guideFinishedSimple.
         get
         {
-            return 1;
+            return _guideFinishedSimple;
         }
 
         set

@@ -25,6 +25,23 @@ public class LevelView : AbstractView
         if (null == cells)
         {
             BuildPages();
+            ShowGuide();
+        }
+    }
+
+    /// <summary>
+    /// The first time the level screen opens its guide points at the first level; once the second
+    /// level takes a tap, the second guide points at that one.
+    /// </summary>
+    private void ShowGuide()
+    {
+        if (GuideConstant.NeedShowGuideSimpleLevel())
+        {
+            SimpleLevelGuide.Create(viewLevel, 0, this);
+        }
+        else if (GuideConstant.NeedShowGuideSimpleLevel2() && null != GetItemLevelWidget(0, 1).onClick)
+        {
+            SimpleLevelGuide2.Create(viewLevel, 0, this);
         }
     }
 

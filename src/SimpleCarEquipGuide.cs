@@ -71,6 +71,7 @@ public class SimpleCarEquipGuide : AbstractGuide
         }
         // The name passed here is a method on this class that is run by name, so renaming
         // Step01Invoke breaks the step silently.
+        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(671), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 

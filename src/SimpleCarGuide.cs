@@ -110,6 +110,7 @@ public class SimpleCarGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
+        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(661), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -145,9 +146,9 @@ public class SimpleCarGuide : AbstractGuide
         }
         m_pAssWidget.HideChat();
         m_pAssWidget.HideAssistant();
-        // After this step no mask handler is set, so moving on depends on something outside this
-        // class calling NextStep.
+        // The hint's tap moves on.
         m_cCarView.m_pEquipBtn.HideGuideHint();
+        m_cCarView.m_pEquipBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, EquipClickDelegate);
     }
 
     /// <summary>
@@ -179,6 +180,7 @@ public class SimpleCarGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true); ;
         }
+        SetMaskDelegate(AssistantClickDelegate);
     }
 
     /// <summary>
@@ -194,6 +196,7 @@ public class SimpleCarGuide : AbstractGuide
     /// <param name="pView"></param>
     private void AssistantClickDelegate(GameObject pView)
     {
+        SetMaskDelegate(null);
         NextStep();
     }
 
@@ -303,9 +306,9 @@ public class SimpleCarGuide : AbstractGuide
     private void Step04ClickDelegate(GameObject pView)
     {
         m_cCarView.m_pUpgradeBtn.HideGuide(null, mask.depth);
-        // The guide is only deactivated here, not removed, and no finish flag is set in this
-        // class.
+        // The guide is only deactivated here, not removed; its flag is saved.
         m_cCarView.m_pUpgradeBtn.onClick(pView);
+        GuideConstant.FinishGuideSimpleCar();
         //隐藏引导页.
         gameObject.SetActive(false);
     }

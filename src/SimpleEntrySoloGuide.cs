@@ -81,6 +81,7 @@ public class SimpleEntrySoloGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
+        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(711), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -127,6 +128,7 @@ public class SimpleEntrySoloGuide : AbstractGuide
     protected void Step02Invoke()
     {
         m_cEnterBtn.HideGuideHint();
+        m_cEnterBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02ClickDelegate);
     }
 
     /// <summary>
@@ -137,5 +139,7 @@ public class SimpleEntrySoloGuide : AbstractGuide
     {
         m_cEnterBtn.HideGuide(null, mask.depth);
         m_cEnterBtn.onClick(pView);
+        GuideConstant.FinishGuideSimpleSoloEntry();
+        Remove();
     }
 }

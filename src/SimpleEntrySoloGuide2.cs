@@ -71,6 +71,7 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
+        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(721), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -104,9 +105,9 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         m_pAssWidget.HideChat();
-        // No hint, mask handler or timer is set here, so this guide stays on this step until it is
-        // removed from outside.
+        // The hint's tap ends the guide.
         m_pAssWidget.HideAssistant();
+        m_cEnterBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02ClickDelegate);
     }
 
     /// <summary>
@@ -120,5 +121,6 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
 
         // The finish flag is set only in this click path, after the button's own click has run.
         GuideConstant.FinishGuideSimpleSoloEntry2();
+        Remove();
     }
 }

@@ -87,6 +87,7 @@ public class SimpleLevelGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
+        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(641), false));
         SpeedUpChatMsg("Step01Invoke");
         SetMaskDelegate(Step01ClickDelegate);
     }
@@ -116,6 +117,7 @@ public class SimpleLevelGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
+        Invoke("Step02Invoke", m_pAssWidget.PrintChat(i18n.GetString(642), false));
         SpeedUpChatMsg("Step02Invoke");
         SetMaskDelegate(Step02ClickDelegate);
     }
@@ -145,6 +147,7 @@ public class SimpleLevelGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
+        Invoke("Step03Invoke", m_pAssWidget.PrintChat(i18n.GetString(643), false));
         SpeedUpChatMsg("Step03Invoke");
     }
 
@@ -199,9 +202,10 @@ public class SimpleLevelGuide : AbstractGuide
     /// <param name="pView"></param>
     private void Step04ClickDelegate(GameObject pView)
     {
-        // The widget is fetched by its position (0, 0) and clicked by hand; this guide never calls
-        // NextStep or Remove.
+        // The widget is fetched by its position (0, 0) and clicked by hand; that ends the guide.
         m_cLevelView.GetItemLevelWidget(0, 0).HideGuide(null, mask.depth);
         m_cLevelView.GetItemLevelWidget(0, 0).onClick(pView);
+        GuideConstant.FinishGuideSimpleLevel();
+        Remove();
     }
 }

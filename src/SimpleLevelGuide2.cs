@@ -86,7 +86,7 @@ public class SimpleLevelGuide2 : AbstractGuide
         }
         m_pAssWidget.HideChat();
         m_pAssWidget.HideAssistant();
-        // Step01Invoke is empty, so this timer and the speed-up below only end the chat wait.
+        // After half a second Step01Invoke lays the hint over the level item.
         Invoke("Step01Invoke", 0.5f);
         SpeedUpChatMsg("Step01Invoke");
         SetMaskDelegate(null);
@@ -94,14 +94,17 @@ public class SimpleLevelGuide2 : AbstractGuide
 
     protected void Step01Invoke()
     {
+        m_cLevelView.GetItemLevelWidget(0, 1).ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step01Invoke2);
     }
 
     /// <summary>
-    /// Nothing in this class subscribes this handler; it clicks the level item at position (0, 1).
+    /// The hint's tap: it clicks the level item at position (0, 1) and ends the guide.
     /// </summary>
     private void Step01Invoke2(GameObject pView)
     {
         m_cLevelView.GetItemLevelWidget(0, 1).HideGuide(null, mask.depth);
         m_cLevelView.GetItemLevelWidget(0, 1).onClick(pView);
+        GuideConstant.FinishGuideSimpleLevel2();
+        Remove();
     }
 }

@@ -40,8 +40,8 @@ public class SimpleMainGuide : AbstractGuide
 
         m_iStepIndex = 0;
         m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
-        // Steps one to three set no mask handler and never call NextStep, so this guide moves past
-        // step one only if something outside this class calls it.
+        // Step one points at the entry button, step two is a chat, step three points at the shop's
+        // rank button and step four ends the guide.
         m_vStepList.Add(Step01Show);
         m_vStepList.Add(Step02Show);
         m_vStepList.Add(Step03Invoke);
@@ -67,6 +67,14 @@ public class SimpleMainGuide : AbstractGuide
     }
 
     /// <summary>
+    /// The main screen takes taps again once the guide is gone, finished or skipped.
+    /// </summary>
+    private void OnDestroy()
+    {
+        m_cPrimaryView.EnableView();
+    }
+
+    /// <summary>
     /// 第一步展示
     /// </summary>
     private void Step01Show()
@@ -75,6 +83,7 @@ public class SimpleMainGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
+        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(621), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -83,6 +92,7 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     protected void Step01Invoke()
     {
+        m_cPrimaryView.m_pEntryBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step01ClickDelegate);
     }
 
     /// <summary>
@@ -110,6 +120,7 @@ public class SimpleMainGuide : AbstractGuide
             m_pAssWidget.Remove();
         }
         m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+        Invoke("Step02Invoke", m_pAssWidget.PrintChat(i18n.GetString(622), false));
         SpeedUpChatMsg("Step02Invoke");
     }
 
@@ -118,6 +129,7 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     protected void Step02Invoke()
     {
+        SetMaskDelegate(Step02ClickDelegate);
     }
 
     /// <summary>
@@ -126,6 +138,7 @@ public class SimpleMainGuide : AbstractGuide
     /// <param name="pView"></param>
     private void Step02ClickDelegate(GameObject pView)
     {
+        SetMaskDelegate(null);
         NextStep();
     }
 
@@ -134,7 +147,7 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     private void Step03Invoke()
     {
-
+        m_cPrimaryView.m_pShopBtn.m_pRankBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step03ClickDelegate);
     }
 
     /// <summary>
@@ -163,6 +176,7 @@ public class SimpleMainGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
+        Invoke("Step04Invoke", m_pAssWidget.PrintChat(i18n.GetString(624), false));
         SpeedUpChatMsg("Step04Invoke");
     }
 

@@ -87,6 +87,26 @@ public class UMengConstant
         OnEventOnce("FirstEndGuide", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstIntoLevelGuide()
+    {
+        OnEventOnce("FirstIntoLevelGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstIntoCarGuide()
+    {
+        OnEventOnce("FirstIntoCarGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstIntoEquipGuide()
+    {
+        OnEventOnce("FirstIntoEquipGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstEndEquipGuide()
+    {
+        OnEventOnce("FirstEndEquipGuide", PlatformUtil.GetChannelId());
+    }
+
     public static void CheckFirstIntoLoading()
     {
         OnEventOnce("FirstIntoLoading", PlatformUtil.GetChannelId());

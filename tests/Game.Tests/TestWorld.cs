@@ -11,10 +11,19 @@ using Xunit;
 /// </summary>
 public static class TestWorld
 {
-    public static void Boot(string prefsJson = null)
+    /// <summary>
+    /// The tutorial counts as done, so that the main screen takes taps, unless a test asks for the
+    /// guides; the test's own saved values come after and win.
+    /// </summary>
+    public static void Boot(string prefsJson = null, bool guides = false)
     {
         string file = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".json");
-        File.WriteAllText(file, prefsJson ?? "{}");
+        string json = (prefsJson ?? "{}").Trim();
+        if (!guides)
+        {
+            json = "{ \"guide_finished_simple\": 1" + (json == "{}" ? " }" : ", " + json.Substring(1));
+        }
+        File.WriteAllText(file, json);
         Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", file);
         // GameSettings loads the saved data once per process; a fresh start loads it again.
         typeof(GameSettings).GetField("isSettingsDataLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
