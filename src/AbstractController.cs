@@ -145,4 +145,45 @@ public class AbstractController : MonoBehaviour
         GameObject root = GameObject.FindGameObjectWithTag("UIRoot");
         return null == root ? null : root.GetComponentInChildren<T>();
     }
+
+    /// <summary>
+    /// A store switches the car view off while it is open; going back it switches it on again,
+    /// unless another store (tagged ViewStore) is still open over it.
+    /// </summary>
+    public bool IsNeedSwitchCarView()
+    {
+        foreach (GameObject store in GameObject.FindGameObjectsWithTag("ViewStore"))
+        {
+            if (store != gameObject)
+            {
+                return false;
+            }
+        }
+        return true;
+    }
+
+    private bool levelViewHidden;
+
+    /// <summary>
+    /// A window that opens over the level screen hides it (in its Init) and shows it again when it
+    /// goes back; a level screen that was not open stays closed.
+    /// </summary>
+    public void HideLevelView()
+    {
+        LevelView view = FindView<LevelView>();
+        levelViewHidden = null != view && view.viewLevel.activeSelf;
+        if (levelViewHidden)
+        {
+            view.viewLevel.SetActive(false);
+        }
+    }
+
+    public void ShowLevelView()
+    {
+        if (levelViewHidden)
+        {
+            FindView<LevelView>().viewLevel.SetActive(true);
+            levelViewHidden = false;
+        }
+    }
 }

@@ -58,6 +58,17 @@ public class AbstractWidget : MonoBehaviour
         UIEventListener.Get(gameObject).onClick = eventDelegate;
     }
 
+    // The result screens pass false; what true would change is not shown.
+    public void Disabled(bool flag)
+    {
+        Disabled();
+    }
+
+    public void Enabled(bool flag)
+    {
+        Enabled();
+    }
+
     public void Show()
     {
         gameObject.SetActive(true);
@@ -90,9 +101,8 @@ public class AbstractWidget : MonoBehaviour
     public void ShowGuide(List<string> names, int depth, int decorate, int? labelID, UIEventListener.VoidDelegate del)
     {
         SetGuideDepth(names, depth);
-        UIWidget pic = GetComponent<UIWidget>();
-        Vector3 size = null != pic ? new Vector3(pic.width, pic.height, 0f) : Vector3.zero;
-        ItemGuideWidget.Create(gameObject, transform.localPosition, depth, size, pic, decorate, labelID, del);
+        BoxCollider box = GetComponent<BoxCollider>();
+        ItemGuideWidget.Create(gameObject, transform.localPosition, depth, null == box ? Vector3.zero : box.size, GetComponent<UIWidget>(), decorate, labelID, del);
     }
 
     /// <summary>

@@ -23,6 +23,7 @@ public class CommonController : AbstractController
         primaryView.onServiceClick = OnServiceClick;
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
+        mainView.shopDelegate = go => StoreController.Create(this, (int)StoreController.StoreEnum.DEFAULT, this);
         primaryView.onCustomClick = go => CarView.Create(this);
         mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
         mainView.advDelegate = OnAdvClick;
@@ -32,6 +33,12 @@ public class CommonController : AbstractController
     {
         mainView.PlayBackgroundMusic();
         primaryView.InitTestDrive();
+        // Back from a race's rank or level exit, the level screen opens.
+        if (SceneConstant.commonSceneIndex == 1)
+        {
+            mainView.levelDelegate(null);
+        }
+        SceneConstant.commonSceneIndex = 0;
         // The views wire their buttons in their own Start; the guide comes once that is done.
         Invoke("ShowGuide", 0f);
     }

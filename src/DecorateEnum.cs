@@ -1,6 +1,5 @@
 /// <summary>
-/// Where a guide hint's bubble sits beside its target; the same nine places, in the same order, as
-/// GuideConstant.DirectionEnum.
+/// 引导装饰方向: where a guide pointer's bubble sits, in the order of GuideConstant.DirectionEnum.
 /// </summary>
 public enum DecorateEnum
 {

@@ -11,4 +11,12 @@ public static class Easing
         t = t / d - 1;
         return c * (t * t * t + 1) + b;
     }
+
+    /// <summary>
+    /// At an even pace from b to b + c as t goes from 0 to d.
+    /// </summary>
+    public static float Linear(float t, float b, float c, float d)
+    {
+        return c * t / d + b;
+    }
 }

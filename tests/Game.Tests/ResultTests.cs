@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class ResultTests
+{
+    private static string Saved()
+    {
+        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
+    }
+
+    private static void PlayLevel0To(string race)
+    {
+        TestWorld.Do("wait 3");
+        TestWorld.Do("tap ButtonLevel");
+        TestWorld.Do("tap ItemLevel0");
+        TestWorld.Do("wait 0.2");
+        TestWorld.Do("tap BtnStart");
+        TestWorld.Do("wait 0.3");
+        TestWorld.Do("tap Mask");
+        TestWorld.Do("wait 1.4");
+        TestWorld.Do(race);
+    }
+
+    private static Transform Chest(int index)
+    {
+        Transform view = GameObject.FindGameObjectWithTag("UIRoot").transform;
+        return index < 3 ? view.Find("Treasures").Cast<Transform>().ElementAt(index) : view.Find("Beacon").Cast<Transform>().First();
+    }
+
+    [Fact]
+    public void AWinCreditsTheRaceCoinsOnceAndEachChestItsRewardAndBackWaitsForEveryChest()
+    {
+        TestWorld.Boot();
+        PlayLevel0To("race 1 80 250");
+        string result = TestWorld.Do("show");
+        Assert.Contains("Title  UISprite=\"img_win_title\"", result);
+        Assert.Contains("ItemPlayerResult\n        Rank  UILabel=\"1.\"\n        Car  UISprite=\"IconBrand01\"\n        Name  UILabel=\"#22\"", result);
+        Assert.Contains("Rank  UILabel=\"4.\"", result);
+        Assert.Contains("\"level_record_0\": 80", Saved());
+        TestWorld.Do("tap BtnNext");
+        Assert.Contains("scene track_1", TestWorld.Do("show"));
+        Assert.DoesNotContain("ViewResultAfterWin", TestWorld.Do("show"));
+
+        TestWorld.Do("wait 2");
+        TestWorld.Do("tap BtnNext");
+        TestWorld.Do("wait 4");
+        Assert.Equal(10250, GameSettings.countCoin);
+        Assert.Contains("LabelCurrentCoin  UILabel=\"10250\"", TestWorld.Do("show"));
+
+        int coins = 10250;
+        for (int i = 0; i < 3; i++)
+        {
+            TestWorld.Do("back");
+            Assert.Contains("ViewResultAfterWin", TestWorld.Do("show"));
+            TestWorld.Do("tap ItemResultAwardTreasure#" + i);
+            TestWorld.Do("wait 0.6");
+            Assert.True(Chest(i).Find("ImgGet").gameObject.activeSelf);
+            if (Chest(i).Find("ImgTreasure").GetComponent<UISprite>().spriteName == "item_coin")
+            {
+                coins += int.Parse(Chest(i).Find("LabelItemGet").GetComponent<UILabel>().text.Substring(1));
+            }
+        }
+        Assert.Equal(coins, GameSettings.countCoin);
+
+        TestWorld.Do("back");
+        TestWorld.Do("wait 0.1");
+        string main = TestWorld.Do("show");
+        Assert.Contains("scene MainScene", main);
+        Assert.Contains("LabelCoin  UILabel=\"" + coins + "\"", main);
+        Assert.True(GameObject.FindGameObjectWithTag("UIRoot").GetComponent<LevelView>().viewLevel.activeSelf);
+        Assert.Contains("\"level_locked_1\": -1", Saved());
+        Assert.Contains("\"level_medal_0\": 3", Saved());
+        Assert.True(TaskInfoModel.GetTaskInfoById(TaskInfoData.IDX4).IsComplete);
+    }
+
+    [Fact]
+    public void ChestsArePickedByWeightAndThePricedOneOpensOnlyOnceItsDiamondsArePaid()
+    {
+        int rich = 0;
+        for (int i = 0; i < 2000; i++)
+        {
+            TreasureInfo info = TreasureInfoModel.GetTreasureInfo("T_1_COIN");
+            Assert.Equal("T_1_COIN", info.TreasureID);
+            rich += info.TreasureAmount == 2000 ? 1 : 0;
+        }
+        Assert.InRange(rich, 1100, 1300);
+
+        TestWorld.Boot("{ \"count_diamond\": \"15\" }");
+        PlayLevel0To("race 3 80");
+        TestWorld.Do("wait 2");
+        TestWorld.Do("tap BtnNext");
+        TestWorld.Do("wait 4");
+        Assert.Null(Chest(1).Find("ImgTreasure"));
+        Assert.Equal("10", Chest(3).Find("Price").GetComponent<UILabel>().text);
+        TestWorld.Do("tap ItemResultAwardTreasure#3");
+        Assert.Equal(5, GameSettings.countDiamond);
+        Assert.NotEqual("item_treasure_sp", Chest(3).Find("ImgTreasure").GetComponent<UISprite>().spriteName);
+        TestWorld.Do("tap ItemResultAwardTreasure#3");
+        Assert.Equal(5, GameSettings.countDiamond);
+
+        TestWorld.Boot("{ \"count_diamond\": \"5\" }");
+        PlayLevel0To("race 3 80");
+        TestWorld.Do("wait 2");
+        TestWorld.Do("tap BtnNext");
+        TestWorld.Do("wait 4");
+        TestWorld.Do("tap ItemResultAwardTreasure#3");
+        Assert.Equal(5, GameSettings.countDiamond);
+        Assert.Equal("item_treasure_sp", Chest(3).Find("ImgTreasure").GetComponent<UISprite>().spriteName);
+    }
+
+    [Fact]
+    public void ALossCreditsNothingAndItsButtonsWaitForTheAnimation()
+    {
+        TestWorld.Boot();
+        PlayLevel0To("race 4 200 30");
+        string result = TestWorld.Do("show");
+        Assert.Contains("Title  UISprite=\"img_lose_title\"", result);
+        Assert.DoesNotContain("BtnNext", result);
+        Assert.DoesNotContain("RecordMark", result);
+        TestWorld.Do("tap BtnBack");
+        Assert.Contains("scene track_1", TestWorld.Do("show"));
+
+        TestWorld.Do("wait 2");
+        TestWorld.Do("back");
+        TestWorld.Do("wait 0.1");
+        Assert.Contains("scene MainScene", TestWorld.Do("show"));
+        Assert.True(GameObject.FindGameObjectWithTag("UIRoot").GetComponent<LevelView>().viewLevel.activeSelf);
+        Assert.Equal(10000, GameSettings.countCoin);
+        Assert.DoesNotContain("level_record_0", Saved());
+        Assert.DoesNotContain("level_medal_0", Saved());
+        Assert.DoesNotContain("level_locked_1", Saved());
+    }
+}
