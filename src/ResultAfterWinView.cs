@@ -42,8 +42,19 @@ public class ResultAfterWinView : AbstractView {
 	
 	public Constant.VoidVoidDelegate afterShowFinishDelegate;
 	
-	// Runs once the chests have been shown, as the coin update starts; the reward guide sets it.
-	public Constant.VoidVoidDelegate treasureFinishDelegate;
+	// Runs once the chests have been shown, as the coin update starts; the reward guide sets it,
+	// and set after that it runs at once.
+	public Constant.VoidVoidDelegate treasureFinishDelegate {
+		get { return treasureFinish; }
+		set {
+			treasureFinish = value;
+			if (treasuresShown) {
+				value();
+			}
+		}
+	}
+	private Constant.VoidVoidDelegate treasureFinish;
+	private bool treasuresShown;
 	
 	void Awake() {
 		// With sound off, the particle effects are muted here so their audio sources play
@@ -120,6 +131,7 @@ public class ResultAfterWinView : AbstractView {
 	}
 	
 	protected void UpdateCoinInvoke() {
+		treasuresShown = true;
 		if (treasureFinishDelegate != null) {
 			treasureFinishDelegate();
 		}

@@ -53,6 +53,7 @@ public class SimpleResultGuide : AbstractGuide
 
         // Step01Invoke is called by name, so renaming it breaks this step without any compile
         // error.
+        Invoke("Step01Invoke", assistant.PrintChat(i18n.GetString(771), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -74,6 +75,7 @@ public class SimpleResultGuide : AbstractGuide
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty);
         }
 
+        Invoke("Step02Invoke", assistant.PrintChat(i18n.GetString(772), false));
         SpeedUpChatMsg("Step02Invoke");
     }
 

@@ -45,6 +45,7 @@ public class SimpleResultGuide2 : AbstractGuide
         }
 
         // The handler is looked up by name, so Step01Invoke must keep this exact name.
+        Invoke("Step01Invoke", assistant.PrintChat(i18n.GetString(781), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -66,6 +67,7 @@ public class SimpleResultGuide2 : AbstractGuide
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty);
         }
 
+        Invoke("Step02Invoke", assistant.PrintChat(i18n.GetString(782), false));
         SpeedUpChatMsg("Step02Invoke");
     }
 

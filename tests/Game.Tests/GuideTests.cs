@@ -131,4 +131,53 @@ public class GuideTests
         Assert.Contains("\"guide_finished_simple_car\": 1", Saved());
         Assert.DoesNotContain("ViewGuide", TestWorld.Do("show"));
     }
+
+    private static void RaceTheFirstLevel(string race)
+    {
+        TestWorld.Do("wait 3");
+        TestWorld.Do("tap ButtonLevel");
+        TestWorld.Do("tap ItemLevel0");
+        TestWorld.Do("wait 0.2");
+        TestWorld.Do("tap BtnStart");
+        TestWorld.Do("wait 0.3");
+        TestWorld.Do("tap Mask");
+        TestWorld.Do("wait 1.4");
+        TestWorld.Do(race);
+        TestWorld.Do("wait 3");
+    }
+
+    [Fact]
+    public void ResultGuidesLeadAWinThroughTheRewardsToTheSavedFlagAndALossToTheRaceAgain()
+    {
+        TestWorld.Boot("{ \"guide_finished_simple\": 1 }", true);
+        RaceTheFirstLevel("race 1 80");
+        Assert.Equal("#731", Chat("ViewGuide"));
+        TestWorld.Do("tap ItemGuide");
+        TestWorld.Do("wait 3");
+        Assert.Contains("LabelChat  UILabel=\"#751\"", TestWorld.Do("show"));
+        TestWorld.Do("tap Mask");
+        TestWorld.Do("wait 3");
+        // The chests wait for their taps, then the beacon, then the rank button ends the guide.
+        TestWorld.Do("tap ItemGuide#0");
+        TestWorld.Do("wait 0.6");
+        Assert.Contains("LabelItemGet", TestWorld.Do("show"));
+        TestWorld.Do("tap Mask");
+        TestWorld.Do("wait 1");
+        TestWorld.Do("tap ItemGuide");
+        TestWorld.Do("wait 3");
+        TestWorld.Do("tap Mask");
+        TestWorld.Do("wait 1");
+        Assert.DoesNotContain("guide_finished_one", Saved());
+        TestWorld.Do("tap ItemGuide");
+        Assert.Contains("\"guide_finished_one\": 1", Saved());
+
+        TestWorld.Boot("{ \"guide_finished_simple\": 1 }", true);
+        RaceTheFirstLevel("race 4 200");
+        TestWorld.Do("tap ItemGuide");
+        TestWorld.Do("wait 0.1");
+        // The result is gone and the race runs again.
+        Assert.DoesNotContain("NewViewResult", TestWorld.Do("show"));
+        Assert.NotNull(RaceManager.instance);
+        Assert.DoesNotContain("guide_finished_one", Saved());
+    }
 }

@@ -21,7 +21,7 @@ public static class TestWorld
         string json = (prefsJson ?? "{}").Trim();
         if (!guides)
         {
-            json = "{ \"guide_finished_simple\": 1" + (json == "{}" ? " }" : ", " + json.Substring(1));
+            json = "{ \"guide_finished_simple\": 1, \"guide_finished_one\": 1" + (json == "{}" ? " }" : ", " + json.Substring(1));
         }
         File.WriteAllText(file, json);
         Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", file);
