@@ -42,6 +42,20 @@ public class CommonController : AbstractController
             mainView.levelDelegate(null);
         }
         SceneConstant.commonSceneIndex = 0;
+        // The views wire their buttons in their own Start; the guide comes once that is done.
+        Invoke("ShowGuide", 0f);
+    }
+
+    protected void ShowGuide()
+    {
+        if (GuideConstant.NeedShowGuideThree())
+        {
+            primaryView.ShowGuideMain4Assistant(this);
+        }
+        else
+        {
+            primaryView.CheckNeedShowGuideSimpleMain(this);
+        }
     }
 
     /// <summary>
