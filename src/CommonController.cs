@@ -27,8 +27,10 @@ public class CommonController : AbstractController
         primaryView.onCustomClick = go => CarView.Create(this);
         mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
         mainView.advDelegate = OnAdvClick;
-        primaryView.onTestDriveClick = OnTestDriveClick;
+        // The menu's animate button (活动, the activity events) opens the activity hub; closing it shows the new balances.
+        mainView.animateDelegate = go => ActivityController.Create(this, (int)ActivityController.ActivityEnum.DEFAULT, g => primaryView.UpdateTitleBarData());
         primaryView.onChargeClick = OnChargeClick;
+        primaryView.onTestDriveClick = OnTestDriveClick;
     }
 
     private void Start()
@@ -41,6 +43,20 @@ public class CommonController : AbstractController
             mainView.levelDelegate(null);
         }
         SceneConstant.commonSceneIndex = 0;
+        // The views wire their buttons in their own Start; the guide comes once that is done.
+        Invoke("ShowGuide", 0f);
+    }
+
+    protected void ShowGuide()
+    {
+        if (GuideConstant.NeedShowGuideThree())
+        {
+            primaryView.ShowGuideMain4Assistant(this);
+        }
+        else
+        {
+            primaryView.CheckNeedShowGuideSimpleMain(this);
+        }
     }
 
     /// <summary>
@@ -86,13 +102,23 @@ public class CommonController : AbstractController
     }
 
     /// <summary>
-    /// The menu's ad offers the coin pack that the shop suggests for the least shortfall. Its buy
-    /// is not joined until the store's buy path exists.
+    /// The menu's ad offers the coin pack that the shop suggests for the least shortfall; its buy
+    /// pays for the pack as the top-up's tiles do.
     /// </summary>
     private void OnAdvClick(GameObject go)
     {
         ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
-        ComponentConstant.CreateAdDialog(null, this, pack, null, null);
+        ComponentConstant.CreateAdDialog(null, this, pack, buy => BuyInfoModel.Buy(pack.buyInfo, pack.buyInfo.Price, this, OnAdvBought, null), null);
+    }
+
+    /// <summary>
+    /// A bought ad pack shows its name; the hub shows the new balance and the charge button the first charge.
+    /// </summary>
+    private void OnAdvBought(string name)
+    {
+        ToastWidget.Toast(name);
+        primaryView.UpdateTitleBarData();
+        primaryView.UpdateBtnCharge(null);
     }
 
     /// <summary>
@@ -104,15 +130,18 @@ public class CommonController : AbstractController
     }
 
     /// <summary>
-    /// Until the first charge, the charge button offers the first purchase; its close updates the
-    /// button (purple once the first-pay gift can be received).
+    /// The charge button opens the top-up; while it is purple (the first-pay gift can be received,
+    /// after the first charge) it opens the first-purchase offer. Either one updates the button
+    /// when it closes.
     /// </summary>
     private void OnChargeClick(GameObject go)
     {
-        if (GameSettings.isCharged != 1)
+        if (primaryView.FirstPayGift.CanReceive)
         {
             FirstConsumptionController.Create(this, primaryView.UpdateBtnCharge);
+            return;
         }
+        NewStoreController.Create(this, this, primaryView.UpdateBtnCharge, (int)NewStoreController.StoreEnum.COIN);
     }
 
     /// <summary>

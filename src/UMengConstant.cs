@@ -117,6 +117,26 @@ public class UMengConstant
         OnEventOnce("FirstEndGuide", PlatformUtil.GetChannelId());
     }
 
+    public static void CheckFirstIntoLevelGuide()
+    {
+        OnEventOnce("FirstIntoLevelGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstIntoCarGuide()
+    {
+        OnEventOnce("FirstIntoCarGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstIntoEquipGuide()
+    {
+        OnEventOnce("FirstIntoEquipGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckFirstEndEquipGuide()
+    {
+        OnEventOnce("FirstEndEquipGuide", PlatformUtil.GetChannelId());
+    }
+
     public static void CheckFirstIntoLoading()
     {
         OnEventOnce("FirstIntoLoading", PlatformUtil.GetChannelId());
@@ -153,6 +173,11 @@ public class UMengConstant
     public static void OnEvent(string eventId, string label)
     {
         PlatformUtil.OnEvent(eventId, label);
+    }
+
+    public static void Pay(double money, double coins)
+    {
+        PlatformUtil.Pay(money, coins);
     }
 
     public static void Use(string item, int amount, double price)
@@ -229,5 +254,18 @@ public class UMengConstant
     public static void CheckFirstEndRewardGuide()
     {
         OnEventOnce("FirstEndRewardGuide", PlatformUtil.GetChannelId());
+    }
+
+    public static void CheckUnlockLimitPresent()
+    {
+        OnEventOnce("UnlockLimitPresent", PlatformUtil.GetChannelId());
+    }
+
+    /// <summary>
+    /// Sent the first time the team bonus is bought count times in a day.
+    /// </summary>
+    public static void CheckTeamBonusDailyCount(int count)
+    {
+        OnEventOnce("TeamBonusDailyCount_" + count, PlatformUtil.GetChannelId());
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 public class GiftTests
@@ -30,7 +31,7 @@ public class GiftTests
     [Fact]
     public void FirstPurchaseOfferBuysUnpaidAndCancelClosesIt()
     {
-        TestWorld.Boot();
+        TestWorld.Boot("{ \"is_charged\": 1 }");
         TestWorld.Do("wait 3");
         TestWorld.Do("tap BtnCharge");
         Assert.Contains("ViewFirstConsumption", TestWorld.Do("show"));
@@ -47,7 +48,7 @@ public class GiftTests
     }
 
     [Fact]
-    public void TestDrivePackCountsDownTheTwoHoursFromTheSavedStartAndBuysUnpaid()
+    public void TestDrivePackCountsDownTheTwoHoursFromTheSavedStartAndOnlyAPaidBuyGetsIt()
     {
         TestWorld.Boot(TestDrive(1800));
         TestWorld.Do("wait 3");
@@ -61,12 +62,19 @@ public class GiftTests
         Assert.InRange(SecondsLeft(TestWorld.Do("show")), left - 3, left - 1);
 
         TestWorld.Do("tap BtnBuy");
+        TestWorld.Do("wait 1");
+        Assert.Contains("Toast  UILabel=\"1\"", TestWorld.Do("show"));
         Assert.DoesNotContain("gift_got_0", Prefs());
+
+        Device.Billing.PaidForTests = true;
+        TestWorld.Do("tap BtnBuy");
+        TestWorld.Do("wait 1");
+        Assert.Contains("\"gift_got_0\": 1", Prefs());
         TestWorld.Do("tap BtnClose");
         TestWorld.Do("wait 0.5");
         string closed = TestWorld.Do("show");
         Assert.DoesNotContain("ViewGift", closed);
-        Assert.Contains("BtnTestDrive", closed);
+        Assert.DoesNotContain("BtnTestDrive", closed);
     }
 
     [Fact]
