@@ -96,10 +96,14 @@ public class ResultTests
         Assert.Null(Chest(1).Find("ImgTreasure"));
         Assert.Equal("10", Chest(3).Find("Price").GetComponent<UILabel>().text);
         TestWorld.Do("tap ItemResultAwardTreasure#3");
-        Assert.Equal(5, GameSettings.countDiamond);
-        Assert.NotEqual("item_treasure_sp", Chest(3).Find("ImgTreasure").GetComponent<UISprite>().spriteName);
+        TestWorld.Do("wait 0.6");
+        // The beacon's own reward may be diamonds too.
+        string opened = Chest(3).Find("ImgTreasure").GetComponent<UISprite>().spriteName;
+        Assert.NotEqual("item_treasure_sp", opened);
+        int diamonds = 5 + (opened == "item_diamond" ? int.Parse(Chest(3).Find("LabelItemGet").GetComponent<UILabel>().text.Substring(1)) : 0);
+        Assert.Equal(diamonds, GameSettings.countDiamond);
         TestWorld.Do("tap ItemResultAwardTreasure#3");
-        Assert.Equal(5, GameSettings.countDiamond);
+        Assert.Equal(diamonds, GameSettings.countDiamond);
 
         TestWorld.Boot("{ \"count_diamond\": \"5\" }");
         PlayLevel0To("race 3 80");
