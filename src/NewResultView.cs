@@ -183,6 +183,11 @@ public class NewResultView : AbstractView
             AnimationLoseBotton.SetActive(true);
             TryAgainButton.gameObject.SetActive(false);
         }
+        // The result is all shown: the first race's guide explains it, on the panel the benefits replace.
+        if (GuideConstant.NeedShowGuideSimpleResult())
+        {
+            SimpleResultGuide.Create(AnimationWinLeft, 0, this);
+        }
     }
     private void ShowBenefits(GameObject go)
     {
@@ -272,6 +277,11 @@ public class NewResultView : AbstractView
     protected void AnimationBenefitBotton()
     {
         AnimationLoseBotton.SetActive(true);
+        // The benefits are all shown: their guide explains them.
+        if (GuideConstant.NeedShowGuideSimpleResult2())
+        {
+            SimpleResultGuide2.Create(gameObject, 0, this);
+        }
     }
     private void IsPassLevel()
     {
@@ -636,9 +646,6 @@ public class NewResultView : AbstractView
                 RunTimeTitleLabel.gameObject.SetActive(false);
             }
         }
-        // The stored best is overwritten with this run's total even when the run was slower or
-        // invalid (-1), so the comparisons above must run before this line.
-        LevelInfoManager.GetSelectedLevelInfo().Grade = scdRankingTime;
         if (scdRankingTime == -1f)
         {
             if (LevelInfoManager.GetSelectedLevelInfo().ModeInfo.ModeType == 2)

@@ -25,6 +25,11 @@ public class ResultController : AbstractController
 		viewResult.retryDelegate = ClickRetry;
 		viewResult.rankDelegate = ClickRank;
 		viewResult.backDelegate = ClickBack;
+		// The new result screen's buttons: home, the level screen, the race again.
+		NewResultView newView = GetComponent<NewResultView>();
+		newView.QuitDelegate = ClickBack;
+		newView.ChooseLevelDelegate = ClickRank;
+		newView.RestartDelegate = ClickRetry;
 	}
 
 	void Start ()
@@ -97,6 +102,8 @@ public class ResultController : AbstractController
 		
 		resultInfo.level = currentLevel;
 		UpdateResultInfoRank(currentLevel);
+		// The new result screen compares with the old record and medals, so it comes before they are saved.
+		GetComponent<NewResultView>().UpdateResult(raceResult, playerResultWidget.ekj, playerResultWidget.ࠨ, allRegisters, GameSettings.GetLevelMedal(currentLevel.levelId) == 0, currentMedal);
 		
 		GameSettings.AddLevelPlayCount(currentLevel.levelId);
 		// Play count and medal are saved before the tasks are checked, so the overall medal task

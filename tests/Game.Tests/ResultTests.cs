@@ -44,13 +44,22 @@ public class ResultTests
         Assert.Contains("scene track_1", TestWorld.Do("show"));
         Assert.DoesNotContain("ViewResultAfterWin", TestWorld.Do("show"));
 
-        TestWorld.Do("wait 2");
+        // The new result panel reveals three stars, the laps and the ranking rows, the player's marked,
+        // and credits its benefits at once: first pass 500, three stars 100, time 5.
+        TestWorld.Do("wait 4");
+        string panel = TestWorld.Do("show");
+        Assert.Contains("Star2", panel);
+        Assert.Contains("Row0\n      Rank  UILabel=\"[FFFF00]1[-]\"", panel);
+        Assert.Contains("Row3\n      Rank  UILabel=\"4\"", panel);
+        Assert.DoesNotContain("Row4", panel);
+        Assert.Contains("Lap1\n      Lap  UILabel=\"#93\"\n      Time  UILabel=\"00:40.00\"", panel);
+        Assert.Equal(10605, GameSettings.countCoin);
         TestWorld.Do("tap BtnNext");
         TestWorld.Do("wait 4");
-        Assert.Equal(10250, GameSettings.countCoin);
-        Assert.Contains("LabelCurrentCoin  UILabel=\"10250\"", TestWorld.Do("show"));
+        Assert.Equal(10855, GameSettings.countCoin);
+        Assert.Contains("LabelCurrentCoin  UILabel=\"10855\"", TestWorld.Do("show"));
 
-        int coins = 10250;
+        int coins = 10855;
         for (int i = 0; i < 3; i++)
         {
             TestWorld.Do("back");
@@ -113,6 +122,25 @@ public class ResultTests
         TestWorld.Do("tap ItemResultAwardTreasure#3");
         Assert.Equal(5, GameSettings.countDiamond);
         Assert.Equal("item_treasure_sp", Chest(3).Find("ImgTreasure").GetComponent<UISprite>().spriteName);
+    }
+
+    [Fact]
+    public void AFirstLossShowsItsGuideAndAdvisesTheNextCarWhoseButtonRunsTheRaceAgain()
+    {
+        TestWorld.Boot("{ \"guide_finished_one\": 1, \"guide_finished_simple_main\": 1, \"guide_finished_simple_level\": 1 }", true);
+        PlayLevel0To("race 4 200");
+        TestWorld.Do("wait 3");
+        string advice = TestWorld.Do("show");
+        Assert.Contains("LabelChat  UILabel=\"#771\"", advice);
+        Assert.Contains("Losing  UILabel=\"#120\"", advice);
+        Assert.DoesNotContain("BtnTryAgain", advice);
+        TestWorld.Do("tap Mask");
+        Assert.Contains("\"guide_finished_simple_result\": 1", Saved());
+        TestWorld.Do("tap BtnQuit");
+        TestWorld.Do("wait 0.1");
+        Assert.Equal(1, CarView.OnePlayerMode);
+        Assert.DoesNotContain("NewViewResult", TestWorld.Do("show"));
+        Assert.NotNull(RaceManager.instance);
     }
 
     [Fact]
