@@ -78,10 +78,7 @@ public class AbstractController : MonoBehaviour
         GameObject store = GameObject.FindGameObjectWithTag("ViewStore");
         if (null != store)
         {
-            foreach (AbstractWidget widget in store.GetComponentsInChildren<AbstractWidget>())
-            {
-                widget.Disabled();
-            }
+            AbstractWidget.DisableAll(store);
         }
     }
 
@@ -90,10 +87,7 @@ public class AbstractController : MonoBehaviour
         GameObject store = GameObject.FindGameObjectWithTag("ViewStore");
         if (null != store)
         {
-            foreach (AbstractWidget widget in store.GetComponentsInChildren<AbstractWidget>())
-            {
-                widget.Enabled();
-            }
+            AbstractWidget.EnableAll(store);
         }
     }
 

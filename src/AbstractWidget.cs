@@ -53,6 +53,25 @@ public class AbstractWidget : MonoBehaviour
         UIEventListener.Get(gameObject).onClick = null;
     }
 
+    /// <summary>
+    /// Taps on every widget under root do nothing until EnableAll.
+    /// </summary>
+    public static void DisableAll(GameObject root)
+    {
+        foreach (AbstractWidget widget in root.GetComponentsInChildren<AbstractWidget>())
+        {
+            widget.Disabled();
+        }
+    }
+
+    public static void EnableAll(GameObject root)
+    {
+        foreach (AbstractWidget widget in root.GetComponentsInChildren<AbstractWidget>())
+        {
+            widget.Enabled();
+        }
+    }
+
     public void Enabled()
     {
         UIEventListener.Get(gameObject).onClick = eventDelegate;

@@ -112,18 +112,12 @@ public class CarView : AbstractController
     /// </summary>
     public void DisableView()
     {
-        foreach (AbstractWidget widget in GetComponentsInChildren<AbstractWidget>())
-        {
-            widget.Disabled();
-        }
+        AbstractWidget.DisableAll(gameObject);
     }
 
     public void EnableView()
     {
-        foreach (AbstractWidget widget in GetComponentsInChildren<AbstractWidget>())
-        {
-            widget.Enabled();
-        }
+        AbstractWidget.EnableAll(gameObject);
     }
 
     /// <summary>

@@ -159,18 +159,12 @@ public class CommonController : AbstractController
     /// </summary>
     public void DisableView()
     {
-        foreach (AbstractWidget widget in GetComponentsInChildren<AbstractWidget>())
-        {
-            widget.Disabled();
-        }
+        AbstractWidget.DisableAll(gameObject);
     }
 
     public void EnableView()
     {
-        foreach (AbstractWidget widget in GetComponentsInChildren<AbstractWidget>())
-        {
-            widget.Enabled();
-        }
+        AbstractWidget.EnableAll(gameObject);
     }
 
     public void HideCarView()

@@ -115,17 +115,11 @@ public class LevelView : AbstractView
     /// </summary>
     public void DisableView()
     {
-        foreach (AbstractWidget widget in viewLevel.GetComponentsInChildren<AbstractWidget>())
-        {
-            widget.Disabled();
-        }
+        AbstractWidget.DisableAll(viewLevel);
     }
 
     public void EnableView()
     {
-        foreach (AbstractWidget widget in viewLevel.GetComponentsInChildren<AbstractWidget>())
-        {
-            widget.Enabled();
-        }
+        AbstractWidget.EnableAll(viewLevel);
     }
 }
