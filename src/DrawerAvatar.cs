@@ -23,10 +23,10 @@ public class DrawerAvatar : AbstractWidget {
     public void OnSubmit() {
         // An empty or banned name puts the stored name back in the field.
         string text = NGUIText.StripSymbols(userNameInput.value);
-        if (null != text && text.Length > 8) text = text.Substring(0, 8); // names keep 8 characters
         if (!string.IsNullOrEmpty(text) && InvalidNames.isValidName(text)) {
             GameSettings.heroName = text;
             UMengConstant.CheckFirstPersonalNameChange(i18n.GetString(22));
+            PlatformUtil.Platform.Push_SetUserName(GameSettings.heroName);
 
             OnClickItemAvatar(null);
             delegateCreateHome_(null);

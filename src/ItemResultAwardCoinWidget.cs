@@ -16,13 +16,16 @@ public class ItemResultAwardCoinWidget : AbstractWidget
         ࣂ.text = awardValue;
     }
 
-    public static ItemResultAwardCoinWidget Create(GameObject parent, string awardType, string awardValue)
+    /// <summary>
+    /// Returns the ItemPlayerResultWidget component of the new object, not the coin widget.
+    /// </summary>
+    public static ItemPlayerResultWidget Create(GameObject parent, string awardType, string awardValue)
     {
         GameObject go = (GameObject)Object.Instantiate(Resources.Load("Prefab/Component/ItemResultAwardCoin"));
         go.transform.parent = parent.transform;
         go.transform.localScale = parent.transform.localScale;
         go.transform.localEulerAngles = parent.transform.localEulerAngles;
         go.GetComponent<ItemResultAwardCoinWidget>().SetText(awardType, awardValue);
-        return go.GetComponent<ItemResultAwardCoinWidget>();
+        return go.GetComponent<ItemPlayerResultWidget>();
     }
 }

@@ -91,7 +91,9 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
     /// </summary>
     private void OpenTreasure(string unused)
     {
-        // A priced chest counts as a VIP box; the free medal chests send the bonus events below.
+        BuyInfo buyInfo = new BuyInfo();
+        // buyInfo was just created here, so this always takes the VIP branch and every "buyInfo ==
+        // null" bonus event below is skipped.
         if (buyInfo != null)
         {
             UMengConstant.CheckFirstOpenBoxVIP();

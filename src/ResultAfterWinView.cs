@@ -179,7 +179,7 @@ public class ResultAfterWinView : AbstractView {
 			
 			ItemResultAwardTreasureWidget widget = ItemResultAwardTreasureWidget
 				.Create(gameObject.GetComponent<ResultAfterWinController>(), 
-					treasureRoot, 
+					beaconRoot, 
 					i, 
 					activeState, 
 					info,

@@ -159,10 +159,6 @@ public class ResultController : AbstractController
 				TaskInfo.ConditionEnum.equal.ToString(), 
 				TaskInfo.TypeEnum.level_pass.ToString(), 
 				currentLevel.levelId);
-			// A win on the chapter's furthest open level opens the next one.
-			if (ChapterInfoData.statusChapters[currentLevel.chapter].ProgressLevel == currentLevel.levelId % LevelInfoData.LEVELS_PER_CHAPTER) {
-				LevelInfoManager.UnlockNextLevel(currentLevel.chapter);
-			}
 			
 			Invoke ("PlayEffectWinInvoke", 1f);
 			

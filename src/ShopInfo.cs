@@ -34,9 +34,9 @@ public class ShopInfo
 		this._originalprice = originalprice;
 		this.price = price;
 		this._limitedDailyCount = limitedDailyCount;
-		// restoreTimes, categoryId, bonusRatio, plural, validUntil, payType and paymentItem are not
-		// stored.
-		this._restoreType = restoreType;
+		// _restoreType is taken from paymentItem, not restoreType; restoreTimes, categoryId,
+		// bonusRatio, plural, validUntil and payType are not stored.
+		this._restoreType = paymentItem;
 		
 		BuildObject();
 	}
@@ -49,10 +49,12 @@ public class ShopInfo
 		_shopType = source.shopType;
 		_searchKey = source.searchKey;
 		_hasDiscount = source._hasDiscount;
-		itemType = source.itemType;
+		// The copy reads the ids back from the looked-up TypeInfo entries, so those ids must equal
+		// their index in typeInfoList.
+		itemType = source.itemInfo.tId;
 		_amount = source.amount;
 		_originalprice = source.originalprice;
-		price = source.price;
+		price = source.itemPrice.tId;
 		_limitedDailyCount = source.limitedDailyCount;
 		_restoreType = source.restoreType;
 		

@@ -27,7 +27,7 @@ public class ResultTests
     private static Transform Chest(int index)
     {
         Transform view = GameObject.FindGameObjectWithTag("UIRoot").transform;
-        return index < 3 ? view.Find("Treasures").Cast<Transform>().ElementAt(index) : view.Find("Beacon").Cast<Transform>().First();
+        return view.Find("Beacon").Cast<Transform>().ElementAt(index);
     }
 
     [Fact]
