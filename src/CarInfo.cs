@@ -15,14 +15,10 @@ public class CarInfo
         _carId = carId;
     }
 
-    public CarInfo(int carId, int name, CarBrand brand) : this(carId)
+    public CarInfo(int carId, int name, CarBrand brand, PaintInfo[] paints) : this(carId)
     {
         _name = name;
         _brand = brand;
-    }
-
-    public CarInfo(int carId, int name, CarBrand brand, PaintInfo[] paints) : this(carId, name, brand)
-    {
         _paints = paints;
     }
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 抽屉动画: a panel that slides in when shown.
+/// 抽屉动画: where a panel slides in from when shown; the slide itself is not drawn here.
 /// </summary>
 public class DrawerAnimationWidget : MonoBehaviour
 {

@@ -82,17 +82,13 @@ public class ItemAssistantWidget : AbstractWidget
     }
 
     /// <summary>
-    /// The simple guides pass isSimple true. The assistant's parts are drawn above depth; a
-    /// position moves it from its place in the prefab.
+    /// The simple guides pass isSimple true; no caller gives a position. The assistant's parts are
+    /// drawn above depth.
     /// </summary>
     public static ItemAssistantWidget Create(GameObject parent, int depth, string text, bool isSimple = false, Vector3? position = null)
     {
         GameObject go = (GameObject)Instantiate(Resources.Load("Prefab/Component/ItemAssistant"));
         go.transform.parent = parent.transform;
-        if (position.HasValue)
-        {
-            go.transform.localPosition = position.Value;
-        }
         go.transform.localScale = parent.transform.localScale;
         foreach (UIWidget part in go.GetComponentsInChildren<UIWidget>(true))
         {

@@ -59,9 +59,8 @@ public class PaintInfo
     }
 
     /// <summary>
-    /// A coin price is taken from the balance, then the paint unlocks, the car keeps it if it wears
-    /// it, and del runs. Too few coins change nothing. A real-money price (ࡰ 0) is left to the
-    /// payment path, which answers unpaid here.
+    /// A coin price (ࡰ 1) is taken from the balance, then the paint unlocks, the car keeps it if it
+    /// wears it, and del runs. Too few coins change nothing; the paint table sells for coins only.
     /// </summary>
     public void UnlockPaint(AbstractController controller, UIEventListener.VoidDelegate del)
     {

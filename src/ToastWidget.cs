@@ -12,11 +12,7 @@ public class ToastWidget : MonoBehaviour
     /// </summary>
     public static float Toast(string text)
     {
-        GameObject go = new GameObject("Toast");
-        go.transform.parent = GameObject.FindGameObjectWithTag("PanelRoot").transform;
-        go.AddComponent<UILabel>().text = text;
-        go.AddComponent<ToastWidget>().Invoke("Remove", SHOW_TIME);
-        return SHOW_TIME;
+        return Toast(GameObject.FindGameObjectWithTag("PanelRoot"), text);
     }
 
     /// <summary>

@@ -6,11 +6,12 @@ using UnityEngine;
 public class UMengConstant
 {
     /// <summary>
-    /// Sends the event only the first time; the sent flag is kept in PlayerPrefs.
+    /// Sends the event only the first time; the sent flag is kept in PlayerPrefs, one for each
+    /// event id unless a flag name is given.
     /// </summary>
-    private static void OnEventOnce(string eventId, string label)
+    private static void OnEventOnce(string eventId, string label, string flag = null)
     {
-        string key = "umeng_once_" + eventId;
+        string key = "umeng_once_" + (null == flag ? eventId : flag);
         if (PlayerPrefs.GetInt(key, 0) == 0)
         {
             PlayerPrefs.SetInt(key, 1);
@@ -152,12 +153,7 @@ public class UMengConstant
     /// </summary>
     public static void CheckPassEventFirstPlay(int levelId)
     {
-        string key = "umeng_once_Pass_FirstPlay_" + levelId;
-        if (PlayerPrefs.GetInt(key, 0) == 0)
-        {
-            PlayerPrefs.SetInt(key, 1);
-            OnEvent("Pass", levelId + "_FirstPlay");
-        }
+        OnEventOnce("Pass", levelId + "_FirstPlay", "Pass_FirstPlay_" + levelId);
     }
 
     public static void StartLevel(string level)
@@ -228,12 +224,7 @@ public class UMengConstant
     /// </summary>
     public static void CheckPassEventFirstPass(string level, string car)
     {
-        string key = "umeng_once_Pass_FirstPass_" + level;
-        if (PlayerPrefs.GetInt(key, 0) == 0)
-        {
-            PlayerPrefs.SetInt(key, 1);
-            OnEvent("Pass", level + "_FirstPass_" + car);
-        }
+        OnEventOnce("Pass", level + "_FirstPass_" + car, "Pass_FirstPass_" + level);
     }
 
     public static void CheckFirstOpenBox()
