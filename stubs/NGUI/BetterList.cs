@@ -7,11 +7,7 @@ public class BetterList<T>
 
     public int size { get { return items.Count; } }
 
-    public T this[int i]
-    {
-        get { return items[i]; }
-        set { items[i] = value; }
-    }
+    public T this[int i] { get { return items[i]; } }
 
     public void Add(T item) { items.Add(item); }
     public bool Contains(T item) { return items.Contains(item); }

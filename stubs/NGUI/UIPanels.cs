@@ -22,13 +22,12 @@ public class UIToggle : MonoBehaviour
     public int group;
     public GameObject eventReceiver;
     public string functionName = "OnChange";
-    [SerializeField] private bool startsActive;
     private bool state;
     private bool known;
 
     public bool value
     {
-        get { return known ? state : startsActive; }
+        get { return state; }
         set
         {
             if (known && state == value) return;
