@@ -6,10 +6,6 @@ using Xunit;
 
 public class ActivityTests
 {
-    private static string Prefs()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
 
     /// <summary>
     /// Starts the main scene; the reward table reads its saved state once per process, so a fresh
@@ -51,9 +47,9 @@ public class ActivityTests
         Assert.Equal(-3840f, PageX());
         Assert.Contains("LabelDiamond  UILabel=\"20\"", hub);
         Assert.Contains("LabelCoin  UILabel=\"15000\"", hub);
-        Assert.Contains("\"ConsumptionBenefit0\": 1", Prefs());
+        Assert.Contains("\"ConsumptionBenefit0\": 1", TestWorld.Saved());
 
-        Boot(Prefs());
+        Boot(TestWorld.Saved());
         TestWorld.Do("tap ButtonLevel");
         TestWorld.Do("tap ButtonAnimate");
         Assert.Contains("Obtained", TestWorld.Do("show"));
@@ -90,7 +86,7 @@ public class ActivityTests
         Assert.Contains("LabelDiamond  UILabel=\"20\"", hub);
         Assert.Equal(-5760f, PageX());
 
-        Boot(Prefs());
+        Boot(TestWorld.Saved());
         TestWorld.Do("tap ButtonAnimate");
         TestWorld.Do("tap ItemDailyBenefit#2");
         Assert.Equal(11000, GameSettings.countCoin);
@@ -114,7 +110,7 @@ public class ActivityTests
 
         TestWorld.Do("tap ItemTeamBonus");
         Assert.Equal(1, GameSettings.countDiamond);
-        Assert.Contains("\"TagTeamBonusBuyCountToday\": 1", Prefs());
+        Assert.Contains("\"TagTeamBonusBuyCountToday\": 1", TestWorld.Saved());
 
         Boot("{ \"count_diamond\": \"" + (tiers[0].buyInfo.Price + 1) + "\", \"TagTeamBonus\": \"" + DateTime.Now.Date.AddDays(-1) + "\", \"TagTeamBonusBuyCountToday\": " + tiers.Length + " }");
         TestWorld.Do("tap ButtonAnimate");
@@ -151,7 +147,7 @@ public class ActivityTests
         TestWorld.Do("wait 1");
         BuyInfo pack = ShopInfoData.Items[0].buyInfo;
         Assert.Contains("LabelCoin  UILabel=\"" + (10000 + pack.CountPerTicket) + "\"", TestWorld.Do("show"));
-        Assert.Contains("\"TagDailyBenefitUnlockTime\": \"" + DateTime.Now.Date + "\"", Prefs());
+        Assert.Contains("\"TagDailyBenefitUnlockTime\": \"" + DateTime.Now.Date + "\"", TestWorld.Saved());
         Assert.Equal(-7680f, PageX());
     }
 }

@@ -17,11 +17,6 @@ public class GarageTests
         return GameObject.FindGameObjectWithTag("UIRoot").transform.Find("CarView/ViewCar/" + path).gameObject;
     }
 
-    private static string Saved()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
-
     [Fact]
     public void ChosenPaintIsMarkedAndStillChosenAfterARestart()
     {
@@ -30,9 +25,9 @@ public class GarageTests
         TestWorld.Do("tap ItemPaint1");
         Assert.False(InGarage("Paints/ItemPaint0/BtnBuy").activeSelf);
         Assert.True(InGarage("Paints/ItemPaint1/BtnBuy").activeSelf);
-        Assert.Contains("\"car_paint_index_0\": 1", Saved());
+        Assert.Contains("\"car_paint_index_0\": 1", TestWorld.Saved());
 
-        OpenGarage(Saved());
+        OpenGarage(TestWorld.Saved());
         Assert.False(InGarage("Paints/ItemPaint0/BtnBuy").activeSelf);
         Assert.True(InGarage("Paints/ItemPaint1/BtnBuy").activeSelf);
     }
@@ -46,7 +41,7 @@ public class GarageTests
         TestWorld.Do("tap BtnBuy");
         Assert.Contains("LabelCoin  UILabel=\"1999\"", TestWorld.Do("show"));
         Assert.Equal("2000", InGarage("Paints/ItemPaint2/BtnBuy/Label").GetComponent<UILabel>().text);
-        Assert.DoesNotContain("car_paint_", Saved());
+        Assert.DoesNotContain("car_paint_", TestWorld.Saved());
         // Looking at a locked paint does not keep it: the garage opens again on the saved one.
         TestWorld.Do("tap BtnCarBack");
         TestWorld.Do("tap BtnCustom");
@@ -57,8 +52,8 @@ public class GarageTests
         TestWorld.Do("tap BtnBuy");
         Assert.Contains("LabelCoin  UILabel=\"0\"", TestWorld.Do("show"));
         Assert.Equal("#0", InGarage("Paints/ItemPaint2/BtnBuy/Label").GetComponent<UILabel>().text);
-        Assert.Contains("\"car_paint_locked_2\": -1", Saved());
-        Assert.Contains("\"car_paint_index_0\": 2", Saved());
+        Assert.Contains("\"car_paint_locked_2\": -1", TestWorld.Saved());
+        Assert.Contains("\"car_paint_index_0\": 2", TestWorld.Saved());
     }
 
     [Fact]

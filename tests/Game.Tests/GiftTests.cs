@@ -6,10 +6,6 @@ using Xunit;
 
 public class GiftTests
 {
-    private static string Prefs()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
 
     /// <summary>
     /// A saved test drive of the car 0 that started the given seconds ago (seconds since tick 0, as
@@ -39,7 +35,7 @@ public class GiftTests
         TestWorld.Do("tap BtnConsumption");
         TestWorld.Do("wait 1");
         Assert.Contains("ViewFirstConsumption", TestWorld.Do("show"));
-        Assert.DoesNotContain("TagFirstConsumption", Prefs());
+        Assert.DoesNotContain("TagFirstConsumption", TestWorld.Saved());
         Assert.Equal(10000, GameSettings.countCoin);
 
         TestWorld.Do("tap BtnCancel");
@@ -64,12 +60,12 @@ public class GiftTests
         TestWorld.Do("tap BtnBuy");
         TestWorld.Do("wait 1");
         Assert.Contains("Toast  UILabel=\"1\"", TestWorld.Do("show"));
-        Assert.DoesNotContain("gift_got_0", Prefs());
+        Assert.DoesNotContain("gift_got_0", TestWorld.Saved());
 
         Device.Billing.PaidForTests = true;
         TestWorld.Do("tap BtnBuy");
         TestWorld.Do("wait 1");
-        Assert.Contains("\"gift_got_0\": 1", Prefs());
+        Assert.Contains("\"gift_got_0\": 1", TestWorld.Saved());
         TestWorld.Do("tap BtnClose");
         TestWorld.Do("wait 0.5");
         string closed = TestWorld.Do("show");

@@ -7,11 +7,6 @@ public class GuideTests
 {
     private const string MainGuide = "PanelRoot/ViewPrimary/BottomBar/ViewGuide";
 
-    private static string Saved()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
-
     /// <summary>The object at a path below the main scene's UIRoot, or null.</summary>
     private static GameObject Find(string path)
     {
@@ -52,11 +47,11 @@ public class GuideTests
         Assert.NotNull(GameObject.FindGameObjectWithTag("DialogArchive"));
         Assert.Equal("#624", Chat(MainGuide));
         TestWorld.Do("tap UIRoot/" + MainGuide + "/Mask");
-        Assert.Contains("\"guide_finished_simple_main\": 1", Saved());
-        Assert.Contains("\"guide_finished_simple\": 1", Saved());
+        Assert.Contains("\"guide_finished_simple_main\": 1", TestWorld.Saved());
+        Assert.Contains("\"guide_finished_simple\": 1", TestWorld.Saved());
         Assert.Null(Find(MainGuide));
 
-        TestWorld.Boot(Saved(), true);
+        TestWorld.Boot(TestWorld.Saved(), true);
         TestWorld.Do("wait 3");
         Assert.DoesNotContain("ViewGuide", TestWorld.Do("show"));
     }
@@ -67,7 +62,7 @@ public class GuideTests
         TestWorld.Boot(null, true);
         TestWorld.Do("wait 2");
         TestWorld.Do("tap BtnSkip");
-        Assert.Contains("\"guide_finished_simple\": 1", Saved());
+        Assert.Contains("\"guide_finished_simple\": 1", TestWorld.Saved());
         TestWorld.Do("wait 0.1");
         Assert.DoesNotContain("ViewGuide", TestWorld.Do("show"));
         Assert.Contains("ViewTask", TestWorld.Do("tap BtnTask") + TestWorld.Do("show"));
@@ -87,15 +82,15 @@ public class GuideTests
         TestWorld.Do("tap Mask");
         TestWorld.Do("wait 0.2");
         Assert.NotNull(GameObject.FindGameObjectWithTag("ViewLevelDetail"));
-        Assert.Contains("\"guide_finished_simple_level\": 1", Saved());
+        Assert.Contains("\"guide_finished_simple_level\": 1", TestWorld.Saved());
         Assert.DoesNotContain("ViewGuide", TestWorld.Do("show"));
 
         // The second guide waits for the second level to take a tap.
-        TestWorld.Boot(Saved(), true);
+        TestWorld.Boot(TestWorld.Saved(), true);
         TestWorld.Do("wait 3");
         TestWorld.Do("tap ButtonLevel");
         Assert.DoesNotContain("ViewGuide", TestWorld.Do("show"));
-        TestWorld.Boot(Saved().Replace("{", "{ \"level_locked_1\": -1,"), true);
+        TestWorld.Boot(TestWorld.Saved().Replace("{", "{ \"level_locked_1\": -1,"), true);
         TestWorld.Do("wait 3");
         TestWorld.Do("tap ButtonLevel");
         TestWorld.Do("wait 1");
@@ -103,7 +98,7 @@ public class GuideTests
         TestWorld.Do("wait 0.2");
         Assert.NotNull(GameObject.FindGameObjectWithTag("ViewLevelDetail"));
         Assert.Equal(1, GameSettings.indexLevelItem);
-        Assert.Contains("\"guide_finished_simple_level2\": 1", Saved());
+        Assert.Contains("\"guide_finished_simple_level2\": 1", TestWorld.Saved());
     }
 
     [Fact]
@@ -123,34 +118,21 @@ public class GuideTests
         TestWorld.Do("wait 1");
         Assert.Equal("#671", Chat(equip));
         TestWorld.Do("tap UIRoot/" + equip + "/Mask");
-        Assert.Contains("\"guide_finished_simple_car_equip\": 1", Saved());
+        Assert.Contains("\"guide_finished_simple_car_equip\": 1", TestWorld.Saved());
         TestWorld.Do("tap UIRoot/" + car + "/Mask");
         TestWorld.Do("wait 3.1");
         TestWorld.Do("tap UIRoot/" + car + "/Mask");
         Assert.True(Find("CarView/ViewCar/ViewCarUpgrade").activeSelf);
-        Assert.Contains("\"guide_finished_simple_car\": 1", Saved());
+        Assert.Contains("\"guide_finished_simple_car\": 1", TestWorld.Saved());
         Assert.DoesNotContain("ViewGuide", TestWorld.Do("show"));
-    }
-
-    private static void RaceTheFirstLevel(string race)
-    {
-        TestWorld.Do("wait 3");
-        TestWorld.Do("tap ButtonLevel");
-        TestWorld.Do("tap ItemLevel0");
-        TestWorld.Do("wait 0.2");
-        TestWorld.Do("tap BtnStart");
-        TestWorld.Do("wait 0.3");
-        TestWorld.Do("tap Mask");
-        TestWorld.Do("wait 1.4");
-        TestWorld.Do(race);
-        TestWorld.Do("wait 3");
     }
 
     [Fact]
     public void ResultGuidesLeadAWinThroughTheRewardsToTheSavedFlagAndALossToTheRaceAgain()
     {
         TestWorld.Boot("{ \"guide_finished_simple\": 1 }", true);
-        RaceTheFirstLevel("race 1 80");
+        TestWorld.RaceTheFirstLevel("race 1 80");
+        TestWorld.Do("wait 3");
         Assert.Equal("#731", Chat("ViewGuide"));
         TestWorld.Do("tap ItemGuide");
         TestWorld.Do("wait 3");
@@ -167,17 +149,18 @@ public class GuideTests
         TestWorld.Do("wait 3");
         TestWorld.Do("tap Mask");
         TestWorld.Do("wait 1");
-        Assert.DoesNotContain("guide_finished_one", Saved());
+        Assert.DoesNotContain("guide_finished_one", TestWorld.Saved());
         TestWorld.Do("tap ItemGuide");
-        Assert.Contains("\"guide_finished_one\": 1", Saved());
+        Assert.Contains("\"guide_finished_one\": 1", TestWorld.Saved());
 
         TestWorld.Boot("{ \"guide_finished_simple\": 1 }", true);
-        RaceTheFirstLevel("race 4 200");
+        TestWorld.RaceTheFirstLevel("race 4 200");
+        TestWorld.Do("wait 3");
         TestWorld.Do("tap ItemGuide");
         TestWorld.Do("wait 0.1");
         // The result is gone and the race runs again.
         Assert.DoesNotContain("NewViewResult", TestWorld.Do("show"));
         Assert.NotNull(RaceManager.instance);
-        Assert.DoesNotContain("guide_finished_one", Saved());
+        Assert.DoesNotContain("guide_finished_one", TestWorld.Saved());
     }
 }

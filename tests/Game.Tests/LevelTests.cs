@@ -10,11 +10,6 @@ public class LevelTests
         return GameObject.FindGameObjectWithTag("UIRoot").GetComponent<LevelView>().GetItemLevelWidget(0, index);
     }
 
-    private static string Saved()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
-
     [Fact]
     public void LevelToDetailToLoadingToRaceAndItsEnd()
     {
@@ -24,7 +19,7 @@ public class LevelTests
         TestWorld.Do("tap ItemLevel0");
         TestWorld.Do("wait 0.2");
         Assert.Contains("LabelFirstPass  UILabel=\"+500\"", TestWorld.Do("show"));
-        Assert.Contains("\"index_level_item\": 0", Saved());
+        Assert.Contains("\"index_level_item\": 0", TestWorld.Saved());
 
         TestWorld.Do("tap BtnStart");
         TestWorld.Do("wait 0.3");
@@ -62,7 +57,7 @@ public class LevelTests
         Assert.NotNull(open.Find("UITexture"));
         TestWorld.Do("wait 1");
         Assert.Null(open.Find("UITexture"));
-        Assert.Contains("\"level_new_unlock_0\": -1", Saved());
+        Assert.Contains("\"level_new_unlock_0\": -1", TestWorld.Saved());
 
         Assert.NotNull(Cell(1).transform.Find("Lock"));
         Assert.Null(Cell(2).transform.Find("Label"));

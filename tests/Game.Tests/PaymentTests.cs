@@ -5,10 +5,6 @@ using Xunit;
 
 public class PaymentTests
 {
-    private static string Prefs()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
 
     private static Color ChargeColor()
     {
@@ -72,13 +68,13 @@ public class PaymentTests
         string answer = Printed("wait 1");
         Assert.Contains("[analytics] onEvent(FirstPay, ", answer);
         Assert.Equal(35, GameSettings.countN2O);
-        Assert.Contains("\"is_charged\": 1", Prefs());
+        Assert.Contains("\"is_charged\": 1", TestWorld.Saved());
 
         TestWorld.Do("tap TabCoin");
         TestWorld.Do("tap ItemNewStoreGoodsCoin#0");
         TestWorld.Do("wait 1");
         Assert.Contains("LabelCoin  UILabel=\"70000\"", TestWorld.Do("show"));
-        Assert.Contains("\"count_coin\": \"70000\"", Prefs());
+        Assert.Contains("\"count_coin\": \"70000\"", TestWorld.Saved());
 
         TestWorld.Do("back");
         TestWorld.Do("wait 0.2");

@@ -6,23 +6,6 @@ using Xunit;
 
 public class ResultTests
 {
-    private static string Saved()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
-
-    private static void PlayLevel0To(string race)
-    {
-        TestWorld.Do("wait 3");
-        TestWorld.Do("tap ButtonLevel");
-        TestWorld.Do("tap ItemLevel0");
-        TestWorld.Do("wait 0.2");
-        TestWorld.Do("tap BtnStart");
-        TestWorld.Do("wait 0.3");
-        TestWorld.Do("tap Mask");
-        TestWorld.Do("wait 1.4");
-        TestWorld.Do(race);
-    }
 
     private static Transform Chest(int index)
     {
@@ -34,12 +17,12 @@ public class ResultTests
     public void AWinCreditsTheRaceCoinsOnceAndEachChestItsRewardAndBackWaitsForEveryChest()
     {
         TestWorld.Boot();
-        PlayLevel0To("race 1 80 250");
+        TestWorld.RaceTheFirstLevel("race 1 80 250");
         string result = TestWorld.Do("show");
         Assert.Contains("Title  UISprite=\"img_win_title\"", result);
         Assert.Contains("ItemPlayerResult\n        Rank  UILabel=\"1.\"\n        Car  UISprite=\"IconBrand01\"\n        Name  UILabel=\"#22\"", result);
         Assert.Contains("Rank  UILabel=\"4.\"", result);
-        Assert.Contains("\"level_record_0\": 80", Saved());
+        Assert.Contains("\"level_record_0\": 80", TestWorld.Saved());
         TestWorld.Do("tap BtnNext");
         Assert.Contains("scene track_1", TestWorld.Do("show"));
         Assert.DoesNotContain("ViewResultAfterWin", TestWorld.Do("show"));
@@ -80,8 +63,8 @@ public class ResultTests
         Assert.Contains("scene MainScene", main);
         Assert.Contains("LabelCoin  UILabel=\"" + coins + "\"", main);
         Assert.True(GameObject.FindGameObjectWithTag("UIRoot").GetComponent<LevelView>().viewLevel.activeSelf);
-        Assert.Contains("\"level_locked_1\": -1", Saved());
-        Assert.Contains("\"level_medal_0\": 3", Saved());
+        Assert.Contains("\"level_locked_1\": -1", TestWorld.Saved());
+        Assert.Contains("\"level_medal_0\": 3", TestWorld.Saved());
         Assert.True(TaskInfoModel.GetTaskInfoById(TaskInfoData.IDX4).IsComplete);
     }
 
@@ -98,7 +81,7 @@ public class ResultTests
         Assert.InRange(rich, 1100, 1300);
 
         TestWorld.Boot("{ \"count_diamond\": \"15\" }");
-        PlayLevel0To("race 3 80");
+        TestWorld.RaceTheFirstLevel("race 3 80");
         TestWorld.Do("wait 2");
         TestWorld.Do("tap BtnNext");
         TestWorld.Do("wait 4");
@@ -115,7 +98,7 @@ public class ResultTests
         Assert.Equal(diamonds, GameSettings.countDiamond);
 
         TestWorld.Boot("{ \"count_diamond\": \"5\" }");
-        PlayLevel0To("race 3 80");
+        TestWorld.RaceTheFirstLevel("race 3 80");
         TestWorld.Do("wait 2");
         TestWorld.Do("tap BtnNext");
         TestWorld.Do("wait 4");
@@ -128,14 +111,14 @@ public class ResultTests
     public void AFirstLossShowsItsGuideAndAdvisesTheNextCarWhoseButtonRunsTheRaceAgain()
     {
         TestWorld.Boot("{ \"guide_finished_one\": 1, \"guide_finished_simple_main\": 1, \"guide_finished_simple_level\": 1 }", true);
-        PlayLevel0To("race 4 200");
+        TestWorld.RaceTheFirstLevel("race 4 200");
         TestWorld.Do("wait 3");
         string advice = TestWorld.Do("show");
         Assert.Contains("LabelChat  UILabel=\"#771\"", advice);
         Assert.Contains("Losing  UILabel=\"#120\"", advice);
         Assert.DoesNotContain("BtnTryAgain", advice);
         TestWorld.Do("tap Mask");
-        Assert.Contains("\"guide_finished_simple_result\": 1", Saved());
+        Assert.Contains("\"guide_finished_simple_result\": 1", TestWorld.Saved());
         TestWorld.Do("tap BtnQuit");
         TestWorld.Do("wait 0.1");
         Assert.Equal(1, CarView.OnePlayerMode);
@@ -147,7 +130,7 @@ public class ResultTests
     public void ALossCreditsNothingAndItsButtonsWaitForTheAnimation()
     {
         TestWorld.Boot();
-        PlayLevel0To("race 4 200 30");
+        TestWorld.RaceTheFirstLevel("race 4 200 30");
         string result = TestWorld.Do("show");
         Assert.Contains("Title  UISprite=\"img_lose_title\"", result);
         Assert.DoesNotContain("BtnNext", result);
@@ -161,8 +144,8 @@ public class ResultTests
         Assert.Contains("scene MainScene", TestWorld.Do("show"));
         Assert.True(GameObject.FindGameObjectWithTag("UIRoot").GetComponent<LevelView>().viewLevel.activeSelf);
         Assert.Equal(10000, GameSettings.countCoin);
-        Assert.DoesNotContain("level_record_0", Saved());
-        Assert.DoesNotContain("level_medal_0", Saved());
-        Assert.DoesNotContain("level_locked_1", Saved());
+        Assert.DoesNotContain("level_record_0", TestWorld.Saved());
+        Assert.DoesNotContain("level_medal_0", TestWorld.Saved());
+        Assert.DoesNotContain("level_locked_1", TestWorld.Saved());
     }
 }

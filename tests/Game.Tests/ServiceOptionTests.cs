@@ -5,11 +5,6 @@ using Xunit;
 
 public class ServiceOptionTests
 {
-    private static string Saved()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
-
     [Fact]
     public void ServiceCopiesTheQQNumberAndItsTipFadesThenSuggestionOpensOptionsOnItsTab()
     {
@@ -58,14 +53,14 @@ public class ServiceOptionTests
         TestWorld.Do("tap ButtonOption");
         TestWorld.Do("type InputUserName [ff0000]abcdefghijkl[-]");
         Assert.Contains("InputUserName  UIInput=\"abcdefgh\"", TestWorld.Do("show"));
-        Assert.Contains("\"hero_name\": \"abcdefgh\"", Saved());
+        Assert.Contains("\"hero_name\": \"abcdefgh\"", TestWorld.Saved());
 
         TestWorld.Do("type InputUserName");
         Assert.Contains("InputUserName  UIInput=\"abcdefgh\"", TestWorld.Do("show"));
-        Assert.Contains("\"hero_name\": \"abcdefgh\"", Saved());
+        Assert.Contains("\"hero_name\": \"abcdefgh\"", TestWorld.Saved());
 
         TestWorld.Do("tap Face3");
-        Assert.Contains("\"hero_head\": \"userHead03\"", Saved());
+        Assert.Contains("\"hero_head\": \"userHead03\"", TestWorld.Saved());
         Assert.Contains("LabelName  UILabel=\"abcdefgh\"", TestWorld.Do("show"));
     }
 }

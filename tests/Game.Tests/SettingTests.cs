@@ -4,11 +4,6 @@ using Xunit;
 
 public class SettingTests
 {
-    private static string Saved()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
-
     [Fact]
     public void MusicSwitchSavesAtOnceStopsTheMusicAndStaysOffAfterARestart()
     {
@@ -18,7 +13,7 @@ public class SettingTests
         Assert.Contains("  SwitchMusic\n    Knob\n    On\n", TestWorld.Do("show"));
 
         TestWorld.Do("tap SwitchMusic");
-        Assert.Contains("\"music_switch\": 0", Saved());
+        Assert.Contains("\"music_switch\": 0", TestWorld.Saved());
         TestWorld.Do("wait 0.5");
         string show = TestWorld.Do("show");
         Assert.Contains("SoundBackground  AudioSource=False", show);
@@ -27,7 +22,7 @@ public class SettingTests
         TestWorld.Do("wait 0.1");
         Assert.DoesNotContain("ViewSetting", TestWorld.Do("show"));
 
-        TestWorld.Boot(Saved());
+        TestWorld.Boot(TestWorld.Saved());
         TestWorld.Do("wait 3");
         TestWorld.Do("tap ButtonFeature");
         show = TestWorld.Do("show");
@@ -44,6 +39,6 @@ public class SettingTests
         TestWorld.Do("tap SwitchControl");
         TestWorld.Do("wait 0.5");
         Assert.Contains("  SwitchControl\n    Knob\n    On\n", TestWorld.Do("show"));
-        Assert.Contains("\"control_way\": 1", Saved());
+        Assert.Contains("\"control_way\": 1", TestWorld.Saved());
     }
 }

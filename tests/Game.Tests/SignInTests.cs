@@ -4,10 +4,6 @@ using Xunit;
 
 public class SignInTests
 {
-    private static string Prefs()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
 
     private static string SignIn()
     {
@@ -25,8 +21,8 @@ public class SignInTests
         TestWorld.Do("wait 3");
         Assert.Contains("LabelCoin  UILabel=\"12000\"", SignIn());
         Assert.DoesNotContain("ViewSignIn", TestWorld.Do("show"));
-        Assert.Contains("\"signin_date_time\": \"" + DateTime.Now.Date + "\"", Prefs());
-        Assert.Contains("\"count_signin_continue\": 1", Prefs());
+        Assert.Contains("\"signin_date_time\": \"" + DateTime.Now.Date + "\"", TestWorld.Saved());
+        Assert.Contains("\"count_signin_continue\": 1", TestWorld.Saved());
 
         TestWorld.Do("tap BtnLoginAward");
         string reopened = TestWorld.Do("show");
@@ -34,8 +30,8 @@ public class SignInTests
         Assert.DoesNotContain("BtnClose", reopened);
         TestWorld.Do("tap BtnSignIn");
         TestWorld.Do("wait 3");
-        Assert.Contains("\"count_coin\": \"12000\"", Prefs());
-        Assert.Contains("\"count_signin_continue\": 1", Prefs());
+        Assert.Contains("\"count_coin\": \"12000\"", TestWorld.Saved());
+        Assert.Contains("\"count_signin_continue\": 1", TestWorld.Saved());
     }
 
     [Fact]
@@ -46,9 +42,9 @@ public class SignInTests
             TestWorld.Boot("{ \"signin_date_time\": \"" + DateTime.Now.Date.AddDays(-daysAgo) + "\", \"count_signin\": 1, \"count_signin_continue\": 2 }");
             TestWorld.Do("wait 3");
             SignIn();
-            Assert.Contains(daysAgo == 1 ? "\"count_signin\": 2" : "\"count_signin\": 0", Prefs());
-            Assert.Contains(daysAgo == 1 ? "\"count_signin_continue\": 3" : "\"count_signin_continue\": 1", Prefs());
-            Assert.Contains(daysAgo == 1 ? "\"count_coin\": \"17000\"" : "\"count_coin\": \"12000\"", Prefs());
+            Assert.Contains(daysAgo == 1 ? "\"count_signin\": 2" : "\"count_signin\": 0", TestWorld.Saved());
+            Assert.Contains(daysAgo == 1 ? "\"count_signin_continue\": 3" : "\"count_signin_continue\": 1", TestWorld.Saved());
+            Assert.Contains(daysAgo == 1 ? "\"count_coin\": \"17000\"" : "\"count_coin\": \"12000\"", TestWorld.Saved());
         }
     }
 }

@@ -6,11 +6,6 @@ using Xunit;
 
 public class StoreTests
 {
-    private static string Prefs()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
-
     [Fact]
     public void ACarBoughtWithCoinsTakesItsPriceAndTooFewCoinsChangeNothing()
     {
@@ -26,13 +21,13 @@ public class StoreTests
         Assert.Equal(-3840f, GameObject.FindGameObjectWithTag("ViewStore").GetComponent<StoreView>().table.transform.localPosition.x);
         TestWorld.Do("tap ItemStoreGoodsScroll#1");
         Assert.Contains("LabelCoin  UILabel=\"2000\"", TestWorld.Do("show"));
-        Assert.Contains("\"count_coin\": \"2000\"", Prefs());
-        Assert.Contains("\"car_locked_1\": -1", Prefs());
+        Assert.Contains("\"count_coin\": \"2000\"", TestWorld.Saved());
+        Assert.Contains("\"car_locked_1\": -1", TestWorld.Saved());
 
         TestWorld.Do("tap ItemStoreGoodsScroll#3");
         Assert.Contains("Toast  UILabel=\"-126000\"", TestWorld.Do("show"));
-        Assert.Contains("\"count_coin\": \"2000\"", Prefs());
-        Assert.DoesNotContain("car_locked_3", Prefs());
+        Assert.Contains("\"count_coin\": \"2000\"", TestWorld.Saved());
+        Assert.DoesNotContain("car_locked_3", TestWorld.Saved());
 
         TestWorld.Do("back");
         string closed = TestWorld.Do("show");

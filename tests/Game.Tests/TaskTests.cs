@@ -4,11 +4,6 @@ using Xunit;
 
 public class TaskTests
 {
-    private static string Saved()
-    {
-        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-    }
-
     [Fact]
     public void ClaimingACompletedTaskCreditsItsRewardOnceAndLowersTheHubMark()
     {
@@ -22,12 +17,12 @@ public class TaskTests
         string show = TestWorld.Do("show");
         Assert.Contains("LabelCoin  UILabel=\"2100\"", show);
         Assert.DoesNotContain("BtnTask\n          Mark", show);
-        Assert.Contains("\"task_got_0\": 1", Saved());
+        Assert.Contains("\"task_got_0\": 1", TestWorld.Saved());
 
         TestWorld.Do("tap ItemTask#0");
         TestWorld.Do("tap ItemTask#1");
         Assert.Equal(2100, GameSettings.countCoin);
-        Assert.DoesNotContain("task_got_1", Saved());
+        Assert.DoesNotContain("task_got_1", TestWorld.Saved());
     }
 
     [Fact]
@@ -37,7 +32,7 @@ public class TaskTests
         TestWorld.Do("wait 3");
         GuideConstant.FinishGuideSimple();
         Assert.True(TaskInfoModel.GetTaskInfoById(TaskInfoData.IDX1).IsComplete);
-        Assert.Contains("\"task_completed_0\": 1", Saved());
+        Assert.Contains("\"task_completed_0\": 1", TestWorld.Saved());
 
         TaskInfoModel.CompleteTask4Level(null, "inning", "equal", "medal_amount", 2);
         Assert.False(TaskInfoModel.GetTaskInfoById(TaskInfoData.IDX2).IsComplete);

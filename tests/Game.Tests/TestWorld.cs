@@ -40,4 +40,24 @@ public static class TestWorld
     {
         return Start.Execute(command);
     }
+
+    /// <summary>The saved data as the PlayerPrefs file holds it.</summary>
+    public static string Saved()
+    {
+        return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
+    }
+
+    /// <summary>From the main screen through the first level's detail and loading into its race, then the race command.</summary>
+    public static void RaceTheFirstLevel(string race)
+    {
+        Do("wait 3");
+        Do("tap ButtonLevel");
+        Do("tap ItemLevel0");
+        Do("wait 0.2");
+        Do("tap BtnStart");
+        Do("wait 0.3");
+        Do("tap Mask");
+        Do("wait 1.4");
+        Do(race);
+    }
 }
