@@ -36,7 +36,7 @@ public class LevelDetailView : AbstractView
             {
                 goalConditions[i].text = string.Format(i18n.GetString(16), i + 1);
             }
-            goalStars[i].SetStarCount(i + 1);
+            goalStars[i].SetStarCount(3 - i);
             goalRewards[i].text = "+" + info.StarReward[i];
         }
         if (info.ModeInfo.ModeType == 2)

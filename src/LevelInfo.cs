@@ -18,7 +18,7 @@ public class LevelInfo
     private bool _isGuideLevel;
 
     /// <summary>
-    /// The three star arrays hold the goals of one, two and three stars in that order.
+    /// The three star arrays hold the goals of three, two and one stars in that order (the rank-1 goal first).
     /// </summary>
     public LevelInfo(int levelId, int track, ModeInfo mode, bool isBoss, int targetLength, int unlockingReward, int firstPassGoldReward, int firstPassDiamondReward, int firstPassExpReward, int[] starReward, int[] starExpReward, float[] starTimes, bool isGuideLevel)
     {

@@ -17,7 +17,7 @@ public class LevelInfoData
     /// </summary>
     public static readonly LevelInfo[] levelDatas = new LevelInfo[]
     {
-        new LevelInfo(0, TrackInfoData.Track1, MODE_RANK, false, 3580, 10, 500, 5, 5, new int[] { 100, 200, 300 }, new int[] { 1, 2, 3 }, new float[] { 0f, 0f, 0f }, false),
-        new LevelInfo(1, TrackInfoData.Track2, MODE_RANK, false, 4416, 10, 600, 5, 6, new int[] { 120, 240, 360 }, new int[] { 1, 2, 4 }, new float[] { 0f, 0f, 0f }, false),
+        new LevelInfo(0, TrackInfoData.Track1, MODE_RANK, false, 3580, 10, 500, 5, 5, new int[] { 300, 200, 100 }, new int[] { 3, 2, 1 }, new float[] { 0f, 0f, 0f }, false),
+        new LevelInfo(1, TrackInfoData.Track2, MODE_RANK, false, 4416, 10, 600, 5, 6, new int[] { 360, 240, 120 }, new int[] { 4, 2, 1 }, new float[] { 0f, 0f, 0f }, false),
     };
 }

@@ -250,21 +250,14 @@ public class ResultController : AbstractController
 	/// A win enables all buttons and makes Back go to next; a loss makes Back open the rank scene.
 	/// </summary>
 	public void ShowViewAfterResult() {
+		GuideConstant.FinishGuideOne();
+		
 		if (raceResult) {
 			backDelegate = ClickNext;
 			viewResult.EnableAllButton();
 		} else {
 			backDelegate = ClickRank;
 			viewResult.ShowViewAfterLose(resultInfo.level);
-		}
-		// Guide one goes on from here: after a win to the rewards, whose guide ends it; after a loss
-		// to the race again.
-		if (GuideConstant.NeedShowGuideOne()) {
-			if (raceResult) {
-				viewResult.ShowGuideResultWin();
-			} else {
-				viewResult.ShowGuideResultLose();
-			}
 		}
 	}
 	

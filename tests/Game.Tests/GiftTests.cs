@@ -44,6 +44,26 @@ public class GiftTests
     }
 
     [Fact]
+    public void TheResultsStarOpensTheValuePackWhoseBuyGoesUnpaidInTheRaceScene()
+    {
+        TestWorld.Boot();
+        TestWorld.RaceTheFirstLevel("race 1 80");
+        TestWorld.Do("wait 4");
+        int coins = GameSettings.countCoin;
+        TestWorld.Do("tap BtnStar");
+        TestWorld.Do("tap BtnBuy");
+        Assert.Contains("DialogLoading", TestWorld.Do("show"));
+        TestWorld.Do("wait 1");
+        string shown = TestWorld.Do("show");
+        Assert.DoesNotContain("DialogLoading", shown);
+        Assert.Contains("Toast  UILabel=\"1\"", shown);
+        Assert.Equal(coins, GameSettings.countCoin);
+        TestWorld.Do("back");
+        TestWorld.Do("wait 0.3");
+        Assert.DoesNotContain("ViewGift", TestWorld.Do("show"));
+    }
+
+    [Fact]
     public void TestDrivePackCountsDownTheTwoHoursFromTheSavedStartAndOnlyAPaidBuyGetsIt()
     {
         TestWorld.Boot(TestDrive(1800));

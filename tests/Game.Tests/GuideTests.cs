@@ -126,41 +126,4 @@ public class GuideTests
         Assert.Contains("\"guide_finished_simple_car\": 1", TestWorld.Saved());
         Assert.DoesNotContain("ViewGuide", TestWorld.Do("show"));
     }
-
-    [Fact]
-    public void ResultGuidesLeadAWinThroughTheRewardsToTheSavedFlagAndALossToTheRaceAgain()
-    {
-        TestWorld.Boot("{ \"guide_finished_simple\": 1 }", true);
-        TestWorld.RaceTheFirstLevel("race 1 80");
-        TestWorld.Do("wait 3");
-        Assert.Equal("#731", Chat("ViewGuide"));
-        TestWorld.Do("tap ItemGuide");
-        TestWorld.Do("wait 3");
-        Assert.Contains("LabelChat  UILabel=\"#751\"", TestWorld.Do("show"));
-        TestWorld.Do("tap Mask");
-        TestWorld.Do("wait 3");
-        // The chests wait for their taps, then the beacon, then the rank button ends the guide.
-        TestWorld.Do("tap ItemGuide#0");
-        TestWorld.Do("wait 0.6");
-        Assert.Contains("LabelItemGet", TestWorld.Do("show"));
-        TestWorld.Do("tap Mask");
-        TestWorld.Do("wait 1");
-        TestWorld.Do("tap ItemGuide");
-        TestWorld.Do("wait 3");
-        TestWorld.Do("tap Mask");
-        TestWorld.Do("wait 1");
-        Assert.DoesNotContain("guide_finished_one", TestWorld.Saved());
-        TestWorld.Do("tap ItemGuide");
-        Assert.Contains("\"guide_finished_one\": 1", TestWorld.Saved());
-
-        TestWorld.Boot("{ \"guide_finished_simple\": 1 }", true);
-        TestWorld.RaceTheFirstLevel("race 4 200");
-        TestWorld.Do("wait 3");
-        TestWorld.Do("tap ItemGuide");
-        TestWorld.Do("wait 0.1");
-        // The result is gone and the race runs again.
-        Assert.DoesNotContain("NewViewResult", TestWorld.Do("show"));
-        Assert.NotNull(RaceManager.instance);
-        Assert.DoesNotContain("guide_finished_one", TestWorld.Saved());
-    }
 }

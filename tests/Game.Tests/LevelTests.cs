@@ -18,7 +18,10 @@ public class LevelTests
         TestWorld.Do("tap ButtonLevel");
         TestWorld.Do("tap ItemLevel0");
         TestWorld.Do("wait 0.2");
-        Assert.Contains("LabelFirstPass  UILabel=\"+500\"", TestWorld.Do("show"));
+        string detail = TestWorld.Do("show");
+        Assert.Contains("LabelFirstPass  UILabel=\"+500\"", detail);
+        // The rank-1 goal shows three stars and the most coins.
+        Assert.Contains("Goal0\n      Condition  UILabel=\"#16\"\n      Stars\n        Star0  UISprite=\"Star\"\n        Star1  UISprite=\"Star\"\n        Star2  UISprite=\"Star\"\n      Reward  UILabel=\"+300\"", detail);
         Assert.Contains("\"index_level_item\": 0", TestWorld.Saved());
 
         TestWorld.Do("tap BtnStart");

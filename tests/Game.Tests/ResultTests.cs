@@ -28,7 +28,7 @@ public class ResultTests
         Assert.DoesNotContain("ViewResultAfterWin", TestWorld.Do("show"));
 
         // The new result panel reveals three stars, the laps and the ranking rows, the player's marked,
-        // and credits its benefits at once: first pass 500, three stars 100, time 5.
+        // and credits its benefits at once: first pass 500, three stars 300, time 5.
         TestWorld.Do("wait 4");
         string panel = TestWorld.Do("show");
         Assert.Contains("Star2", panel);
@@ -36,13 +36,13 @@ public class ResultTests
         Assert.Contains("Row3\n      Rank  UILabel=\"4\"", panel);
         Assert.DoesNotContain("Row4", panel);
         Assert.Contains("Lap1\n      Lap  UILabel=\"#93\"\n      Time  UILabel=\"00:40.00\"", panel);
-        Assert.Equal(10605, GameSettings.countCoin);
+        Assert.Equal(10805, GameSettings.countCoin);
         TestWorld.Do("tap BtnNext");
         TestWorld.Do("wait 4");
-        Assert.Equal(10855, GameSettings.countCoin);
-        Assert.Contains("LabelCurrentCoin  UILabel=\"10855\"", TestWorld.Do("show"));
+        Assert.Equal(11055, GameSettings.countCoin);
+        Assert.Contains("LabelCurrentCoin  UILabel=\"11055\"", TestWorld.Do("show"));
 
-        int coins = 10855;
+        int coins = 11055;
         for (int i = 0; i < 3; i++)
         {
             TestWorld.Do("back");
@@ -85,6 +85,8 @@ public class ResultTests
         TestWorld.Do("wait 2");
         TestWorld.Do("tap BtnNext");
         TestWorld.Do("wait 4");
+        // Third place meets only the one-star goal: 100 coins for it, beside first pass 500 and time 5.
+        Assert.Equal(10605, GameSettings.countCoin);
         Assert.Null(Chest(1).Find("ImgTreasure"));
         Assert.Equal("10", Chest(3).Find("Price").GetComponent<UILabel>().text);
         TestWorld.Do("tap ItemResultAwardTreasure#3");
