@@ -39,18 +39,29 @@ public class AbstractWidget : MonoBehaviour
         transform.localScale = Vector3.Scale(transform.localScale, new Vector3(Constant.widthRatio, Constant.heightRatio, 1f));
     }
 
+    /// <summary>
+    /// The tap handler that Disabled took, for Enabled to give back.
+    /// </summary>
+    private UIEventListener.VoidDelegate takenDelegate;
+
     public void SetDelegate(UIEventListener.VoidDelegate del)
     {
         eventDelegate = del;
+        takenDelegate = null;
         UIEventListener.Get(gameObject).onClick = del;
     }
 
     /// <summary>
-    /// Taps do nothing until Enabled; the handler stays in eventDelegate.
+    /// Taps do nothing until Enabled, which gives back the handler taken here.
     /// </summary>
     public void Disabled()
     {
-        UIEventListener.Get(gameObject).onClick = null;
+        UIEventListener listener = UIEventListener.Get(gameObject);
+        if (null != listener.onClick)
+        {
+            takenDelegate = listener.onClick;
+        }
+        listener.onClick = null;
     }
 
     /// <summary>
@@ -74,7 +85,7 @@ public class AbstractWidget : MonoBehaviour
 
     public void Enabled()
     {
-        UIEventListener.Get(gameObject).onClick = eventDelegate;
+        UIEventListener.Get(gameObject).onClick = null != takenDelegate ? takenDelegate : eventDelegate;
     }
 
     // The result screens pass false; what true would change is not shown.

@@ -57,14 +57,18 @@ public class CommonController : AbstractController
         {
             primaryView.CheckNeedShowGuideSimpleMain(this);
         }
+        primaryView.CheckNeedShowGiftWhenFirstStart();
     }
 
     /// <summary>
-    /// After the drawer changes the name or avatar, the title bar and the menu show the new ones.
+    /// After the drawer changes the name or avatar, or the settings (whose profile page may have)
+    /// close, the title bar, the menu and the drawer show the saved ones.
     /// </summary>
     private void UpdateHeroInfo(GameObject go)
     {
         primaryView.titleBarInfo.UpdateHeroInfo(go);
+        mainView.mDrawerAvatar.userNameInput.value = GameSettings.heroName;
+        mainView.mDrawerAvatar.spriteAvatar.spriteName = "Avatar_" + GameSettings.avatarIndex;
         mainView.buttonOption.SetLabel(GameSettings.heroName);
         mainView.buttonOption.SetFGImg("Avatar_" + GameSettings.avatarIndex);
     }
@@ -82,7 +86,7 @@ public class CommonController : AbstractController
         // The feature button (label 150) was optionDelegate's only button in the first commit: it opens the settings.
         if (go == mainView.buttonFeature.gameObject)
         {
-            SettingController.Create(this, null);
+            SettingController.Create(this, UpdateHeroInfo);
             return;
         }
         OptionController.Create(this, OptionView.TAB_PROFILE, this);

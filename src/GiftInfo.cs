@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
 /// 礼包信息
@@ -36,11 +37,12 @@ public class GiftInfo
     }
 
     /// <summary>
-    /// 可领取: after the first charge, until the gift is received.
+    /// 可领取: after the first charge, until the gift is received, that is the first-purchase offer
+    /// bought (FirstConsumptionController saves it).
     /// </summary>
     public bool CanReceive
     {
-        get { return GameSettings.isCharged == 1 && !_got; }
+        get { return GameSettings.isCharged == 1 && PlayerPrefs.GetInt(FirstConsumptionController.PREF_KEY_FIRST_CONSUMPTION, -1) != 1; }
     }
 
     /// <summary>

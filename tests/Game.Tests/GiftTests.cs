@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -25,7 +27,7 @@ public class GiftTests
     }
 
     [Fact]
-    public void FirstPurchaseOfferBuysUnpaidAndCancelClosesIt()
+    public void FirstPurchaseOfferBuysUnpaidCancelClosesItAndOnceBoughtTheButtonOpensTheTopUp()
     {
         TestWorld.Boot("{ \"is_charged\": 1 }");
         TestWorld.Do("wait 3");
@@ -41,6 +43,38 @@ public class GiftTests
         TestWorld.Do("tap BtnCancel");
         TestWorld.Do("wait 0.5");
         Assert.DoesNotContain("ViewFirstConsumption", TestWorld.Do("show"));
+
+        Device.Billing.PaidForTests = true;
+        TestWorld.Do("tap BtnCharge");
+        TestWorld.Do("tap BtnConsumption");
+        TestWorld.Do("wait 1");
+        Assert.DoesNotContain("ViewFirstConsumption", TestWorld.Do("show"));
+        Assert.Equal(new Color(0, 0.8f, 0), GameObject.FindGameObjectWithTag("UIRoot").transform.Find("PanelRoot/ViewPrimary/BottomBar/BtnCharge").GetComponent<IconButtonWidget>().background.color);
+        TestWorld.Do("tap BtnCharge");
+        string shown = TestWorld.Do("show");
+        Assert.DoesNotContain("ViewFirstConsumption", shown);
+        Assert.Contains("ItemNewStoreGoodsCoin", shown);
+    }
+
+    [Fact]
+    public void WithTheRemoteGiftSwitchOnTheStartOpensTheTopUpUnlessTheFirstPayGiftCanBeReceived()
+    {
+        Dictionary<string, Func<object[], object>> answers = (Dictionary<string, Func<object[], object>>)typeof(Device).GetField("answers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        Func<object[], object> config = answers["StatBridge.getConfigParams"];
+        answers["StatBridge.getConfigParams"] = args => "on";
+        try
+        {
+            TestWorld.Boot();
+            TestWorld.Do("wait 3");
+            Assert.Contains("ItemNewStoreGoodsCoin", TestWorld.Do("show"));
+            TestWorld.Boot("{ \"is_charged\": 1 }");
+            TestWorld.Do("wait 3");
+            Assert.DoesNotContain("ItemNewStoreGoodsCoin", TestWorld.Do("show"));
+        }
+        finally
+        {
+            answers["StatBridge.getConfigParams"] = config;
+        }
     }
 
     [Fact]

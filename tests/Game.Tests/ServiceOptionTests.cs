@@ -46,11 +46,12 @@ public class ServiceOptionTests
     }
 
     [Fact]
-    public void ProfileKeepsEightCharactersOfAStrippedNameKeepsTheOldOneWhenEmptyAndSavesTheFace()
+    public void ProfileKeepsEightCharactersOfAStrippedNameKeepsTheOldOneWhenEmptySavesTheFaceAndTheMainScreenShowsThem()
     {
         TestWorld.Boot("{ \"hero_name\": \"Ann\" }");
         TestWorld.Do("wait 3");
-        TestWorld.Do("tap ButtonOption");
+        TestWorld.Do("tap ButtonFeature");
+        TestWorld.Do("tap BtnPersonal");
         TestWorld.Do("type InputUserName [ff0000]abcdefghijkl[-]");
         Assert.Contains("InputUserName  UIInput=\"abcdefgh\"", TestWorld.Do("show"));
         Assert.Contains("\"hero_name\": \"abcdefgh\"", TestWorld.Saved());
@@ -62,5 +63,12 @@ public class ServiceOptionTests
         TestWorld.Do("tap Face3");
         Assert.Contains("\"hero_head\": \"userHead03\"", TestWorld.Saved());
         Assert.Contains("LabelName  UILabel=\"abcdefgh\"", TestWorld.Do("show"));
+
+        // Once the options and the settings close, the option button and the drawer show the name too.
+        TestWorld.Do("back");
+        TestWorld.Do("back");
+        string main = TestWorld.Do("show");
+        Assert.Contains("ButtonOption\n        Label  UILabel=\"abcdefgh\"", main);
+        Assert.Contains("InputName  UIInput=\"abcdefgh\"", main);
     }
 }

@@ -19,6 +19,9 @@ public class StoreTests
 
         TestWorld.Do("tap TabCarPack");
         Assert.Equal(-3840f, GameObject.FindGameObjectWithTag("ViewStore").GetComponent<StoreView>().table.transform.localPosition.x);
+        // A car in yuan first: its loading dialog comes and goes, and the tiles take taps again.
+        TestWorld.Do("tap ItemStoreGoodsScroll#2");
+        TestWorld.Do("wait 1");
         TestWorld.Do("tap ItemStoreGoodsScroll#1");
         Assert.Contains("LabelCoin  UILabel=\"2000\"", TestWorld.Do("show"));
         Assert.Contains("\"count_coin\": \"2000\"", TestWorld.Saved());
