@@ -113,6 +113,15 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     private void Step02Show()
     {
+        // The level screen's guide, which the level button has opened, runs first: this one waits
+        // hidden until it is gone.
+        gameObject.SetActive(false);
+        if (GameObject.FindGameObjectsWithTag("ViewGuide").Length > 0)
+        {
+            Invoke("Step02Show", 0.1f);
+            return;
+        }
+        gameObject.SetActive(true);
         if (null != m_pAssWidget)
         {
             // The old widget is removed before a new one is made, so each step starts with a fresh

@@ -20,7 +20,7 @@ public class GuideTests
     }
 
     [Fact]
-    public void MainGuideChatsPointsAtRealButtonsAndSavesItsFlagSoItDoesNotShowAgain()
+    public void MainGuideWaitsHiddenForTheLevelGuidePointsAtRealButtonsAndSavesItsFlagSoItDoesNotShowAgain()
     {
         TestWorld.Boot(null, true);
         while (null == GameObject.FindGameObjectWithTag("ViewGuide"))
@@ -39,9 +39,18 @@ public class GuideTests
         Assert.Null(Find("PanelRoot/ViewMain/ButtonLevel").GetComponent<UIEventListener>().onClick);
         TestWorld.Do("tap ItemGuide");
         Assert.True(Find("ViewLevel").activeSelf);
+        // The level screen's guide runs alone; the main guide goes on once it has opened the first level.
+        Assert.StartsWith("error", TestWorld.Do("tap Mask#1"));
+        TestWorld.Do("tap Mask#0");
         TestWorld.Do("wait 1");
+        TestWorld.Do("tap Mask");
+        TestWorld.Do("wait 1");
+        Assert.Single(GameObject.FindGameObjectsWithTag("ViewGuide"));
+        TestWorld.Do("tap Mask");
+        TestWorld.Do("wait 1");
+        Assert.NotNull(GameObject.FindGameObjectWithTag("ViewLevelDetail"));
         Assert.Equal("#622", Chat(MainGuide));
-        TestWorld.Do("tap UIRoot/" + MainGuide + "/Mask");
+        TestWorld.Do("tap Mask");
         TestWorld.Do("tap ItemGuide");
         TestWorld.Do("wait 1");
         Assert.NotNull(GameObject.FindGameObjectWithTag("DialogArchive"));
