@@ -58,26 +58,37 @@ public class BuyInfoModel
 	/// </summary>
 	private static void Pay(BuyInfo buyInfo, AbstractController context, Constant.VoidStringDelegate onDone, Constant.VoidStringDelegate onFail)
 	{
-		Payment.Pay(buyInfo, context, delegate(bool isSuccess, int failedCode)
+		payDone = onDone;
+		payFail = onFail;
+		Payment.Pay(buyInfo, context, OnPayResult);
+	}
+
+	private static Constant.VoidStringDelegate payDone;
+	private static Constant.VoidStringDelegate payFail;
+
+	/// <summary>
+	/// The answer to the order that Pay sent out (Payment.currentPayInfo).
+	/// </summary>
+	private static void OnPayResult(bool isSuccess, int failedCode)
+	{
+		if(!isSuccess)
 		{
-			if(!isSuccess)
+			if(null != payFail)
 			{
-				if(null != onFail)
-				{
-					onFail(failedCode.ToString());
-				}
-				else
-				{
-					ToastWidget.Toast(failedCode.ToString());
-				}
-				return;
+				payFail(failedCode.ToString());
 			}
-			Give(buyInfo.tid, buyInfo.CountPerTicket);
-			if(null != onDone)
+			else
 			{
-				onDone(buyInfo.Name);
+				ToastWidget.Toast(failedCode.ToString());
 			}
-		});
+			return;
+		}
+		BuyInfo buyInfo = Payment.currentPayInfo.buyInfo;
+		Give(buyInfo.tid, buyInfo.CountPerTicket);
+		if(null != payDone)
+		{
+			payDone(buyInfo.Name);
+		}
 	}
 
 	/// <summary>
@@ -92,7 +103,7 @@ public class BuyInfoModel
 	/// Credits count of the kind named by type; a car's count is its id, as in the daily rewards.
 	/// Goods that nothing here holds (the shop's URD, PNT, CPT and TKT) are not given.
 	/// </summary>
-	private static bool Give(string type, int count)
+	public static bool Give(string type, int count)
 	{
 		if(type == GameData.ItemTypeEnum.coin.ToString())
 		{

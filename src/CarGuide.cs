@@ -60,7 +60,6 @@ public class CarGuide : AbstractGuide
         }
         // The name must match a method on this class exactly, because Invoke looks methods up by
         // string.
-        Invoke("Step01Invoke", assistant.PrintChat(i18n.GetString(651), false));
         SpeedUpChatMsg("Step01Invoke");
     }
     protected void Step01Invoke()
@@ -81,12 +80,10 @@ public class CarGuide : AbstractGuide
         {
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true, null);
         }
-        Invoke("Step02Invoke", assistant.PrintChat(i18n.GetString(652), false));
         SpeedUpChatMsg("Step02Invoke");
     }
     protected void Step02Invoke()
     {
-        vcr.nu.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02Event);
     }
     private void Step02Event(GameObject obj)
     {
@@ -101,7 +98,6 @@ public class CarGuide : AbstractGuide
         {
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true, null);
         }
-        Invoke("Step03Invoke", assistant.PrintChat(i18n.GetString(653), false));
         SpeedUpChatMsg("Step03Invoke");
     }
     protected void Step03Invoke()
@@ -126,14 +122,13 @@ public class CarGuide : AbstractGuide
         // IsFourEvent moves on.
         step02Num = 0;
         per = 0;
-        upgradeView.mu.dgg.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step04Event);
-        upgradeView.ࣈ.dgg.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step05Event);
     }
     private void Step04Event(GameObject obj)
     {
         upgradeView.mu.dgg.ejy.Invoke(obj);
         step02Num++;
-        // After the second tap the highlight and its hint are hidden.
+        // After the second tap the highlight is hidden. Each further tap still forwards to the
+        // view.
         if (step02Num >= 2)
         {
             upgradeView.mu.dgg.HideGuide(null, mask.depth);
@@ -165,12 +160,10 @@ public class CarGuide : AbstractGuide
         {
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true, null);
         }
-        Invoke("Step05Invoke", assistant.PrintChat(i18n.GetString(655), false));
         SpeedUpChatMsg("Step05Invoke");
     }
     protected void Step05Invoke()
     {
-        vcr.ࡆ.dia.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step06Event);
     }
     private void Step06Event(GameObject obj)
     {
@@ -186,12 +179,10 @@ public class CarGuide : AbstractGuide
         }
         // Disables the car view 1 s after the entry runs, independent of the chat timing.
         Invoke("Step06Invoke01", 1f);
-        Invoke("Step06Invoke", assistant.PrintChat(i18n.GetString(656), false));
         SpeedUpChatMsg("Step06Invoke");
     }
     protected void Step06Invoke()
     {
-        vcr.nt.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step07TabEvent);
     }
     protected void Step06Invoke01()
     {
@@ -209,7 +200,6 @@ public class CarGuide : AbstractGuide
         {
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true, null);
         }
-        Invoke("Step07Invoke", assistant.PrintChat(i18n.GetString(657), false));
         SpeedUpChatMsg("Step07Invoke");
     }
     protected void Step07Invoke()
@@ -231,14 +221,13 @@ public class CarGuide : AbstractGuide
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true, null);
         }
         assistant.HideChat();
-        equipView.ecw[0].ddl.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step08Event);
     }
     private void Step08Event(GameObject obj)
     {
         equipView.ecw[0].ddl.ejy.Invoke(obj);
         eventStep08++;
-        // Always true after the first tap, so the first tap schedules the next step and takes the
-        // hint away.
+        // Always true after the first tap, so the first tap schedules the next step. Later taps
+        // before the 2 s delay ends would schedule it again and skip steps.
         if (eventStep08 >= 1)
         {
             equipView.ecw[0].ddl.HideGuide(null, mask.depth);
@@ -256,12 +245,10 @@ public class CarGuide : AbstractGuide
         {
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true, null);
         }
-        Invoke("Step09Invoke", assistant.PrintChat(i18n.GetString(659), false));
         SpeedUpChatMsg("Step09Invoke");
     }
     protected void Step09Invoke()
     {
-        equipView.ln.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step09Event);
     }
     private void Step09Event(GameObject obj)
     {

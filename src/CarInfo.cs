@@ -4,7 +4,6 @@
 public class CarInfo
 {
     private int _carId;
-    private bool _locked;
     private int _paintIndex;
     private PaintInfo[] _paints;
     private int _name;
@@ -37,12 +36,6 @@ public class CarInfo
         get { return _carId; }
     }
 
-    public bool locked
-    {
-        get { return _locked; }
-        set { _locked = value; }
-    }
-
     public int paintIndex
     {
         get { return _paintIndex; }
@@ -72,7 +65,6 @@ public class CarInfo
     /// </summary>
     public void UnlockCarImmediately(UIEventListener.VoidDelegate del)
     {
-        _locked = false;
         GameSettings.UnlockCar(this);
         if (null != del)
         {

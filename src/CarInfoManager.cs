@@ -6,13 +6,12 @@ using System.Collections.Generic;
 public class CarInfoManager
 {
     /// <summary>
-    /// Reads each car's saved lock state and paint from the settings.
+    /// Reads each car's saved paint from the settings.
     /// </summary>
     public static void Init()
     {
         foreach (CarInfo car in CarInfoData.carInfos)
         {
-            car.locked = GameSettings.GetCarLocked(car);
             car.paintIndex = GameSettings.GetIndexCarPaint(car);
         }
     }

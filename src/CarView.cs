@@ -65,11 +65,7 @@ public class CarView : AbstractController
         }
         equipHint.SetActive(EquipInfoModel.IsAnyEquipLack());
 
-        if (GuideConstant.NeedShowGuideTwo())
-        {
-            CarGuide.Create(gameObject, 0, this);
-        }
-        else if (GuideConstant.NeedShowGuideSimpleCar())
+        if (GuideConstant.NeedShowGuideSimpleCar())
         {
             SimpleCarGuide.Create(gameObject, 0, this);
         }

@@ -11,6 +11,11 @@ public class CommonController : AbstractController
     public GameObject carView;
 
     /// <summary>
+    /// The coin pack that the open ad offers.
+    /// </summary>
+    private ShopInfo advPack;
+
+    /// <summary>
     /// Runs before the views' Start, which wires their buttons once with what is set here.
     /// </summary>
     private void Awake()
@@ -18,17 +23,16 @@ public class CommonController : AbstractController
         mainView.mDrawerAvatar.delegateCreateHome_ = UpdateHeroInfo;
         mainView.levelDelegate = GetComponent<LevelView>().Show;
         primaryView.Init(this, this);
-        primaryView.onTaskClick = go => TaskController.Create(this, primaryView.UpdateTaskCount, primaryView.UpdateTitleBarData);
-        primaryView.onLoginAwardClick = go => SignInController.ShowSignIn(this, UpdateLoginAward);
+        primaryView.onTaskClick = OnTaskClick;
+        primaryView.onLoginAwardClick = OnLoginAwardClick;
         primaryView.onServiceClick = OnServiceClick;
         mainView.optionDelegate = OnOptionClick;
         mainView.helpAboutDelegate = OnHelpAboutClick;
-        mainView.shopDelegate = go => StoreController.Create(this, (int)StoreController.StoreEnum.DEFAULT, this);
-        primaryView.onCustomClick = go => CarView.Create(this);
-        mainView.archiveDelegate = go => ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
+        mainView.shopDelegate = OnShopClick;
+        primaryView.onCustomClick = OnCustomClick;
+        mainView.archiveDelegate = OnArchiveClick;
         mainView.advDelegate = OnAdvClick;
-        // The menu's animate button (活动, the activity events) opens the activity hub; closing it shows the new balances.
-        mainView.animateDelegate = go => ActivityController.Create(this, (int)ActivityController.ActivityEnum.DEFAULT, g => primaryView.UpdateTitleBarData());
+        mainView.animateDelegate = OnAnimateClick;
         primaryView.onChargeClick = OnChargeClick;
         primaryView.onTestDriveClick = OnTestDriveClick;
     }
@@ -49,14 +53,7 @@ public class CommonController : AbstractController
 
     protected void ShowGuide()
     {
-        if (GuideConstant.NeedShowGuideThree())
-        {
-            primaryView.ShowGuideMain4Assistant(this);
-        }
-        else
-        {
-            primaryView.CheckNeedShowGuideSimpleMain(this);
-        }
+        primaryView.CheckNeedShowGuideSimpleMain(this);
         primaryView.CheckNeedShowGiftWhenFirstStart();
     }
 
@@ -78,18 +75,50 @@ public class CommonController : AbstractController
         ServiceController.Create(this, this);
     }
 
+    private void OnTaskClick(GameObject go)
+    {
+        TaskController.Create(this, primaryView.UpdateTaskCount, primaryView.UpdateTitleBarData);
+    }
+
+    private void OnLoginAwardClick(GameObject go)
+    {
+        SignInController.ShowSignIn(this, UpdateLoginAward);
+    }
+
+    private void OnShopClick(GameObject go)
+    {
+        StoreController.Create(this, (int)StoreController.StoreEnum.DEFAULT, this);
+    }
+
+    private void OnCustomClick(GameObject go)
+    {
+        CarView.Create(this);
+    }
+
+    private void OnArchiveClick(GameObject go)
+    {
+        ComponentConstant.CreateArchiveDialog(null, this, CloseDialog);
+    }
+
     /// <summary>
-    /// The menu's option button shows the player's name and avatar: the options open on the profile.
+    /// The menu's animate button (活动, the activity events) opens the activity hub; closing it shows the new balances.
+    /// </summary>
+    private void OnAnimateClick(GameObject go)
+    {
+        ActivityController.Create(this, (int)ActivityController.ActivityEnum.DEFAULT, OnActivityClosed);
+    }
+
+    private void OnActivityClosed(GameObject go)
+    {
+        primaryView.UpdateTitleBarData();
+    }
+
+    /// <summary>
+    /// The menu's feature button (label 150) opens the settings.
     /// </summary>
     private void OnOptionClick(GameObject go)
     {
-        // The feature button (label 150) was optionDelegate's only button in the first commit: it opens the settings.
-        if (go == mainView.buttonFeature.gameObject)
-        {
-            SettingController.Create(this, UpdateHeroInfo);
-            return;
-        }
-        OptionController.Create(this, OptionView.TAB_PROFILE, this);
+        SettingController.Create(this, UpdateHeroInfo);
     }
 
     private void OnHelpAboutClick(GameObject go)
@@ -111,8 +140,13 @@ public class CommonController : AbstractController
     /// </summary>
     private void OnAdvClick(GameObject go)
     {
-        ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
-        ComponentConstant.CreateAdDialog(null, this, pack, buy => BuyInfoModel.Buy(pack.buyInfo, pack.buyInfo.Price, this, OnAdvBought, null), null);
+        advPack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), 1);
+        ComponentConstant.CreateAdDialog(null, this, advPack, OnAdvBuy, null);
+    }
+
+    private void OnAdvBuy(GameObject go)
+    {
+        BuyInfoModel.Buy(advPack.buyInfo, advPack.buyInfo.Price, this, OnAdvBought, null);
     }
 
     /// <summary>

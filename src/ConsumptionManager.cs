@@ -18,22 +18,6 @@ public class ConsumptionManager
     private static int firstUnobtainedId;
     public static void Init()
     {
-        // The saved consumption id, the number of benefits already obtained and the first one not
-        // yet obtained (-1 when all are).
-        curId = PlayerPrefs.GetInt(ConsumptionManager.PREFS_CONSUMPTIONED_TAG, 0);
-        hasObtained = 0;
-        firstUnobtainedId = -1;
-        foreach (ConsumptionBenefit benefit in ConsumptionBenefitData.CONSUMPTION)
-        {
-            if (benefit.Obtained)
-            {
-                hasObtained++;
-            }
-            else if (firstUnobtainedId < 0)
-            {
-                firstUnobtainedId = benefit.Id;
-            }
-        }
     }
     public static int CurrentId { get { return curId; } }
 

@@ -11,6 +11,9 @@ public class DialogCommonView : AbstractView
     public ImageButtonWidget btnLeft;
     public ImageButtonWidget btnRight;
 
+    private UIEventListener.VoidDelegate leftDelegate;
+    private UIEventListener.VoidDelegate rightDelegate;
+
     public void InitDialog(CommonController controller, string resname, UIEventListener.VoidDelegate leftClick, UIEventListener.VoidDelegate rightClick)
     {
         InitDialog(controller, string.Empty, resname, leftClick, rightClick);
@@ -20,8 +23,10 @@ public class DialogCommonView : AbstractView
     {
         titleLabel.text = title;
         messageLabel.text = resname;
-        btnLeft.SetDelegate(CloseAfter(leftClick));
-        btnRight.SetDelegate(CloseAfter(rightClick));
+        leftDelegate = leftClick;
+        rightDelegate = rightClick;
+        btnLeft.SetDelegate(OnLeftClick);
+        btnRight.SetDelegate(OnRightClick);
     }
 
     /// <summary>
@@ -32,15 +37,22 @@ public class DialogCommonView : AbstractView
         InitDialog(controller, resname, leftClick, rightClick);
     }
 
-    private UIEventListener.VoidDelegate CloseAfter(UIEventListener.VoidDelegate click)
+    private void OnLeftClick(GameObject go)
     {
-        return go =>
+        CloseAfter(leftDelegate, go);
+    }
+
+    private void OnRightClick(GameObject go)
+    {
+        CloseAfter(rightDelegate, go);
+    }
+
+    private void CloseAfter(UIEventListener.VoidDelegate click, GameObject go)
+    {
+        if (null != click)
         {
-            if (null != click)
-            {
-                click(go);
-            }
-            GetComponent<DialogCommonController>().Back(go);
-        };
+            click(go);
+        }
+        GetComponent<DialogCommonController>().Back(go);
     }
 }

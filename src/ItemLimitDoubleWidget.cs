@@ -27,7 +27,12 @@ public class ItemLimitDoubleWidget : AbstractWidget
 	private void Buy(GameObject obj)
 	{
 		BuyInfo pack = ShopInfoData.Items[ShopInfoData.Row0].buyInfo;
-		BuyInfoModel.Buy(pack, pack.Price, m_delegator, delegate(string name) { Refresh(null); }, null);
+		BuyInfoModel.Buy(pack, pack.Price, m_delegator, Bought, null);
+	}
+
+	private void Bought(string name)
+	{
+		Refresh(null);
 	}
 
 	/// <summary>

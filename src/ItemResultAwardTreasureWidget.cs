@@ -50,7 +50,13 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
             else
             {
                 dfp.spriteName = "ico_diamond";
-                buyInfo = System.Array.Find(BuyInfoData.BuyInfos, b => b.BuyId == info.SoundEffectID);
+                foreach (BuyInfo candidate in BuyInfoData.BuyInfos)
+                {
+                    if (candidate.BuyId == info.SoundEffectID)
+                    {
+                        buyInfo = candidate;
+                    }
+                }
                 dfq.text = buyInfo.Price.ToString();
                 dfr.spriteName = "item_treasure_sp";
             }

@@ -70,18 +70,7 @@ public class ItemTaskWidget : AbstractWidget
 	{
 		// The reward is credited and the claim recorded before the row is disabled and the title
 		// bar refreshed, so the refresh sees the new totals.
-		if(_taskInfo.RewardType.Equals(GameData.ItemTypeEnum.coin.ToString()))
-		{
-			GameSettings.AddCountCoin(_taskInfo.RewardCount);
-		}
-		else if(_taskInfo.RewardType.Equals(GameData.ItemTypeEnum.diamond.ToString()))
-		{
-			GameSettings.AddCountDiamond(_taskInfo.RewardCount);
-		}
-		else if(_taskInfo.RewardType.Equals(GameData.ItemTypeEnum.n2o.ToString()))
-		{
-			GameSettings.AddCountN2O(_taskInfo.RewardCount);
-		}
+		BuyInfoModel.Give(_taskInfo.RewardType, _taskInfo.RewardCount);
 		GameSettings.GotTask(_taskInfo);
 		Disable();
 		TitleBarInfoWidget.UpdateDataAfterGetReward();

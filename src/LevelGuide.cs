@@ -56,7 +56,6 @@ public class LevelGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step01Invoke", this.mItemAssistant.PrintChat(i18n.GetString(631), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -87,7 +86,6 @@ public class LevelGuide : AbstractGuide
 
         // 2-聊天文本
         this.mItemAssistant.HideChat();
-        this.m_View.GetItemLevelWidget(0, 0).ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback02);
     }
 
     private void OnEventCallback02(GameObject obj)
@@ -115,7 +113,6 @@ public class LevelGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step03Invoke", this.mItemAssistant.PrintChat(i18n.GetString(633), false));
         SpeedUpChatMsg("Step03Invoke");
     }
 
@@ -151,7 +148,6 @@ public class LevelGuide : AbstractGuide
             this.mItemAssistant.Remove();
             this.mItemAssistant = null;
         }
-        this.m_DetailView.btnStart.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback04);
     }
 
     private void OnEventCallback04(GameObject obj)

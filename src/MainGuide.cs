@@ -56,7 +56,6 @@ public class MainGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step01Invoke", this.mItemAssistant.PrintChat(i18n.GetString(601), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -86,13 +85,11 @@ public class MainGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step02Invoke", this.mItemAssistant.PrintChat(i18n.GetString(602), false));
         SpeedUpChatMsg("Step02Invoke");
     }
 
     protected void Step02Invoke()
     {
-        m_View.btnRace.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback02);
     }
 
     private void OnEventCallback02(GameObject obj)
@@ -120,7 +117,6 @@ public class MainGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step03Invoke", this.mItemAssistant.PrintChat(i18n.GetString(603), false));
         SpeedUpChatMsg("Step03Invoke");
     }
 
@@ -152,7 +148,7 @@ public class MainGuide : AbstractGuide
         // 4-设置指引界面状态
         if (null != this.m_SignInView.btnSignIn)
         {
-            this.m_SignInView.btnSignIn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback04);
+            this.m_SignInView.btnSignIn.ShowGuide(null,mask.depth);
         }
     }
 
@@ -167,11 +163,10 @@ public class MainGuide : AbstractGuide
         {
             this.m_SignInView.btnSignIn.HideGuide(null,mask.depth);
         }
-        // Closing the sign-in view is routed through btnClose's handler; the guide moves on once the
-        // view has faded out.
+        // Closing the sign-in view is routed through btnClose's handler. This step does not
+        // advance by itself.
         this.m_SignInView.btnClose.HideGuide(null,mask.depth);
         m_SignInView.btnClose.eventDelegate(obj);
-        Invoke("Step04Invoke", 0.2f);
     }
 
     // step05 -聊天及回调
@@ -183,13 +178,11 @@ public class MainGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step05Invoke", this.mItemAssistant.PrintChat(i18n.GetString(605), false));
         SpeedUpChatMsg("Step05Invoke");
     }
 
     protected void Step05Invoke()
     {
-        m_View.btnStartRace.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback05);
     }
 
     private void OnEventCallback05(GameObject obj)

@@ -47,13 +47,11 @@ public class MainGuide4Assistant : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step01Invoke", this.mItemAssistant.PrintChat(i18n.GetString(611), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
     protected void Step01Invoke()
     {
-        m_View.btnShowRating.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback01);
     }
 
     private void OnEventCallback01(GameObject obj)
@@ -78,7 +76,6 @@ public class MainGuide4Assistant : AbstractGuide
         this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
 
         // 1-聊天文本
-        Invoke("Step02Invoke", this.mItemAssistant.PrintChat(i18n.GetString(612), false));
         SpeedUpChatMsg("Step02Invoke");
     }
     protected void Step02Invoke()
@@ -105,13 +102,11 @@ public class MainGuide4Assistant : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step03Invoke", this.mItemAssistant.PrintChat(i18n.GetString(613), false));
         SpeedUpChatMsg("Step03Invoke");
     }
 
     protected void Step03Invoke()
     {
-        SetMaskDelegate(OnEventCallback03);
     }
 
     /// <summary>
@@ -119,7 +114,6 @@ public class MainGuide4Assistant : AbstractGuide
     /// </summary>
     private void OnEventCallback03(GameObject obj)
     {
-        SetMaskDelegate(null);
         NextStep();
     }
 
@@ -132,7 +126,6 @@ public class MainGuide4Assistant : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step04Invoke", this.mItemAssistant.PrintChat(i18n.GetString(614), false));
         SpeedUpChatMsg("Step04Invoke");
     }
 
@@ -160,13 +153,11 @@ public class MainGuide4Assistant : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step05Invoke", this.mItemAssistant.PrintChat(i18n.GetString(615), false));
         SpeedUpChatMsg("Step05Invoke");
     }
 
     protected void Step05Invoke()
     {
-        m_View.guideScreenWidget.btnCloseView.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback05);
     }
 
     private void OnEventCallback05(GameObject obj)
@@ -191,13 +182,11 @@ public class MainGuide4Assistant : AbstractGuide
 	    this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
 
 	    // 1-聊天文本
-	    Invoke("Step06Invoke", this.mItemAssistant.PrintChat(i18n.GetString(616), false));
 	    SpeedUpChatMsg("Step06Invoke");
 	}
 
     protected void Step06Invoke()
     {
-        m_View.btnTask.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback06);
     }
 
     private void OnEventCallback06(GameObject obj)

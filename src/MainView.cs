@@ -95,9 +95,7 @@ public class MainView : AbstractView
         // The avatar button shows the medal total and the current achievement image.
         buttonAvatar.SetLabel(ArchiveInfoManager.sTotalUserMedal.ToString());
         buttonAvatar.SetFGImg(ArchiveInfoManager.GetCurrentArchivement().ImageName);
-        buttonAvatar.SetDelegate(archiveDelegate);
 
-        buttonOption.SetDelegate(optionDelegate);
         buttonOption.SetLabel(GameSettings.heroName);
         // The sprite name is built from the avatar index, e.g. avatar 3 gives "Avatar_3".
         buttonOption.SetFGImg("Avatar_"+GameSettings.avatarIndex);

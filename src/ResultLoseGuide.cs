@@ -46,13 +46,11 @@ public class ResultLoseGuide : AbstractGuide
         }
 
         // 2-助手聊天
-        Invoke("Step01Invoke", this.mItemAssistant.PrintChat(i18n.GetString(741), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
     protected void Step01Invoke()
     {
-        this.m_View.btnRetry.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback01);
     }
 
     private void OnEventCallback01(GameObject obj)

@@ -58,7 +58,6 @@ public class ResultRewardGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step01Invoke", this.mItemAssistant.PrintChat(i18n.GetString(751), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -138,17 +137,12 @@ public class ResultRewardGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step03Invoke", this.mItemAssistant.PrintChat(i18n.GetString(753), false));
         SpeedUpChatMsg("Step03Invoke");
     }
 
     protected void Step03Invoke()
     {
         SetMaskDelegate(OnMaskCallback02);
-        foreach (ItemResultAwardTreasureWidget treasure in m_View.TreasureWidgets)
-        {
-            treasure.ShowGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"}, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback02);
-        }
     }
 
     // 只有点击Mask才会应用到,传递引导
@@ -171,14 +165,12 @@ public class ResultRewardGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step04Invoke", this.mItemAssistant.PrintChat(i18n.GetString(754), false));
         SpeedUpChatMsg("Step04Invoke");
     }
 
     // 传递引导
     protected void Step04Invoke()
     {
-        m_View.BeaconWidget.ShowGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"}, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback03);
     }
 
     // 直接切换代理,只有当点击了UITexture红包区域才会回调给调用者
@@ -206,7 +198,6 @@ public class ResultRewardGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step05Invoke", this.mItemAssistant.PrintChat(i18n.GetString(755), false));
         SpeedUpChatMsg("Step05Invoke");
     }
 
@@ -237,13 +228,11 @@ public class ResultRewardGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step06Invoke", this.mItemAssistant.PrintChat(i18n.GetString(756), false));
         SpeedUpChatMsg("Step06Invoke");
     }
 
     protected void Step06Invoke()
     {
-        this.m_View.btnViewRank.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback04);
     }
 
     private void OnEventCallback04(GameObject obj)

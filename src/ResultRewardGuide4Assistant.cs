@@ -55,13 +55,11 @@ public class ResultRewardGuide4Assistant : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step01Invoke", this.mItemAssistant.PrintChat(i18n.GetString(761), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
     protected void Step01Invoke()
     {
-        this.m_View.btnViewRank.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback01);
     }
 
     // 只有点击Mask才会应用到,传递引导

@@ -46,13 +46,11 @@ public class ResultWinGuide : AbstractGuide
         }
 
         // 1-聊天文本
-        Invoke("Step01Invoke", this.mItemAssistant.PrintChat(i18n.GetString(731), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
     protected void Step01Invoke()
     {
-        this.m_View.btnNext.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback01);
     }
 
     private void OnEventCallback01(GameObject obj)

@@ -85,7 +85,6 @@ public class SimpleEntryGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(691), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -122,8 +121,8 @@ public class SimpleEntryGuide : AbstractGuide
         }
         m_pAssWidget.HideChat();
         m_pAssWidget.HideAssistant();
-        // The whole mask is disabled, so taps go straight to the real button or to its hint,
-        // whose tap Step02ClickDelegate passes on.
+        // The whole mask is disabled, so taps go straight to the real button and
+        // Step02ClickDelegate is not called from here.
         mask.gameObject.SetActive(false);
         // The half-second delay lets the chat hide before the button hint appears.
         Invoke("Step02Invoke", 0.5f);
@@ -135,7 +134,6 @@ public class SimpleEntryGuide : AbstractGuide
     protected void Step02Invoke()
     {
         m_cEnterBtn.HideGuideHint();
-        m_cEnterBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02ClickDelegate);
     }
 
     /// <summary>
@@ -146,7 +144,5 @@ public class SimpleEntryGuide : AbstractGuide
     {
         m_cEnterBtn.HideGuide(null, mask.depth);
         m_cEnterBtn.onClick(pView);
-        GuideConstant.FinishGuideSimpleEntry();
-        Remove();
     }
 }

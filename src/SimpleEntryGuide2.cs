@@ -72,7 +72,6 @@ public class SimpleEntryGuide2 : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(701), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -108,7 +107,6 @@ public class SimpleEntryGuide2 : AbstractGuide
         m_pAssWidget.HideChat();
         m_pAssWidget.HideAssistant();
         m_cEnterBtn.HideGuideHint();
-        m_cEnterBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02ClickDelegate);
         // With the mask off, the player's tap on the entry button ends the tutorial.
         mask.gameObject.SetActive(false);
 
@@ -124,6 +122,5 @@ public class SimpleEntryGuide2 : AbstractGuide
     {
         m_cEnterBtn.HideGuide(null, mask.depth);
         m_cEnterBtn.onClick(pView);
-        Remove();
     }
 }

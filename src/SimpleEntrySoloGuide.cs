@@ -81,7 +81,6 @@ public class SimpleEntrySoloGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(711), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -128,7 +127,6 @@ public class SimpleEntrySoloGuide : AbstractGuide
     protected void Step02Invoke()
     {
         m_cEnterBtn.HideGuideHint();
-        m_cEnterBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02ClickDelegate);
     }
 
     /// <summary>
@@ -139,7 +137,5 @@ public class SimpleEntrySoloGuide : AbstractGuide
     {
         m_cEnterBtn.HideGuide(null, mask.depth);
         m_cEnterBtn.onClick(pView);
-        GuideConstant.FinishGuideSimpleSoloEntry();
-        Remove();
     }
 }

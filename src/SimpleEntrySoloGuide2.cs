@@ -71,7 +71,6 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(721), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -105,9 +104,9 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         m_pAssWidget.HideChat();
-        // The hint's tap ends the guide.
+        // No hint, mask handler or timer is set here, so this guide stays on this step until it is
+        // removed from outside.
         m_pAssWidget.HideAssistant();
-        m_cEnterBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02ClickDelegate);
     }
 
     /// <summary>
@@ -121,6 +120,5 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
 
         // The finish flag is set only in this click path, after the button's own click has run.
         GuideConstant.FinishGuideSimpleSoloEntry2();
-        Remove();
     }
 }

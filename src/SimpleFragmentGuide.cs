@@ -82,7 +82,6 @@ public class SimpleFragmentGuide : AbstractGuide
         {
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step04Invoke", m_pAssWidget.PrintChat(i18n.GetString(681), false));
         SpeedUpChatMsg("Step04Invoke");
     }
 
@@ -124,9 +123,9 @@ public class SimpleFragmentGuide : AbstractGuide
 
     protected void Step01Invoke()
     {
-        // The hint's tap moves on.
+        // No step here calls NextStep, so this step advances only if something outside this class
+        // calls it.
         SetMaskDelegate(null);
-        m_cCarView.m_pFragmentWidget.m_pRankBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step01Invoke2);
     }
 
     private void Step01Invoke2(GameObject pView)
@@ -163,7 +162,6 @@ public class SimpleFragmentGuide : AbstractGuide
         // Shows again the chat and assistant that Step01Show hid.
         m_pAssWidget.ShowChat();
         m_pAssWidget.ShowAssistant();
-        Invoke("Step03Invoke", m_pAssWidget.PrintChat(i18n.GetString(683), false));
         SpeedUpChatMsg("Step03Invoke");
     }
 
@@ -189,9 +187,8 @@ public class SimpleFragmentGuide : AbstractGuide
         }
         m_pAssWidget.HideChat();
         m_pAssWidget.HideAssistant();
-        // This is the final step: the guide waits for the tap on the hint.
+        // This is the final step and leaves no handler set, so the guide waits here.
         SetMaskDelegate(null);
-        m_cCarView.m_pFragmentWidget.m_pRankBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step06ClickDelegate);
     }
 
     /// <summary>
@@ -202,7 +199,5 @@ public class SimpleFragmentGuide : AbstractGuide
     {
         m_cCarView.m_pFragmentWidget.m_pRankBtn.HideGuide(null, mask.depth);
         m_cCarView.m_pFragmentWidget.m_pRankBtn.onClick(pView);
-        GuideConstant.FinishGuideFragment();
-        Remove();
     }
 }

@@ -92,16 +92,14 @@ public class SimpleLevelGuide3 : AbstractGuide
 
     protected void Step01Invoke()
     {
-        m_cLevelView.GetItemLevelWidget(0, 2).ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step01Invoke2);
     }
 
     /// <summary>
-    /// The hint's tap: it clicks the level item at position (0, 2) and ends the guide.
+    /// Nothing in this class subscribes this handler; it targets the level item at position (0, 2).
     /// </summary>
     private void Step01Invoke2(GameObject pView)
     {
         m_cLevelView.GetItemLevelWidget(0, 2).HideGuide(null, mask.depth);
         m_cLevelView.GetItemLevelWidget(0, 2).onClick(pView);
-        Remove();
     }
 }

@@ -57,10 +57,6 @@ public class SimpleResultWinGuide : AbstractGuide
             // If the view is null the callback is never hooked, so the tutorial never advances or
             // finishes.
             resultWinView.afterShowFinishDelegate = Step01Event02;
-            foreach (ItemResultAwardTreasureWidget item in resultWinView.TreasureWidgets)
-            {
-                item.ShowGuide(new List<string>() { "ImgTreasure", "ImgGet", "LabelItemGet" }, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step01Event01);
-            }
         }
     }
 

@@ -16,8 +16,16 @@ public class TitleBarInfoWidget : AbstractWidget
     /// </summary>
     public void SetNeededController(AbstractController controller, CommonController container)
     {
-        btnBack.SetDelegate(delegate { controller.PopView(); });
+        neededController = controller;
+        btnBack.SetDelegate(OnBackClick);
         UpdateData();
+    }
+
+    private AbstractController neededController;
+
+    private void OnBackClick(GameObject go)
+    {
+        neededController.PopView();
     }
 
     /// <summary>

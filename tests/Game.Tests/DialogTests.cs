@@ -40,7 +40,7 @@ public class DialogTests
     {
         TestWorld.Boot("{ \"count_medal\": 170 }");
         TestWorld.Do("wait 3");
-        TestWorld.Do("tap ButtonAvatar");
+        TestWorld.Do("tap ButtonArchive");
         string shown = TestWorld.Do("show");
         Assert.DoesNotContain("LabelKillEnemy", shown);
         Assert.DoesNotContain("LabelAward", shown);
