@@ -129,7 +129,7 @@ public class CarGuide : AbstractGuide
         step02Num++;
         // After the second tap the highlight is hidden. Each further tap still forwards to the
         // view.
-        if (step02Num >= 2)
+        if (step02Num == 2)
         {
             upgradeView.mu.dgg.HideGuide(null, mask.depth);
             IsFourEvent();
@@ -139,7 +139,7 @@ public class CarGuide : AbstractGuide
     {
         upgradeView.ࣈ.dgg.ejy.Invoke(obj);
         per++;
-        if (per >= 2)
+        if (per == 2)
         {
             upgradeView.ࣈ.dgg.HideGuide(null, mask.depth);
             IsFourEvent();
@@ -226,9 +226,8 @@ public class CarGuide : AbstractGuide
     {
         equipView.ecw[0].ddl.ejy.Invoke(obj);
         eventStep08++;
-        // Always true after the first tap, so the first tap schedules the next step. Later taps
-        // before the 2 s delay ends would schedule it again and skip steps.
-        if (eventStep08 >= 1)
+        // Only the first tap schedules the next step.
+        if (eventStep08 == 1)
         {
             equipView.ecw[0].ddl.HideGuide(null, mask.depth);
             // The 2 s wait lets the equip action finish before the next step.

@@ -86,6 +86,7 @@ public class LevelGuide : AbstractGuide
 
         // 2-聊天文本
         this.mItemAssistant.HideChat();
+        this.m_View.GetItemLevelWidget(0, 0).ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback02);
     }
 
     private void OnEventCallback02(GameObject obj)
@@ -148,6 +149,7 @@ public class LevelGuide : AbstractGuide
             this.mItemAssistant.Remove();
             this.mItemAssistant = null;
         }
+        this.m_DetailView.btnStart.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback04);
     }
 
     private void OnEventCallback04(GameObject obj)

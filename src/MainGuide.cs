@@ -146,9 +146,9 @@ public class MainGuide : AbstractGuide
         }
 
         // 4-设置指引界面状态
-        if (null != this.m_SignInView.btnSignIn)
+        if (null != this.m_SignInView && null != this.m_SignInView.btnSignIn)
         {
-            this.m_SignInView.btnSignIn.ShowGuide(null,mask.depth);
+            this.m_SignInView.btnSignIn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback04);
         }
     }
 
@@ -163,10 +163,11 @@ public class MainGuide : AbstractGuide
         {
             this.m_SignInView.btnSignIn.HideGuide(null,mask.depth);
         }
-        // Closing the sign-in view is routed through btnClose's handler. This step does not
-        // advance by itself.
+        // Closing the sign-in view is routed through btnClose's handler; then the guide moves on.
         this.m_SignInView.btnClose.HideGuide(null,mask.depth);
         m_SignInView.btnClose.eventDelegate(obj);
+
+        NextStep();
     }
 
     // step05 -聊天及回调

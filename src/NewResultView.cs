@@ -425,14 +425,17 @@ public class NewResultView : AbstractView
                 BenefitGolds[0].text = "+" + LevelInfoManager.GetSelectedLevelInfo().FirstPassGoldReward;
                 BenefitExps[0].text = "+" + LevelInfoManager.GetSelectedLevelInfo().FirstPassExpReward;
                 // Star texts sit at keys 105–107 and reward tables are indexed in reverse (3 -
-                // star), so star must be 1..3 here; 0 would index past the end.
-                BenefitTitles[1].text = i18n.GetString(105 + star - 1);
-                BenefitGolds[1].text = "+" + LevelInfoManager.GetSelectedLevelInfo().StarReward[3 - star];
-                BenefitExps[1].text = "+" + LevelInfoManager.GetSelectedLevelInfo().StarExpReward[3 - star];
-                // Star coins and skill points are credited at once, not deferred to when the
-                // benefit panels animate.
-                GameSettings.AddCountCoin(LevelInfoManager.GetSelectedLevelInfo().StarReward[3 - star]);
-                ArchiveInfoManager.AddSkillPoint(LevelInfoManager.GetSelectedLevelInfo().StarExpReward[3 - star]);
+                // star), so only stars 1..3 have a star reward; 0 has none.
+                if (star > 0)
+                {
+                    BenefitTitles[1].text = i18n.GetString(105 + star - 1);
+                    BenefitGolds[1].text = "+" + LevelInfoManager.GetSelectedLevelInfo().StarReward[3 - star];
+                    BenefitExps[1].text = "+" + LevelInfoManager.GetSelectedLevelInfo().StarExpReward[3 - star];
+                    // Star coins and skill points are credited at once, not deferred to when the
+                    // benefit panels animate.
+                    GameSettings.AddCountCoin(LevelInfoManager.GetSelectedLevelInfo().StarReward[3 - star]);
+                    ArchiveInfoManager.AddSkillPoint(LevelInfoManager.GetSelectedLevelInfo().StarExpReward[3 - star]);
+                }
                 BenefitTitles[2].text = i18n.GetString(108);
                 BenefitGolds[2].text = "+" + LevelInfoManager.GetSelectedLevelInfo().FirstPassDiamondReward;
                 BenefitExps[2].text = "+" + LevelInfoManager.GetSelectedLevelInfo().UnlockingReward;
@@ -526,7 +529,10 @@ public class NewResultView : AbstractView
                 if (laps[i].Time > 0f)
                 {
                     LosePlayerLabels[i].text = Utils.ConvertTime2String(laps[i].Time);
-                    scdRankingTime += laps[i].Time;
+                    if (scdRankingTime != -1f)
+                    {
+                        scdRankingTime += laps[i].Time;
+                    }
                 }
                 else
                 {
@@ -538,8 +544,7 @@ public class NewResultView : AbstractView
                     {
                         LosePlayerLabels[i].text = i18n.GetString(96);
                     }
-                    // Later laps still add to -1, so a missing lap before a timed one leaves a
-                    // small wrong total; sum checks later test only > 0 or == -1.
+                    // Later laps leave the -1 as it is, so one missing lap means no valid total.
                     scdRankingTime = -1f;
                 }
             }
@@ -866,6 +871,7 @@ public class NewResultView : AbstractView
     protected void PlaySoundWinInvoke()
     {
         AudioSource source = gameObject.AddComponent<AudioSource>();
+        source.clip = StarPlaySang;
         source.playOnAwake = false;
         source.Play();
     }

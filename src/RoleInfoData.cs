@@ -34,12 +34,9 @@ public class RoleInfo
         get { return this.name; }
     }
 
-    /// <summary>
-    /// This returns the text for the description id, not the name id; Name still holds the raw id.
-    /// </summary>
     public string nameString
     {
-        get { return i18n.GetString(this.description); }
+        get { return i18n.GetString(this.name); }
     }
 
     public ArchiveInfo ArchiveInfo
@@ -50,7 +47,7 @@ public class RoleInfo
 
     public string descriptionString
     {
-        get { return nameString; }
+        get { return i18n.GetString(this.description); }
     }
 }
 

@@ -73,10 +73,14 @@ public class ServiceController : AbstractController
     }
 
     /// <summary>
-    /// Back can run several times; each call adds a fade and schedules another removal.
+    /// Back runs once; a further call while the panel fades out does nothing.
     /// </summary>
     public override void Back(GameObject net)
     {
+        if (IsInvoking("BackInvoke"))
+        {
+            return;
+        }
         if (null != commonController)
         {
             commonController.EnableView();

@@ -104,9 +104,9 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
             m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         m_pAssWidget.HideChat();
-        // No hint, mask handler or timer is set here, so this guide stays on this step until it is
-        // removed from outside.
+        // The hint over the entry button takes the tap on.
         m_pAssWidget.HideAssistant();
+        m_cEnterBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02ClickDelegate);
     }
 
     /// <summary>

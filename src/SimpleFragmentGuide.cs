@@ -116,16 +116,15 @@ public class SimpleFragmentGuide : AbstractGuide
         m_pAssWidget.HideChat();
         m_pAssWidget.HideAssistant();
         // Step01Invoke is scheduled twice, once by the timer and once by the chat speed-up; it
-        // only clears the mask handler, so running it twice does no harm.
+        // only sets the mask handler, so running it twice does no harm.
         Invoke("Step01Invoke", 0.5f);
         SpeedUpChatMsg("Step01Invoke");
     }
 
     protected void Step01Invoke()
     {
-        // No step here calls NextStep, so this step advances only if something outside this class
-        // calls it.
-        SetMaskDelegate(null);
+        // A tap on the mask moves on.
+        SetMaskDelegate(Step01Invoke2);
     }
 
     private void Step01Invoke2(GameObject pView)

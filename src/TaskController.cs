@@ -36,6 +36,11 @@ public class TaskController : AbstractController
 	/// <param name="go">Go.</param>
 	public override void Back(GameObject go)
 	{
+		// A further call while the view fades out does nothing.
+		if(IsInvoking("BackInvoke"))
+		{
+			return;
+		}
 		if(null != _completeTask)
 		{
 			_completeTask();

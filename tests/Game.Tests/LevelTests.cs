@@ -40,7 +40,7 @@ public class LevelTests
         Console.SetOut(printed);
         try { TestWorld.Do("race 2 95.5"); }
         finally { Console.SetOut(console); }
-        Assert.Contains("[race] 1. #286  #255  01:34.50\n", printed.ToString().Replace("\r", ""));
+        Assert.Contains("[race] 1. #24001  #255  01:34.50\n", printed.ToString().Replace("\r", ""));
         Assert.Contains("[race] 2. #22  #255  01:35.50  (player)", printed.ToString());
         Assert.Contains("[race] 4. ", printed.ToString());
     }

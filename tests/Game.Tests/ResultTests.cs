@@ -20,6 +20,7 @@ public class ResultTests
         TestWorld.RaceTheFirstLevel("race 1 80 250");
         string result = TestWorld.Do("show");
         Assert.Contains("Title  UISprite=\"img_win_title\"", result);
+        Assert.Contains("LabelRecord  UILabel=\"01:20.00\"", result);
         Assert.Contains("ItemPlayerResult\n        Rank  UILabel=\"1.\"\n        Car  UISprite=\"IconBrand01\"\n        Name  UILabel=\"#22\"", result);
         Assert.Contains("Rank  UILabel=\"4.\"", result);
         Assert.Contains("\"level_record_0\": 80", TestWorld.Saved());
