@@ -52,15 +52,6 @@ public class AbstractGuide : MonoBehaviour
     protected int step;
     protected BetterList<Constant.VoidVoidDelegate> list;
 
-    // The guides call the step index, the step list and the assistant by other names too.
-    protected int _NextStepCount { get { return step; } set { step = value; } }
-    protected BetterList<Constant.VoidVoidDelegate> _Invocations { get { return list; } set { list = value; } }
-    protected ItemAssistantWidget mItemAssistant { get { return assistant; } set { assistant = value; } }
-    protected int m_iStepIndex { get { return step; } set { step = value; } }
-    protected BetterList<Constant.VoidVoidDelegate> m_vStepList { get { return list; } set { list = value; } }
-    protected ItemAssistantWidget m_pAssWidget { get { return assistant; } set { assistant = value; } }
-    protected BetterList<Constant.VoidVoidDelegate> stepEvents { get { return list; } set { list = value; } }
-
     // Use this for initialization
     void Start()
     {

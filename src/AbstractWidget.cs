@@ -9,10 +9,6 @@ public class AbstractWidget : MonoBehaviour
 {
     public UIEventListener.VoidDelegate eventDelegate;
 
-    // The stored click handler, as some guides call it.
-    public UIEventListener.VoidDelegate onClick { get { return eventDelegate; } }
-    public UIEventListener.VoidDelegate ejy { get { return eventDelegate; } }
-
     /// <summary>
     /// The parts' own depths, taken the first time a guide moves them.
     /// </summary>

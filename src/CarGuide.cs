@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class CarGuide : AbstractGuide
 {
-    private CarView vcr;
+    private CarView carView;
     private CarUpgradeView upgradeView;
     private CarEquipView equipView;
 
@@ -22,7 +22,7 @@ public class CarGuide : AbstractGuide
     }
     public void Init(CarView v)
     {
-        vcr = v;
+        carView = v;
         // The AbstractGuide component created by CreateGuide supplies mask, label and border; this
         // component gets them from it.
         InheritComponent(GetComponent<AbstractGuide>(), new UIEventListener.VoidDelegate(SkipTwo), StepEnum.car.ToString());
@@ -87,9 +87,9 @@ public class CarGuide : AbstractGuide
     }
     private void Step02Event(GameObject obj)
     {
-        vcr.EnableView();
-        vcr.nu.HideGuide(null, mask.depth);
-        vcr.nu.ejy.Invoke(obj);
+        carView.EnableView();
+        carView.m_pUpgradeBtn.HideGuide(null, mask.depth);
+        carView.m_pUpgradeBtn.eventDelegate.Invoke(obj);
         NextStep();
     }
     private void Step03Entry()
@@ -112,7 +112,7 @@ public class CarGuide : AbstractGuide
     }
     private void Step04Entry()
     {
-        upgradeView = vcr.ࡍ.GetComponent<CarUpgradeView>();
+        upgradeView = carView.ࡍ.GetComponent<CarUpgradeView>();
         if (null == assistant)
         {
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true, null);
@@ -125,7 +125,7 @@ public class CarGuide : AbstractGuide
     }
     private void Step04Event(GameObject obj)
     {
-        upgradeView.mu.dgg.ejy.Invoke(obj);
+        upgradeView.mu.dgg.eventDelegate.Invoke(obj);
         step02Num++;
         // After the second tap the highlight is hidden. Each further tap still forwards to the
         // view.
@@ -137,7 +137,7 @@ public class CarGuide : AbstractGuide
     }
     private void Step05Event(GameObject obj)
     {
-        upgradeView.ࣈ.dgg.ejy.Invoke(obj);
+        upgradeView.ࣈ.dgg.eventDelegate.Invoke(obj);
         per++;
         if (per == 2)
         {
@@ -167,8 +167,8 @@ public class CarGuide : AbstractGuide
     }
     private void Step06Event(GameObject obj)
     {
-        vcr.ࡆ.dia.HideGuide(null, mask.depth);
-        vcr.ࡆ.dia.ejy.Invoke(obj);
+        carView.ࡆ.dia.HideGuide(null, mask.depth);
+        carView.ࡆ.dia.eventDelegate.Invoke(obj);
         NextStep();
     }
     private void Step06Entry()
@@ -186,12 +186,12 @@ public class CarGuide : AbstractGuide
     }
     protected void Step06Invoke01()
     {
-        vcr.DisableView();
+        carView.DisableView();
     }
     private void Step07TabEvent(GameObject obj)
     {
-        vcr.nt.HideGuide(null, mask.depth);
-        vcr.nt.ejy.Invoke(obj);
+        carView.m_pEquipBtn.HideGuide(null, mask.depth);
+        carView.m_pEquipBtn.eventDelegate.Invoke(obj);
         NextStep();
     }
     private void Step07Entry()
@@ -215,7 +215,7 @@ public class CarGuide : AbstractGuide
     }
     private void Step08Entry()
     {
-        equipView = vcr.edi.GetComponent<CarEquipView>();
+        equipView = carView.edi.GetComponent<CarEquipView>();
         if (null == assistant)
         {
             assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true, null);
@@ -224,7 +224,7 @@ public class CarGuide : AbstractGuide
     }
     private void Step08Event(GameObject obj)
     {
-        equipView.ecw[0].ddl.ejy.Invoke(obj);
+        equipView.ecw[0].ddl.eventDelegate.Invoke(obj);
         eventStep08++;
         // Only the first tap schedules the next step.
         if (eventStep08 == 1)
@@ -252,7 +252,7 @@ public class CarGuide : AbstractGuide
     private void Step09Event(GameObject obj)
     {
         equipView.ln.HideGuide(null, mask.depth);
-        equipView.ln.ejy.Invoke(obj);
+        equipView.ln.eventDelegate.Invoke(obj);
         // The final step only saves completion; it does not call NextStep or Remove.
         GuideConstant.FinishGuideTwo();
     }

@@ -26,10 +26,6 @@ public class CarView : AbstractController
     private CommonController commonController;
     private List<ItemPaintWidget> paints = new List<ItemPaintWidget>();
 
-    // The upgrade and equip buttons, as the car guide calls them.
-    public ImageButtonWidget nu { get { return m_pUpgradeBtn; } }
-    public ImageButtonWidget nt { get { return m_pEquipBtn; } }
-
     public static CarView Create(CommonController common)
     {
         common.DisableView();

@@ -46,11 +46,11 @@ public class ItemPlayerResultWidget : AbstractWidget
         levelInfo = LevelInfoManager.GetSelectedLevelInfo();
         // Ranks are 1-based, so index 0 shows "1.".
         dey.text = index + 1 + ".";
-        dez.spriteName = register.drk.ࢊ;
-        dfa.text = register.drk.ࠄ;
-        dfb.text = register.drk.ࡶ;
+        dez.spriteName = register.Data.CarIcon;
+        dfa.text = register.Data.PlayerName;
+        dfb.text = register.Data.Tag;
         // The hero row gets the highlight color and keeps ࢊ; every other row destroys it.
-        if (register.drk.ࡲ)
+        if (register.Data.IsPlayer)
         {
             dey.color = heroColor;
             dfa.color = heroColor;

@@ -18,7 +18,7 @@ public class LevelGuide : AbstractGuide
     }
 
     /// <summary>
-    /// The step order in _Invocations is the order NextStep walks. Step 1 runs at once.
+    /// The step order in list is the order NextStep walks. Step 1 runs at once.
     /// </summary>
     public void Init(LevelView viewInstance)
     {
@@ -27,15 +27,15 @@ public class LevelGuide : AbstractGuide
 
         // 2-初始化一些变量
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipTwo, AbstractGuide.StepEnum.level.ToString());
-        this._NextStepCount = 0;
-        this._Invocations = new BetterList<Constant.VoidVoidDelegate>();
-        this._Invocations.Add(Step01);
-        this._Invocations.Add(Step02);
-        this._Invocations.Add(Step03);
-        this._Invocations.Add(Step04);
+        this.step = 0;
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01);
+        this.list.Add(Step02);
+        this.list.Add(Step03);
+        this.list.Add(Step04);
 
         // 3-首先一个步骤,立即执行
-        _Invocations[_NextStepCount]();
+        list[step]();
     }
 
     public static void Create(GameObject origin, int depth, LevelView viewInstance)
@@ -50,9 +50,9 @@ public class LevelGuide : AbstractGuide
     // steps
     private void Step01()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本
@@ -79,13 +79,13 @@ public class LevelGuide : AbstractGuide
     // step02 -事件,点击第一个关卡
     private void Step02()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 2-聊天文本
-        this.mItemAssistant.HideChat();
+        this.assistant.HideChat();
         this.m_View.GetItemLevelWidget(0, 0).ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback02);
     }
 
@@ -108,9 +108,9 @@ public class LevelGuide : AbstractGuide
         if (null != objLevelDetailView)
             this.m_DetailView = objLevelDetailView.GetComponent<LevelDetailView>();
 
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本
@@ -144,10 +144,10 @@ public class LevelGuide : AbstractGuide
         }
 
         // 3-如果聊天还存在,移除
-        if (null != this.mItemAssistant)
+        if (null != this.assistant)
         {
-            this.mItemAssistant.Remove();
-            this.mItemAssistant = null;
+            this.assistant.Remove();
+            this.assistant = null;
         }
         this.m_DetailView.btnStart.ShowGuide(null, this.mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, OnEventCallback04);
     }

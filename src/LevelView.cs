@@ -39,7 +39,7 @@ public class LevelView : AbstractView
         {
             SimpleLevelGuide.Create(viewLevel, 0, this);
         }
-        else if (GuideConstant.NeedShowGuideSimpleLevel2() && null != GetItemLevelWidget(0, 1).onClick)
+        else if (GuideConstant.NeedShowGuideSimpleLevel2() && null != GetItemLevelWidget(0, 1).eventDelegate)
         {
             SimpleLevelGuide2.Create(viewLevel, 0, this);
         }

@@ -26,16 +26,16 @@ public class MainGuide : AbstractGuide
 
         // 2-初始化一些变量
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipTwo, AbstractGuide.StepEnum.main.ToString());
-        this._NextStepCount = 0;
-        this._Invocations = new BetterList<Constant.VoidVoidDelegate>();
-        this._Invocations.Add(Step01);
-        this._Invocations.Add(Step02);
-        this._Invocations.Add(Step03);
-        this._Invocations.Add(Step04);
-        this._Invocations.Add(Step05);
+        this.step = 0;
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01);
+        this.list.Add(Step02);
+        this.list.Add(Step03);
+        this.list.Add(Step04);
+        this.list.Add(Step05);
 
         // 3-首先一个步骤,立即执行
-        _Invocations[_NextStepCount]();
+        list[step]();
 	}
 
     public static void Create(GameObject origin, int depth, PrimaryView viewInstance)
@@ -50,9 +50,9 @@ public class MainGuide : AbstractGuide
 	// step01 -对话及回调
 	private void Step01()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
         }
 
         // 1-聊天文本
@@ -79,9 +79,9 @@ public class MainGuide : AbstractGuide
     // step02 -事件,点击比赛标签,进入比赛界面
     private void Step02()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
         }
 
         // 1-聊天文本
@@ -111,9 +111,9 @@ public class MainGuide : AbstractGuide
         if (null != objSignInView)
             this.m_SignInView = objSignInView.GetComponent<SignInView>();
 
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
         }
 
         // 1-聊天文本
@@ -139,10 +139,10 @@ public class MainGuide : AbstractGuide
     // step04 -引导状态
     private void Step04()
     {
-        if (null != this.mItemAssistant)
+        if (null != this.assistant)
         {
-            this.mItemAssistant.Remove();
-            this.mItemAssistant = null;
+            this.assistant.Remove();
+            this.assistant = null;
         }
 
         // 4-设置指引界面状态
@@ -173,9 +173,9 @@ public class MainGuide : AbstractGuide
     // step05 -聊天及回调
     private void Step05()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
         }
 
         // 1-聊天文本

@@ -16,17 +16,17 @@ public class MainGuide4Assistant : AbstractGuide
 
         // 2-初始化一些变量
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipThree, AbstractGuide.StepEnum.main.ToString());
-        this._NextStepCount = 0;
-        this._Invocations = new BetterList<Constant.VoidVoidDelegate>();
-        this._Invocations.Add(Step01);
-        this._Invocations.Add(Step02);
-        this._Invocations.Add(Step03);
-        this._Invocations.Add(Step04);
-        this._Invocations.Add(Step05);
-        this._Invocations.Add(Step06);
+        this.step = 0;
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01);
+        this.list.Add(Step02);
+        this.list.Add(Step03);
+        this.list.Add(Step04);
+        this.list.Add(Step05);
+        this.list.Add(Step06);
 
         // 3-首先一个步骤,立即执行
-        _Invocations[_NextStepCount]();
+        list[step]();
     }
 
     public static void Create(GameObject origin, int depth, PrimaryView viewInstance)
@@ -41,9 +41,9 @@ public class MainGuide4Assistant : AbstractGuide
 	// step01 -对话及回调
 	private void Step01()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
         }
 
         // 1-聊天文本
@@ -69,11 +69,11 @@ public class MainGuide4Assistant : AbstractGuide
     {
         // Recreated rather than reused, so every step that recreates it starts from a fresh
         // assistant.
-        if (null != this.mItemAssistant)
+        if (null != this.assistant)
         {
-            this.mItemAssistant.Remove();
+            this.assistant.Remove();
         }
-        this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+        this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
 
         // 1-聊天文本
         SpeedUpChatMsg("Step02Invoke");
@@ -96,9 +96,9 @@ public class MainGuide4Assistant : AbstractGuide
     // step03 -聊天及回调
     private void Step03()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本
@@ -120,9 +120,9 @@ public class MainGuide4Assistant : AbstractGuide
     // step04 -聊天
     private void Step04()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本
@@ -147,9 +147,9 @@ public class MainGuide4Assistant : AbstractGuide
     // step05 -聊天及回调
     private void Step05()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth,string.Empty);
         }
 
         // 1-聊天文本
@@ -175,11 +175,11 @@ public class MainGuide4Assistant : AbstractGuide
 	     // never happens. The task count is then refreshed to reflect it.
 	     GuideConstant.FinishGuideThree();   //  完成引导3
         m_View.UpdateTaskCount();
-	    if (null != this.mItemAssistant)
+	    if (null != this.assistant)
 	    {
-	        this.mItemAssistant.Remove();
+	        this.assistant.Remove();
 	    }
-	    this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+	    this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
 
 	    // 1-聊天文本
 	    SpeedUpChatMsg("Step06Invoke");

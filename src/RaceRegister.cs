@@ -25,8 +25,7 @@ public class RaceRegister
     }
 
     /// <summary>
-    /// The racer. The result rows read the same values under other names: ࡲ and isPlayer for
-    /// IsPlayer, ࠄ for PlayerName, ࡶ for Tag and ࢊ for the car's icon.
+    /// The racer, and the icon of the car it drives.
     /// </summary>
     public class RacerInfo
     {
@@ -36,11 +35,7 @@ public class RaceRegister
         public int CarIndex;
         public CarRecord CarData;
 
-        public bool isPlayer { get { return IsPlayer; } }
-        public bool ࡲ { get { return IsPlayer; } }
-        public string ࠄ { get { return PlayerName; } }
-        public string ࡶ { get { return Tag; } }
-        public string ࢊ { get { return "Icon" + CarData.Model.IconName; } }
+        public string CarIcon { get { return "Icon" + CarData.Model.IconName; } }
     }
 
     public RacerInfo Data;
@@ -49,7 +44,4 @@ public class RaceRegister
     public bool IsFinished;
     // The coins the racer picked up on the track.
     public int Coins;
-
-    public RacerInfo drk { get { return Data; } }
-    public RacerInfo orderInfo { get { return Data; } }
 }

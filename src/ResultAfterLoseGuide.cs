@@ -17,12 +17,12 @@ public class ResultAfterLoseGuide : AbstractGuide
         
         // 2-初始化一些变量
         InheritComponent(this.GetComponent<AbstractGuide>(), null, AbstractGuide.StepEnum.lose.ToString());
-        this._NextStepCount = 0;
-        this._Invocations = new BetterList<Constant.VoidVoidDelegate>();
-        this._Invocations.Add(Step01);
+        this.step = 0;
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01);
 
         // 3-首先一个步骤,立即执行
-        _Invocations[_NextStepCount]();
+        list[step]();
 
     }
 
@@ -42,13 +42,13 @@ public class ResultAfterLoseGuide : AbstractGuide
         // the guide.
         this.m_View.btnTreasure.gameObject.SetActive(false);
 
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty, false);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty, false);
         }
 
         // 1-聊天文本
-        float fLength = this.mItemAssistant.PrintChat(this.m_strWords,false);
+        float fLength = this.assistant.PrintChat(this.m_strWords,false);
 
 		// 文本显示完以后
 		// 点击任意位置退出,需要更换代理

@@ -20,12 +20,12 @@ public class ResultLoseGuide : AbstractGuide
     {
         // 1-初始化一些变量
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipOne, AbstractGuide.StepEnum.lose.ToString());
-        this._NextStepCount = 0;
-        this._Invocations = new BetterList<Constant.VoidVoidDelegate>();
-        this._Invocations.Add(Step01);
+        this.step = 0;
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01);
 
         // 2-首先一个步骤,立即执行
-        _Invocations[_NextStepCount]();
+        list[step]();
     }
 
     public static void Create(GameObject origin, int depth)
@@ -40,9 +40,9 @@ public class ResultLoseGuide : AbstractGuide
 	// steps
 	private void Step01()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty, false);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty, false);
         }
 
         // 2-助手聊天

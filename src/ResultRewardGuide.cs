@@ -27,17 +27,17 @@ public class ResultRewardGuide : AbstractGuide
     {
         // 1-初始化一些变量
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipOne, AbstractGuide.StepEnum.reward.ToString());
-        this._NextStepCount = 0;
-        this._Invocations = new BetterList<Constant.VoidVoidDelegate>();
-        this._Invocations.Add(Step01);
-        this._Invocations.Add(Step02);
-        this._Invocations.Add(Step03);
-        this._Invocations.Add(Step04);
-        this._Invocations.Add(Step05);
-        this._Invocations.Add(Step06);
+        this.step = 0;
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01);
+        this.list.Add(Step02);
+        this.list.Add(Step03);
+        this.list.Add(Step04);
+        this.list.Add(Step05);
+        this.list.Add(Step06);
 
         // 2-首先一个步骤,立即执行
-        _Invocations[_NextStepCount]();
+        list[step]();
     }
 
     public static void Create(GameObject origin, int depth)
@@ -52,9 +52,9 @@ public class ResultRewardGuide : AbstractGuide
     // step01 -对话
     private void Step01()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);            
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);            
         }
 
         // 1-聊天文本
@@ -80,13 +80,13 @@ public class ResultRewardGuide : AbstractGuide
     // step02 -聊天和事件,及下一个事件的触发
     private void Step02()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本
-        this.mItemAssistant.HideChat();
+        this.assistant.HideChat();
 
         // 2-直接
         // 需要动画执行完毕才会有效果
@@ -131,9 +131,9 @@ public class ResultRewardGuide : AbstractGuide
     // step03 -聊天
     private void Step03()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本
@@ -159,9 +159,9 @@ public class ResultRewardGuide : AbstractGuide
     // step04 -聊天及触发事件
     private void Step04()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本
@@ -192,9 +192,9 @@ public class ResultRewardGuide : AbstractGuide
     // step05 -点击比赛聊天
     private void Step05()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本
@@ -222,9 +222,9 @@ public class ResultRewardGuide : AbstractGuide
     // step06 -点击比赛
     private void Step06()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty);
         }
 
         // 1-聊天文本

@@ -29,12 +29,12 @@ public class ResultRewardGuide4Assistant : AbstractGuide
 	protected void InitInvoke()
     {
         this.transform.localPosition = new Vector3(0, 0, 0);
-        this._NextStepCount = 0;
-        this._Invocations = new BetterList<Constant.VoidVoidDelegate>();
-        this._Invocations.Add(Step01);
+        this.step = 0;
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01);
 
         // 2-首先一个步骤,立即执行
-        _Invocations[_NextStepCount]();
+        list[step]();
 	}
 
     public static void Create(GameObject origin, int depth)
@@ -49,9 +49,9 @@ public class ResultRewardGuide4Assistant : AbstractGuide
     // step01 -对话
     private void Step01()
     {
-        if (null == this.mItemAssistant)
+        if (null == this.assistant)
         {
-            this.mItemAssistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty, false);
+            this.assistant = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, string.Empty, false);
         }
 
         // 1-聊天文本

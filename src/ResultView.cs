@@ -54,7 +54,7 @@ public class ResultView : AbstractView
 	{
 		ItemPlayerResultWidget widget = ItemPlayerResultWidget.Create (bonus, register, index, playerCount);
 		// Keeps only the local player's row for the record and stats.
-		if (register.orderInfo.isPlayer) {
+		if (register.Data.IsPlayer) {
 			playerResultWidget = widget;
 		}
 	}

@@ -35,12 +35,12 @@ public class SimpleCarEquipGuide : AbstractGuide
 
         // The step list holds a single step, so this guide ends in its first click rather than
         // through further NextStep calls.
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
-        m_vStepList.Add(Step01Show);
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
+        list.Add(Step01Show);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -65,13 +65,13 @@ public class SimpleCarEquipGuide : AbstractGuide
     {
         // The assistant widget is created lazily so that a step re-entered later reuses the same
         // widget instead of stacking a second one.
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         // The name passed here is a method on this class that is run by name, so renaming
         // Step01Invoke breaks the step silently.
-        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(671), false));
+        Invoke("Step01Invoke", assistant.PrintChat(i18n.GetString(671), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 

@@ -65,15 +65,15 @@ public class SimpleCarGuide : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.car.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
         // The list order is the order that NextStep walks; Step02Show is not in the list, so its
         // voice line never plays from here.
-        m_vStepList.Add(Step01Show);
-        m_vStepList.Add(StepEquipHintShow);
-        m_vStepList.Add(StepAssistantShow);
-        m_vStepList.Add(Step03Show);
-        m_vStepList.Add(Step04Show);
+        list.Add(Step01Show);
+        list.Add(StepEquipHintShow);
+        list.Add(StepAssistantShow);
+        list.Add(Step03Show);
+        list.Add(Step04Show);
 
         //音效
         m_cAudioSource = this.gameObject.AddComponent<AudioSource>() as AudioSource;
@@ -83,7 +83,7 @@ public class SimpleCarGuide : AbstractGuide
         m_cAudioSource.volume = NGUITools.soundVolume;
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -106,11 +106,11 @@ public class SimpleCarGuide : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(661), false));
+        Invoke("Step01Invoke", assistant.PrintChat(i18n.GetString(661), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -140,12 +140,12 @@ public class SimpleCarGuide : AbstractGuide
     /// </summary>
     private void StepEquipHintShow()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true); ;
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true); ;
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         // The hint's tap moves on.
         m_cCarView.m_pEquipBtn.HideGuideHint();
         m_cCarView.m_pEquipBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, EquipClickDelegate);
@@ -167,7 +167,7 @@ public class SimpleCarGuide : AbstractGuide
         m_cCarView.m_pEquipBtn.HideGuide(null, mask.depth);
         // The button's own click handler is forwarded by hand because the mask sits over the real
         // button and takes the tap.
-        m_cCarView.m_pEquipBtn.onClick(pView);
+        m_cCarView.m_pEquipBtn.eventDelegate(pView);
         NextStep();
     }
 
@@ -176,9 +176,9 @@ public class SimpleCarGuide : AbstractGuide
     /// </summary>
     private void StepAssistantShow()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true); ;
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true); ;
         }
         SetMaskDelegate(AssistantClickDelegate);
     }
@@ -205,9 +205,9 @@ public class SimpleCarGuide : AbstractGuide
     /// </summary>
     private void Step02Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         m_cAudioSource.clip = (AudioClip)Resources.Load(m_vAudioPathList[1], typeof(AudioClip));
         // The timer waits for the clip length, so the mask becomes tappable only after the voice
@@ -240,15 +240,15 @@ public class SimpleCarGuide : AbstractGuide
     /// </summary>
     private void Step03Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         // The mask is made fully transparent and taps are cleared for 3 seconds, then the step
         // advances on its own with no tap.
         Invoke("Step03Invoke", 3.0f);
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         SetMaskDelegate(null);
         mask.alpha = 0.0f;
     }
@@ -278,12 +278,12 @@ public class SimpleCarGuide : AbstractGuide
     /// </summary>
     private void Step04Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         // A missing clip at this path leaves clip null, and reading its length throws.
         m_cAudioSource.clip = (AudioClip)Resources.Load(m_vAudioPathList[2], typeof(AudioClip));
         Invoke("Step04Invoke", m_cAudioSource.clip.length);
@@ -307,7 +307,7 @@ public class SimpleCarGuide : AbstractGuide
     {
         m_cCarView.m_pUpgradeBtn.HideGuide(null, mask.depth);
         // The guide is only deactivated here, not removed; its flag is saved.
-        m_cCarView.m_pUpgradeBtn.onClick(pView);
+        m_cCarView.m_pUpgradeBtn.eventDelegate(pView);
         GuideConstant.FinishGuideSimpleCar();
         //隐藏引导页.
         gameObject.SetActive(false);

@@ -53,14 +53,14 @@ public class SimpleEntryGuide : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.entry.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
         // Two steps: a chat the player taps through, then a hint on the real entry button.
-        m_vStepList.Add(Step01Show);
-        m_vStepList.Add(Step02Show);
+        list.Add(Step01Show);
+        list.Add(Step02Show);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -81,9 +81,9 @@ public class SimpleEntryGuide : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         SpeedUpChatMsg("Step01Invoke");
     }
@@ -115,12 +115,12 @@ public class SimpleEntryGuide : AbstractGuide
     /// </summary>
     private void Step02Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         // The whole mask is disabled, so taps go straight to the real button and
         // Step02ClickDelegate is not called from here.
         mask.gameObject.SetActive(false);
@@ -143,6 +143,6 @@ public class SimpleEntryGuide : AbstractGuide
     private void Step02ClickDelegate(GameObject pView)
     {
         m_cEnterBtn.HideGuide(null, mask.depth);
-        m_cEnterBtn.onClick(pView);
+        m_cEnterBtn.eventDelegate(pView);
     }
 }

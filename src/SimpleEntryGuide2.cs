@@ -39,13 +39,13 @@ public class SimpleEntryGuide2 : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.entry2.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
-        m_vStepList.Add(Step01Show);
-        m_vStepList.Add(Step02Show);
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
+        list.Add(Step01Show);
+        list.Add(Step02Show);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -68,9 +68,9 @@ public class SimpleEntryGuide2 : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         SpeedUpChatMsg("Step01Invoke");
     }
@@ -100,12 +100,12 @@ public class SimpleEntryGuide2 : AbstractGuide
     /// </summary>
     private void Step02Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         m_cEnterBtn.HideGuideHint();
         // With the mask off, the player's tap on the entry button ends the tutorial.
         mask.gameObject.SetActive(false);
@@ -121,6 +121,6 @@ public class SimpleEntryGuide2 : AbstractGuide
     private void Step02ClickDelegate(GameObject pView)
     {
         m_cEnterBtn.HideGuide(null, mask.depth);
-        m_cEnterBtn.onClick(pView);
+        m_cEnterBtn.eventDelegate(pView);
     }
 }

@@ -46,15 +46,15 @@ public class SimpleEntrySoloGuide : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.soloentry.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
-        m_vStepList.Add(Step01Show);
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
+        list.Add(Step01Show);
         // Two steps: a chat the player taps through, then the entry button hint shown after a
         // delay.
-        m_vStepList.Add(Step02Show);
+        list.Add(Step02Show);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -77,9 +77,9 @@ public class SimpleEntrySoloGuide : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         SpeedUpChatMsg("Step01Invoke");
     }
@@ -109,12 +109,12 @@ public class SimpleEntrySoloGuide : AbstractGuide
     /// </summary>
     private void Step02Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         // The mask is turned off so the real button gets the tap directly.
         mask.gameObject.SetActive(false);
         // A 0.5-second delay before the hint, the same as in SimpleEntryGuide.
@@ -136,6 +136,6 @@ public class SimpleEntrySoloGuide : AbstractGuide
     private void Step02ClickDelegate(GameObject pView)
     {
         m_cEnterBtn.HideGuide(null, mask.depth);
-        m_cEnterBtn.onClick(pView);
+        m_cEnterBtn.eventDelegate(pView);
     }
 }

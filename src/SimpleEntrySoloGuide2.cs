@@ -38,13 +38,13 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.soloentry2.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
-        m_vStepList.Add(Step01Show);
-        m_vStepList.Add(Step02Show);
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
+        list.Add(Step01Show);
+        list.Add(Step02Show);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -67,9 +67,9 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         SpeedUpChatMsg("Step01Invoke");
     }
@@ -99,13 +99,13 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
     /// </summary>
     private void Step02Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
+        assistant.HideChat();
         // The hint over the entry button takes the tap on.
-        m_pAssWidget.HideAssistant();
+        assistant.HideAssistant();
         m_cEnterBtn.ShowGuide(null, mask.depth, (int)DecorateEnum.UP, HINT_LABEL_ID, Step02ClickDelegate);
     }
 
@@ -116,7 +116,7 @@ public class SimpleEntrySoloGuide2 : AbstractGuide
     private void Step02ClickDelegate(GameObject pView)
     {
         m_cEnterBtn.HideGuide(null, mask.depth);
-        m_cEnterBtn.onClick(pView);
+        m_cEnterBtn.eventDelegate(pView);
 
         // The finish flag is set only in this click path, after the button's own click has run.
         GuideConstant.FinishGuideSimpleSoloEntry2();

@@ -44,18 +44,18 @@ public class SimpleFragmentGuide : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.solocar.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
         // Steps run in list order, not by name: the Step04 pair runs first and Step05Invoke runs
         // last.
-        m_vStepList.Add(Step04Show);
-        m_vStepList.Add(Step01Show);
-        m_vStepList.Add(Step02Show);
-        m_vStepList.Add(Step03Show);
-        m_vStepList.Add(Step05Invoke);
+        list.Add(Step04Show);
+        list.Add(Step01Show);
+        list.Add(Step02Show);
+        list.Add(Step03Show);
+        list.Add(Step05Invoke);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -78,9 +78,9 @@ public class SimpleFragmentGuide : AbstractGuide
     /// </summary>
     private void Step04Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         SpeedUpChatMsg("Step04Invoke");
     }
@@ -109,12 +109,12 @@ public class SimpleFragmentGuide : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         // Step01Invoke is scheduled twice, once by the timer and once by the chat speed-up; it
         // only sets the mask handler, so running it twice does no harm.
         Invoke("Step01Invoke", 0.5f);
@@ -154,13 +154,13 @@ public class SimpleFragmentGuide : AbstractGuide
     /// </summary>
     private void Step03Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
         // Shows again the chat and assistant that Step01Show hid.
-        m_pAssWidget.ShowChat();
-        m_pAssWidget.ShowAssistant();
+        assistant.ShowChat();
+        assistant.ShowAssistant();
         SpeedUpChatMsg("Step03Invoke");
     }
 
@@ -180,12 +180,12 @@ public class SimpleFragmentGuide : AbstractGuide
     /// </summary>
     private void Step05Invoke()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         // This is the final step and leaves no handler set, so the guide waits here.
         SetMaskDelegate(null);
     }
@@ -197,6 +197,6 @@ public class SimpleFragmentGuide : AbstractGuide
     private void Step06ClickDelegate(GameObject pView)
     {
         m_cCarView.m_pFragmentWidget.m_pRankBtn.HideGuide(null, mask.depth);
-        m_cCarView.m_pFragmentWidget.m_pRankBtn.onClick(pView);
+        m_cCarView.m_pFragmentWidget.m_pRankBtn.eventDelegate(pView);
     }
 }

@@ -53,14 +53,14 @@ public class SimpleLevelGuide : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.level.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
         // Only steps three and four are listed; Step01Show and Step02Show never run.
-        m_vStepList.Add(Step03Show);
-        m_vStepList.Add(Step04Show);
+        list.Add(Step03Show);
+        list.Add(Step04Show);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -83,11 +83,11 @@ public class SimpleLevelGuide : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(641), false));
+        Invoke("Step01Invoke", assistant.PrintChat(i18n.GetString(641), false));
         SpeedUpChatMsg("Step01Invoke");
         SetMaskDelegate(Step01ClickDelegate);
     }
@@ -113,11 +113,11 @@ public class SimpleLevelGuide : AbstractGuide
     /// </summary>
     private void Step02Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step02Invoke", m_pAssWidget.PrintChat(i18n.GetString(642), false));
+        Invoke("Step02Invoke", assistant.PrintChat(i18n.GetString(642), false));
         SpeedUpChatMsg("Step02Invoke");
         SetMaskDelegate(Step02ClickDelegate);
     }
@@ -143,11 +143,11 @@ public class SimpleLevelGuide : AbstractGuide
     /// </summary>
     private void Step03Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step03Invoke", m_pAssWidget.PrintChat(i18n.GetString(643), false));
+        Invoke("Step03Invoke", assistant.PrintChat(i18n.GetString(643), false));
         SpeedUpChatMsg("Step03Invoke");
     }
 
@@ -175,12 +175,12 @@ public class SimpleLevelGuide : AbstractGuide
     /// </summary>
     private void Step04Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         // The 0.5-second timer and the chat speed-up both set the same handler, so whichever comes
         // second has no further effect.
         Invoke("Step04Invoke", 0.5f);
@@ -204,7 +204,7 @@ public class SimpleLevelGuide : AbstractGuide
     {
         // The widget is fetched by its position (0, 0) and clicked by hand; that ends the guide.
         m_cLevelView.GetItemLevelWidget(0, 0).HideGuide(null, mask.depth);
-        m_cLevelView.GetItemLevelWidget(0, 0).onClick(pView);
+        m_cLevelView.GetItemLevelWidget(0, 0).eventDelegate(pView);
         GuideConstant.FinishGuideSimpleLevel();
         Remove();
     }

@@ -51,12 +51,12 @@ public class SimpleLevelGuide3 : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.level2.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
-        m_vStepList.Add(Step01Show);
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
+        list.Add(Step01Show);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -79,12 +79,12 @@ public class SimpleLevelGuide3 : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        m_pAssWidget.HideChat();
-        m_pAssWidget.HideAssistant();
+        assistant.HideChat();
+        assistant.HideAssistant();
         Invoke("Step01Invoke", 0.5f);
         SpeedUpChatMsg("Step01Invoke");
         SetMaskDelegate(null);
@@ -100,6 +100,6 @@ public class SimpleLevelGuide3 : AbstractGuide
     private void Step01Invoke2(GameObject pView)
     {
         m_cLevelView.GetItemLevelWidget(0, 2).HideGuide(null, mask.depth);
-        m_cLevelView.GetItemLevelWidget(0, 2).onClick(pView);
+        m_cLevelView.GetItemLevelWidget(0, 2).eventDelegate(pView);
     }
 }

@@ -38,17 +38,17 @@ public class SimpleMainGuide : AbstractGuide
         //继承基类的组件
         InheritComponent(this.GetComponent<AbstractGuide>(), SkipSimple, AbstractGuide.StepEnum.main.ToString());
 
-        m_iStepIndex = 0;
-        m_vStepList = new BetterList<Constant.VoidVoidDelegate>();
+        step = 0;
+        list = new BetterList<Constant.VoidVoidDelegate>();
         // Step one points at the entry button, step two is a chat, step three points at the shop's
         // rank button and step four ends the guide.
-        m_vStepList.Add(Step01Show);
-        m_vStepList.Add(Step02Show);
-        m_vStepList.Add(Step03Invoke);
-        m_vStepList.Add(Step04Show);
+        list.Add(Step01Show);
+        list.Add(Step02Show);
+        list.Add(Step03Invoke);
+        list.Add(Step04Show);
 
         //调用第一步
-        m_vStepList[m_iStepIndex]();
+        list[step]();
     }
 
     /// <summary>
@@ -79,11 +79,11 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     private void Step01Show()
     {
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step01Invoke", m_pAssWidget.PrintChat(i18n.GetString(621), false));
+        Invoke("Step01Invoke", assistant.PrintChat(i18n.GetString(621), false));
         SpeedUpChatMsg("Step01Invoke");
     }
 
@@ -104,7 +104,7 @@ public class SimpleMainGuide : AbstractGuide
         m_cPrimaryView.m_pEntryBtn.HideGuide(null, mask.depth);
         // The button's own click is forwarded because the guide overlay sits over the real entry
         // button.
-        m_cPrimaryView.m_pEntryBtn.onClick(pView);
+        m_cPrimaryView.m_pEntryBtn.eventDelegate(pView);
         NextStep();
     }
 
@@ -122,14 +122,14 @@ public class SimpleMainGuide : AbstractGuide
             return;
         }
         gameObject.SetActive(true);
-        if (null != m_pAssWidget)
+        if (null != assistant)
         {
             // The old widget is removed before a new one is made, so each step starts with a fresh
             // assistant and two never stack.
-            m_pAssWidget.Remove();
+            assistant.Remove();
         }
-        m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
-        Invoke("Step02Invoke", m_pAssWidget.PrintChat(i18n.GetString(622), false));
+        assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+        Invoke("Step02Invoke", assistant.PrintChat(i18n.GetString(622), false));
         SpeedUpChatMsg("Step02Invoke");
     }
 
@@ -166,7 +166,7 @@ public class SimpleMainGuide : AbstractGuide
     private void Step03ClickDelegate(GameObject pView)
     {
         m_cPrimaryView.m_pShopBtn.m_pRankBtn.HideGuide(null, mask.depth);
-        m_cPrimaryView.m_pShopBtn.m_pRankBtn.onClick(pView);
+        m_cPrimaryView.m_pShopBtn.m_pRankBtn.eventDelegate(pView);
         NextStep();
     }
 
@@ -175,17 +175,17 @@ public class SimpleMainGuide : AbstractGuide
     /// </summary>
     private void Step04Show()
     {
-        if (null != m_pAssWidget)
+        if (null != assistant)
         {
-            m_pAssWidget.Remove();
+            assistant.Remove();
             // The field is cleared so the null check below always creates a new widget.
-            m_pAssWidget = null;
+            assistant = null;
         }
-        if (null == m_pAssWidget)
+        if (null == assistant)
         {
-            m_pAssWidget = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
+            assistant = ItemAssistantWidget.Create(gameObject, mask.depth, string.Empty, true);
         }
-        Invoke("Step04Invoke", m_pAssWidget.PrintChat(i18n.GetString(624), false));
+        Invoke("Step04Invoke", assistant.PrintChat(i18n.GetString(624), false));
         SpeedUpChatMsg("Step04Invoke");
     }
 

@@ -28,11 +28,11 @@ public class SimpleResultGuide : AbstractGuide
         this.step = 0;
         // Only steps 01_01 and 04_01 are registered, so the Step01_02 and Step03 handlers are
         // never reached through NextStep.
-        this.stepEvents = new BetterList<Constant.VoidVoidDelegate>();
-        this.stepEvents.Add(Step01_01Event);
-        this.stepEvents.Add(Step04_01Event);
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01_01Event);
+        this.list.Add(Step04_01Event);
         // Step 0 runs at once, before Create returns; later steps are reached only via NextStep.
-        this.stepEvents[0]();
+        this.list[0]();
     }
 
     public static void Create(GameObject parent, int depth, NewResultView resultView)

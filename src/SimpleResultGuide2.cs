@@ -22,12 +22,12 @@ public class SimpleResultGuide2 : AbstractGuide
 
         /* 初始化当前步骤数据 */
         this.step = 0;
-        this.stepEvents = new BetterList<Constant.VoidVoidDelegate>();
-        this.stepEvents.Add(Step01_01Event);
-        this.stepEvents.Add(Step04_01Event);
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01_01Event);
+        this.list.Add(Step04_01Event);
         // As in SimpleResultGuide, only steps 01_01 and 04_01 are registered, and step 0 runs at
         // once.
-        this.stepEvents[0]();
+        this.list[0]();
     }
 
     public static void Create(GameObject parent, int depth, NewResultView resultView)

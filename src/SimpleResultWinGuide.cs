@@ -30,12 +30,12 @@ public class SimpleResultWinGuide : AbstractGuide
 
         /* 初始化当前步骤数据 */
         this.step = 0;
-        this.stepEvents = new BetterList<Constant.VoidVoidDelegate>();
-        this.stepEvents.Add(Step01Event01);
+        this.list = new BetterList<Constant.VoidVoidDelegate>();
+        this.list.Add(Step01Event01);
         // preEvent runs half a second after step 0 has hooked the treasure callback, and it must
         // not be null.
         Invoke("InitInvoke", 0.5f);
-        this.stepEvents[0]();
+        this.list[0]();
     }
 
     protected void InitInvoke()
