@@ -36,7 +36,7 @@ public class BuyInfo
 
 	// 价格的单位：0 为以分计的真实货币，1 为金币
 	private int _priceKind;
-    public int ࡰ
+    public int priceKind
     {
         get { return _priceKind; }
         set { _priceKind = value; }

@@ -43,7 +43,7 @@ public class CarInfo
     }
 
     // 车漆列表
-    public PaintInfo[] edf
+    public PaintInfo[] paints
     {
         get { return _paints; }
     }
@@ -54,7 +54,7 @@ public class CarInfo
     public void ChangePaint(int index)
     {
         _paintIndex = index;
-        if (!_paints[index].edw)
+        if (!_paints[index].locked)
         {
             GameSettings.SetIndexCarPaint(this, index);
         }
@@ -74,7 +74,7 @@ public class CarInfo
 }
 
 /// <summary>
-/// 赛车品牌: ebb is the brand's code, which also names its icon ("Icon" + ebb).
+/// 赛车品牌: code is the brand's code, which also names its icon ("Icon" + code).
 /// </summary>
 public class CarBrand
 {
@@ -85,7 +85,7 @@ public class CarBrand
         _code = code;
     }
 
-    public string ebb
+    public string code
     {
         get { return _code; }
     }

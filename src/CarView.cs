@@ -45,9 +45,9 @@ public class CarView : AbstractController
         btnBack.SetDelegate(Back);
 
         CarInfo info = CarInfoManager.GetCurrentCarInfo();
-        for (int i = 0; i < info.edf.Length; i++)
+        for (int i = 0; i < info.paints.Length; i++)
         {
-            ItemPaintWidget paint = ItemPaintWidget.Create(paintParent, this, i, info.edf.Length, RefreshCar, SelectPaint);
+            ItemPaintWidget paint = ItemPaintWidget.Create(paintParent, this, i, info.paints.Length, RefreshCar, SelectPaint);
             paint.name = "ItemPaint" + i;
             paints.Add(paint);
         }
@@ -81,7 +81,7 @@ public class CarView : AbstractController
     private void RefreshCar(GameObject go)
     {
         CarInfo info = CarInfoManager.GetCurrentCarInfo();
-        car.color = info.edf[info.paintIndex].edt;
+        car.color = info.paints[info.paintIndex].color;
     }
 
     private void ShowUpgradeView(GameObject go)

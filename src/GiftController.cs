@@ -25,13 +25,13 @@ public class GiftController : AbstractController
         buyDelegate = buy;
         closeDelegate = close;
         view.Init(info, position);
-        view.wt = Buy;
-        view.ࠉ = Back;
+        view.buyDelegate = Buy;
+        view.backDelegate = Back;
     }
 
     private void Buy(GameObject go)
     {
-        BuyInfoModel.Buy(giftInfo.eef, giftInfo.eef.Price, this, BuySuccess, null);
+        BuyInfoModel.Buy(giftInfo.buyInfo, giftInfo.buyInfo.Price, this, BuySuccess, null);
     }
 
     /// <summary>

@@ -48,26 +48,26 @@ public class GiftInfo
     /// <summary>
     /// 类型: a TypeEnum name, the one of the pack's id.
     /// </summary>
-    public string ࢥ
+    public string type
     {
         get { return ((TypeEnum)_id).ToString(); }
     }
 
     // 标题
-    public string ࡗ;
+    public string title;
 
     // 描述
-    public string eeg;
+    public string description;
 
     // 提示的格式: the test car's takes the time left ({0}), the superpack's the original price ({0}) and the price ({1})
-    public string ࡠ;
+    public string tipFormat;
 
     // 原价
-    public int eei;
+    public int originalPrice;
 
     // 礼包的价格和购买
-    public BuyInfo eef;
+    public BuyInfo buyInfo;
 
     // 礼包里的物品; a superpack shows the first one apart
-    public List<GiftItemInfo> ࢷ = new List<GiftItemInfo>();
+    public List<GiftItemInfo> items = new List<GiftItemInfo>();
 }

@@ -33,9 +33,9 @@ public class GiftInfoModel
     public static GiftInfo GetTestCarGiftInfo()
     {
         GiftInfo info = Texts(new GiftInfo(TEST_CAR_GIFT_ID), " {0}");
-        info.eei = 1200;
-        info.eef = PackBuyInfo(info, GameData.ItemTypeEnum.car, GameSettings.testCarId, 600);
-        info.ࢷ.Add(Item("CAR_" + GameSettings.testCarId, 1));
+        info.originalPrice = 1200;
+        info.buyInfo = PackBuyInfo(info, GameData.ItemTypeEnum.car, GameSettings.testCarId, 600);
+        info.items.Add(Item("CAR_" + GameSettings.testCarId, 1));
         return info;
     }
 
@@ -45,9 +45,9 @@ public class GiftInfoModel
     public static GiftInfo GetSuperGiftInfo()
     {
         GiftInfo info = Texts(new GiftInfo(SUPER_GIFT_ID), " {0} {1}");
-        info.eei = 3000;
-        info.eef = PackBuyInfo(info, GameData.ItemTypeEnum.coin, 100000, 1000);
-        info.ࢷ.Add(Item(GameData.ItemTypeEnum.coin.ToString(), 100000));
+        info.originalPrice = 3000;
+        info.buyInfo = PackBuyInfo(info, GameData.ItemTypeEnum.coin, 100000, 1000);
+        info.items.Add(Item(GameData.ItemTypeEnum.coin.ToString(), 100000));
         return info;
     }
 
@@ -67,9 +67,9 @@ public class GiftInfoModel
 
     private static GiftInfo Texts(GiftInfo info, string slots)
     {
-        info.ࡗ = i18n.GetString(GIFT_TEXT_ID + info.id * 10);
-        info.eeg = i18n.GetString(GIFT_TEXT_ID + info.id * 10 + 1);
-        info.ࡠ = i18n.GetString(GIFT_TEXT_ID + info.id * 10 + 2) + slots;
+        info.title = i18n.GetString(GIFT_TEXT_ID + info.id * 10);
+        info.description = i18n.GetString(GIFT_TEXT_ID + info.id * 10 + 1);
+        info.tipFormat = i18n.GetString(GIFT_TEXT_ID + info.id * 10 + 2) + slots;
         return info;
     }
 
@@ -79,7 +79,7 @@ public class GiftInfoModel
     /// </summary>
     private static BuyInfo PackBuyInfo(GiftInfo info, GameData.ItemTypeEnum goods, int count, int price)
     {
-        BuyInfo buyInfo = new BuyInfo(73 + info.id, count, info.ࡗ, price, -1, 0, 2, null, null);
+        BuyInfo buyInfo = new BuyInfo(73 + info.id, count, info.title, price, -1, 0, 2, null, null);
         buyInfo.tid = goods.ToString();
         return buyInfo;
     }
@@ -87,8 +87,8 @@ public class GiftInfoModel
     private static GiftItemInfo Item(string img, int count)
     {
         GiftItemInfo item = new GiftItemInfo();
-        item.een = img;
-        item.eeo = count;
+        item.img = img;
+        item.count = count;
         return item;
     }
 

@@ -3,6 +3,6 @@
 /// </summary>
 public class GiftItemInfo
 {
-    public string een;
-    public int eeo;
+    public string img;
+    public int count;
 }

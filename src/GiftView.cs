@@ -39,8 +39,8 @@ public class GiftView : AbstractView
     private static Vector3 pricePosSuper = new Vector3(-30f, -140f, 0f);
     private static Vector3 btnPosNormal = new Vector3(0f, -130f, 0f);
     private static Vector3 btnPosSuper = new Vector3(180f, -130f, 0f);
-    public UIEventListener.VoidDelegate wt;
-    public UIEventListener.VoidDelegate ࠉ;
+    public UIEventListener.VoidDelegate buyDelegate;
+    public UIEventListener.VoidDelegate backDelegate;
 
     void Awake()
     {
@@ -49,8 +49,8 @@ public class GiftView : AbstractView
     }
     void Start()
     {
-        ࠨ.SetDelegate(wt);
-        ࢶ.SetDelegate(ࠉ);
+        ࠨ.SetDelegate(buyDelegate);
+        ࢶ.SetDelegate(backDelegate);
     }
 
     /// <summary>
@@ -77,9 +77,9 @@ public class GiftView : AbstractView
     public void Init(GiftInfo info, Vector3? offset)
     {
         giftInfo = info;
-        wn.text = info.ࡗ;
-        wo.text = info.eeg;
-        if (!info.ࢥ.Equals(GiftInfo.TypeEnum.superpack.ToString()))
+        wn.text = info.title;
+        wo.text = info.description;
+        if (!info.type.Equals(GiftInfo.TypeEnum.superpack.ToString()))
         {
             ࡉ.transform.localPosition = tipPosNormal;
             wr.transform.localPosition = pricePosNormal;
@@ -96,17 +96,17 @@ public class GiftView : AbstractView
         CheckTestCarTime();
         foreach (SwitchScaleWidget sc in ࠂ)
         {
-            sc.ekm = offset;
+            sc.position = offset;
         }
-        // The price block is kept only when eef exists and egs is positive. Otherwise wr is
+        // The price block is kept only when buyInfo exists and its Price is positive. Otherwise wr is
         // destroyed, so it must not be used afterwards.
-        if (info.eef != null && info.eef.Price > 0)
+        if (info.buyInfo != null && info.buyInfo.Price > 0)
         {
-            ࡂ.text = info.eei.ToString();
-            ࠀ.text = info.eef.Price.ToString();
-            // Only ࡰ == 1 changes the icons to coins. Any other value keeps the sprites set in the
+            ࡂ.text = info.originalPrice.ToString();
+            ࠀ.text = info.buyInfo.Price.ToString();
+            // Only priceKind == 1 changes the icons to coins. Any other value keeps the sprites set in the
             // prefab.
-            if (info.eef.ࡰ == 1)
+            if (info.buyInfo.priceKind == 1)
             {//金币图标
                 ࠕ.spriteName = GameData.ItemImgEnum.item_coin.ToString();
                 ࡥ.spriteName = GameData.ItemImgEnum.item_coin.ToString();
@@ -118,21 +118,21 @@ public class GiftView : AbstractView
             Destroy(wr);
         }
         ࠨ.SetLabel(GiftInfoModel.GetLabelText(info));
-        if (!info.ࢥ.Equals(GiftInfo.TypeEnum.superpack.ToString()))
+        if (!info.type.Equals(GiftInfo.TypeEnum.superpack.ToString()))
         {
             Destroy(wq.gameObject);
             // Normal packs show every item in one row. With n items they get n - 1 separators, so
             // one item gets no separator and zero items makes both loops do nothing.
-            for (int i = 0; i < info.ࢷ.Count; i++)
+            for (int i = 0; i < info.items.Count; i++)
             {
-                ItemGiftWidget.Create(wp, i, info.ࢷ.Count, info.ࢷ[i], true);
+                ItemGiftWidget.Create(wp, i, info.items.Count, info.items[i], true);
             }
-            for (int i = 0; i < (info.ࢷ.Count - 1); i++)
+            for (int i = 0; i < (info.items.Count - 1); i++)
             {
                 UISprite sprite = NGUITools.AddSprite(wp, ࢸ, separatorSpriteName);
                 // Separators are spread over n - 1 slots with spacing 180, the same spacing used
                 // for the items.
-                sprite.transform.localPosition = new Vector3(Utils.GetPositionOfList(i, info.ࢷ.Count - 1, 180), 0f, 0f);
+                sprite.transform.localPosition = new Vector3(Utils.GetPositionOfList(i, info.items.Count - 1, 180), 0f, 0f);
                 sprite.depth = 58;
                 sprite.height = 40;
                 sprite.width = 40;
@@ -141,12 +141,12 @@ public class GiftView : AbstractView
         else
         {
             wq.gameObject.SetActive(true);
-            // The superpack skips ࢷ[0]; presumably the first entry is shown by wq instead of as a
+            // The superpack skips items[0]; presumably the first entry is shown by wq instead of as a
             // grid item. Items go to index i starting from the second entry, so a list with 0 or 1
             // entries creates no items.
-            for (int i = 0; i < info.ࢷ.Count - 1; i++)
+            for (int i = 0; i < info.items.Count - 1; i++)
             {
-                ItemGiftWidget.Create(wp, i, info.ࢷ.Count, info.ࢷ[i + 1], false);
+                ItemGiftWidget.Create(wp, i, info.items.Count, info.items[i + 1], false);
             }
         }
     }
@@ -155,7 +155,7 @@ public class GiftView : AbstractView
     /// </summary>
     private void CheckTestCarTime()
     {
-        if (giftInfo.ࢥ.Equals(GiftInfo.TypeEnum.testcar.ToString()))
+        if (giftInfo.type.Equals(GiftInfo.TypeEnum.testcar.ToString()))
         {
             // ࡐ is read as seconds on the same scale as DateTime.Now.Ticks / 10^7. Example: if
             // 1800 s have passed since the session start, 7200 - 1800 = 5400 s remain.
@@ -175,21 +175,21 @@ public class GiftView : AbstractView
                 }
             }
             string time = Utils.ConvertTime2String4HMS(remainingSeconds, "{0}:{1}:{2}");
-            ࡉ.text = string.Format(giftInfo.ࡠ, time);
+            ࡉ.text = string.Format(giftInfo.tipFormat, time);
         }
-        else if (giftInfo.ࢥ.Equals(GiftInfo.TypeEnum.firstpay.ToString()))
+        else if (giftInfo.type.Equals(GiftInfo.TypeEnum.firstpay.ToString()))
         {
 
         }
-        else if (giftInfo.ࢥ.Equals(GiftInfo.TypeEnum.superpack.ToString()))
+        else if (giftInfo.type.Equals(GiftInfo.TypeEnum.superpack.ToString()))
         {
-            // The superpack format string takes {0} = eei and {1} = eef.Price. This branch assumes
-            // eef is not null.
-            ࡉ.text = string.Format(giftInfo.ࡠ, giftInfo.eei, giftInfo.eef.Price);
+            // The superpack format string takes {0} = originalPrice and {1} = buyInfo.Price. This branch assumes
+            // buyInfo is not null.
+            ࡉ.text = string.Format(giftInfo.tipFormat, giftInfo.originalPrice, giftInfo.buyInfo.Price);
         }
         else
         {
-            ࡉ.text = giftInfo.ࡠ;
+            ࡉ.text = giftInfo.tipFormat;
         }
     }
     /// <summary>
@@ -204,7 +204,7 @@ public class GiftView : AbstractView
             return;
         }
         string time = Utils.ConvertTime2String4HMS(remainingSeconds, "{0}:{1}:{2}");
-        ࡉ.text = string.Format(giftInfo.ࡠ, time);
+        ࡉ.text = string.Format(giftInfo.tipFormat, time);
         remainingSeconds--;
     }
     public void DisableBtnGet()
@@ -232,7 +232,7 @@ public class GiftView : AbstractView
         tween.method = UITweener.Method.EaseOut;
     }
 
-    public GameObject ࡓ
+    public GameObject AttachedObject
     {
         get { return attachedObject; }
         set { attachedObject = value; }
@@ -240,11 +240,11 @@ public class GiftView : AbstractView
     /// <summary>
     /// The remaining time formatted as H:M:S; it reads 0:0:0 once the countdown has reached zero.
     /// </summary>
-    public string eep
+    public string RemainingTime
     {
         get {return Utils.ConvertTime2String4HMS(remainingSeconds, "{0}:{1}:{2}");}
     }
-    public DialogCommonController ࢹ
+    public DialogCommonController DialogController
     {
         set { dialogController = value; }
     }

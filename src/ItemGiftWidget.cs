@@ -19,8 +19,8 @@ public class ItemGiftWidget : AbstractWidget
         {
             ParticleConstant.ShowEffectPropBG03(gameObject, transform.parent, ࡺ.gameObject, ࡦ);
         }
-        string img = info.een;
-        int num = info.eeo;
+        string img = info.img;
+        int num = info.count;
         string nameImg = Utils.ConvertToSpriteName(img);
         string numTxt= Utils.ConvertToGoldFormat(num);
         ࡺ.spriteName = nameImg;

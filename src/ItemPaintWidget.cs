@@ -41,7 +41,7 @@ public class ItemPaintWidget : AbstractWidget
         refreshDelegate = refreshCallback;
         controller = owner;
         // The index has to be valid in the current car's paint list.
-        paintInfo = CarInfoManager.GetCurrentCarInfo().edf[index];
+        paintInfo = CarInfoManager.GetCurrentCarInfo().paints[index];
         // The UIButton is disabled, so clicks reach Select only through the delegate.
         GetComponent<UIButton>().enabled = false;
         UpdateInfo();
@@ -50,30 +50,30 @@ public class ItemPaintWidget : AbstractWidget
 
     public void UpdateInfo()
     {
-        ࢯ.color = paintInfo.edt;
+        ࢯ.color = paintInfo.color;
 
-        // The button shows the name when edw is false, and a buy action with a price when it is
+        // The button shows the name when locked is false, and a buy action with a price when it is
         // true.
-        if (!paintInfo.edw)
+        if (!paintInfo.locked)
         {
             ࠤ.gameObject.SetActive(false);
             ࢶ.ࡻ.transform.localPosition = new Vector3(0f, 0f, 0f);
             ࢶ.dai.gameObject.SetActive(false);
-            ࢶ.SetLabel(paintInfo.edr);
+            ࢶ.SetLabel(paintInfo.name);
         }
         else
         {
             ࢶ.SetDelegate(new UIEventListener.VoidDelegate(OnBuyClick));
 
-            if (paintInfo.edx.ࠁ.ࡰ == 1)
+            if (paintInfo.price.buyInfo.priceKind == 1)
             {
-                ࢶ.SetLabel(paintInfo.edx.ࠁ.Price.ToString());
+                ࢶ.SetLabel(paintInfo.price.buyInfo.Price.ToString());
             }
 
-            if (paintInfo.edx.ࠁ.ࡰ == 0)
+            if (paintInfo.price.buyInfo.priceKind == 0)
             {
                 // Price is divided by 100 with integer division, so 650 shows as 6.
-                ࢶ.SetLabel(string.Format(i18n.GetString(358), paintInfo.edx.ࠁ.Price / 100) + i18n.GetString(7));
+                ࢶ.SetLabel(string.Format(i18n.GetString(358), paintInfo.price.buyInfo.Price / 100) + i18n.GetString(7));
                 ࢶ.dai.gameObject.SetActive(false);
                 ࢶ.ࡻ.transform.localPosition = new Vector3(0f, 0f, 0f);
             }
@@ -83,7 +83,7 @@ public class ItemPaintWidget : AbstractWidget
     private void OnBuyClick(GameObject go)
     {
         // Checked again so a paint already bought is not unlocked twice.
-        if (paintInfo.edw)
+        if (paintInfo.locked)
         {
             paintInfo.UnlockPaint(controller, new UIEventListener.VoidDelegate(OnPaintUnlocked));
         }
@@ -94,11 +94,11 @@ public class ItemPaintWidget : AbstractWidget
         // Analytics event labelled by the current car and the paint.
         UMengConstant.OnEvent("Color", string.Format("{0}_{1}", CarInfoManager.GetCurrentCarInfo().carId, paintInfo.paintId));
         TitleBarInfoWidget.UpdateDataAfterGetReward();
-        // Switches the button to the same unlocked layout UpdateInfo uses when edw is false.
+        // Switches the button to the same unlocked layout UpdateInfo uses when locked is false.
         ࠤ.gameObject.SetActive(false);
         ࢶ.ࡻ.transform.localPosition = new Vector3(0f, 0f, 0f);
         ࢶ.dai.gameObject.SetActive(false);
-        ࢶ.SetLabel(paintInfo.edr);
+        ࢶ.SetLabel(paintInfo.name);
     }
     private static int GetPositionX(int index)
     {

@@ -91,7 +91,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         return go.GetComponent<ItemPlayerResultWidget>();
     }
 
-    public string ekh
+    public string NumberNOUsed
     {
         get
         {
@@ -99,7 +99,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         }
     }
 
-    public string eki
+    public string NumberSpurtUsed
     {
         get
         {
@@ -107,7 +107,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         }
     }
 
-    public string ࠓ
+    public string NumberNormalBonus
     {
         get
         {
@@ -139,7 +139,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         return "20";
     }
 
-    public RaceRegister ࠨ
+    public RaceRegister Register
     {
         get
         {
@@ -147,7 +147,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         }
     }
 
-    public int ekj
+    public int Rank
     {
         get
         {
@@ -155,7 +155,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         }
     }
 
-    public float ࢫ
+    public float resultTime
     {
         get
         {
@@ -163,7 +163,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         }
     }
 
-    public bool ekk
+    public bool isPlayer
     {
         get
         {
@@ -182,7 +182,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         }
     }
 
-    public LevelInfo ࡹ
+    public LevelInfo Level
     {
         get
         {

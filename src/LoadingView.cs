@@ -106,8 +106,8 @@ public class LoadingView : AbstractView
             progressLabel.text = string.Format(i18n.GetString(41), chapter, levelNumber, description);
         }
 
-        infoLable.text = string.Format(i18n.GetString(69), CarInfoManager.GetCurrentCarInfo().Brand.ebb, CarInfoManager.GetCurrentCarInfo().Name);
-        carIcon.spriteName = ICON_CAR + CarInfoManager.GetCurrentCarInfo().Brand.ebb;
+        infoLable.text = string.Format(i18n.GetString(69), CarInfoManager.GetCurrentCarInfo().Brand.code, CarInfoManager.GetCurrentCarInfo().Name);
+        carIcon.spriteName = ICON_CAR + CarInfoManager.GetCurrentCarInfo().Brand.code;
         carNameLabel.text = CarInfoManager.GetCurrentCarInfo().Name;
 
         if (selectedLevelInfo.IsBoss == false)

@@ -21,7 +21,7 @@ public class PaintInfo
         _color = color;
         _nameId = nameId;
         _price = new Price();
-        _price.ࠁ = price;
+        _price.buyInfo = price;
     }
 
     public int paintId
@@ -35,36 +35,36 @@ public class PaintInfo
     }
 
     // 颜色
-    public Color edt
+    public Color color
     {
         get { return _color; }
     }
 
     // 是否锁定
-    public bool edw
+    public bool locked
     {
         get { return GameSettings.GetPaintLocked(this); }
     }
 
     // 名称
-    public string edr
+    public string name
     {
         get { return i18n.GetString(_nameId); }
     }
 
     // 价格
-    public Price edx
+    public Price price
     {
         get { return _price; }
     }
 
     /// <summary>
-    /// A coin price (ࡰ 1) is taken from the balance, then the paint unlocks, the car keeps it if it
+    /// A coin price (priceKind 1) is taken from the balance, then the paint unlocks, the car keeps it if it
     /// wears it, and del runs. Too few coins change nothing; the paint table sells for coins only.
     /// </summary>
     public void UnlockPaint(AbstractController controller, UIEventListener.VoidDelegate del)
     {
-        if (_price.ࠁ.ࡰ == 1 && GameSettings.SubCountCoin(_price.ࠁ.Price))
+        if (_price.buyInfo.priceKind == 1 && GameSettings.SubCountCoin(_price.buyInfo.Price))
         {
             PlayerPrefs.SetInt(Constant.GetKeyCarPaintLocked(_paintId), -1);
             CarInfo car = CarInfoManager.GetCurrentCarInfo();
@@ -78,6 +78,6 @@ public class PaintInfo
     /// </summary>
     public class Price
     {
-        public BuyInfo ࠁ;
+        public BuyInfo buyInfo;
     }
 }

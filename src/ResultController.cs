@@ -103,7 +103,7 @@ public class ResultController : AbstractController
 		resultInfo.level = currentLevel;
 		UpdateResultInfoRank(currentLevel);
 		// The new result screen compares with the old record and medals, so it comes before they are saved.
-		GetComponent<NewResultView>().UpdateResult(raceResult, playerResultWidget.ekj, playerResultWidget.ࠨ, allRegisters, GameSettings.GetLevelMedal(currentLevel.levelId) == 0, currentMedal);
+		GetComponent<NewResultView>().UpdateResult(raceResult, playerResultWidget.Rank, playerResultWidget.Register, allRegisters, GameSettings.GetLevelMedal(currentLevel.levelId) == 0, currentMedal);
 		
 		GameSettings.AddLevelPlayCount(currentLevel.levelId);
 		// Play count and medal are saved before the tasks are checked, so the overall medal task
@@ -125,9 +125,9 @@ public class ResultController : AbstractController
         // Analytics events use two-digit level ids; unknown control style or camera values are not
         // reported.
         UMengConstant.OnEvent("FPS", string.Format("{0}_FPS_{1}", currentLevel.levelId.FormatDoubleDigit(), UMengConstant.FormatFPS()));
-        UMengConstant.OnEvent("Tool", string.Format("{0}_N2_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.ekh));
-        UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Spurt_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.eki));
-        UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Magnet_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.ࠓ));
+        UMengConstant.OnEvent("Tool", string.Format("{0}_N2_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.NumberNOUsed));
+        UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Spurt_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.NumberSpurtUsed));
+        UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Magnet_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.NumberNormalBonus));
 		
 		switch (GameSettings.controlWay) {
 		case 0:
@@ -166,9 +166,9 @@ public class ResultController : AbstractController
 			float record = GameSettings.GetLevelRecord(currentLevel.levelId);
 			// A negative stored record means no time has been set yet, so any finish time becomes
 			// the new record.
-			if (playerResultWidget.ࢫ < record
+			if (playerResultWidget.resultTime < record
 				|| record < 0) {
-					GameSettings.SetLevelRecord(currentLevel.levelId, playerResultWidget.ࢫ);
+					GameSettings.SetLevelRecord(currentLevel.levelId, playerResultWidget.resultTime);
 					betterBefore = true;
 				}
 		}
@@ -192,7 +192,7 @@ public class ResultController : AbstractController
 	}
 	
 	private void UpdateResultInfoRank(LevelInfo level) {
-		UpdateResultInfo(level, playerResultWidget, playerResultWidget.ࢫ);
+		UpdateResultInfo(level, playerResultWidget, playerResultWidget.resultTime);
 	}
 	
 	private void UpdateResultInfoPickup(LevelInfo level) {
@@ -209,21 +209,21 @@ public class ResultController : AbstractController
 	
 	private void UpdateResultInfo(LevelInfo level, ItemPlayerResultWidget player, int effectCount) {
 		// A result that is not the local player counts as a loss with no medals.
-		if (player.ekk == false) {
+		if (player.isPlayer == false) {
 			raceResult = false;
 			currentMedal = 0;			
 		} 
 	}
 	
 	private void UpdateResultInfoNumberShua(LevelInfo level, ItemPlayerResultWidget player, int effectCount) {
-		if (player.ekk == false) {			
+		if (player.isPlayer == false) {			
 			raceResult = false;
 			currentMedal = 0;
 		} 
 	}
 	
 	private void UpdateResultInfo(LevelInfo level, ItemPlayerResultWidget player, float effectCount) {
-		if (player.ekk == false) {
+		if (player.isPlayer == false) {
 			raceResult = false;
 			currentMedal = 0;
 		} else {
@@ -231,7 +231,7 @@ public class ResultController : AbstractController
 			// a place within the goal's rank; any medal passes the level.
 			currentMedal = 0;
 			for (int i = 0; i < (level.ModeInfo.ModeType == 2 ? 2 : 3); i++) {
-				if (level.ModeInfo.ModeType == 1 ? effectCount <= level.starTimes[i] : player.ekj <= i + 1) {
+				if (level.ModeInfo.ModeType == 1 ? effectCount <= level.starTimes[i] : player.Rank <= i + 1) {
 					currentMedal++;
 				}
 			}
@@ -240,7 +240,7 @@ public class ResultController : AbstractController
 	}
 	
 	private void UpdateResultInfoNumberShua(LevelInfo level, ItemPlayerResultWidget player, float effectCount) {
-		if (player.ekk == false) {
+		if (player.isPlayer == false) {
 			raceResult = false;
 			currentMedal = 0;
 		} 

@@ -8,14 +8,14 @@ public class SwitchScaleWidget : MonoBehaviour
     /// <summary>
     /// Where the window shrinks to, e.g. the button that opened it; null shrinks it in place.
     /// </summary>
-    public Vector3? ekm;
+    public Vector3? position;
 
     public void Out()
     {
         transform.localScale = Vector3.zero;
-        if (ekm.HasValue)
+        if (position.HasValue)
         {
-            transform.localPosition = ekm.Value;
+            transform.localPosition = position.Value;
         }
     }
 }

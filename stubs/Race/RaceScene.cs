@@ -97,7 +97,7 @@ public class RaceManager : MonoBehaviour
         register.Data.CarData.ID = car.carId;
         register.Data.CarData.Name = car.Name;
         register.Data.CarData.Model = new RaceRegister.CarModel();
-        register.Data.CarData.Model.IconName = car.Brand.ebb;
+        register.Data.CarData.Model.IconName = car.Brand.code;
         register.Data.CarData.Upgrades = new int[0];
         register.Laps = new RaceRegister.LapInfo[levelConfig.LapCount];
         for (int i = 0; i < register.Laps.Length; i++)
