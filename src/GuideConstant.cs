@@ -321,10 +321,10 @@ public class GuideConstant
         TaskInfoModel.CompleteTask(TaskInfo.ScopeEnum.overall.ToString(), TaskInfo.ConditionEnum.equal.ToString(), TaskInfo.TypeEnum.guide_base.ToString());
     }
     /// <summary>
-    /// True only when ejf == 1. Another value that is not -1 makes both this and
+    /// True only when guideFinishedSimple == 1. Another value that is not -1 makes both this and
     /// NeedShowGuideSimple false.
     /// </summary>
-    public static bool ࠎ
+    public static bool GuideDone
     {
         get { return GameSettings.guideFinishedSimple == 1; }
     }

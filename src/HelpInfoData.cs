@@ -3,13 +3,13 @@
 /// </summary>
 public class HelpInfo
 {
-    public readonly int ࢃ;
-    public readonly int ࢂ;
+    public readonly int questionId;
+    public readonly int answerId;
 
     public HelpInfo(int questionId, int answerId)
     {
-        ࢃ = questionId;
-        ࢂ = answerId;
+        this.questionId = questionId;
+        this.answerId = answerId;
     }
 }
 
@@ -18,7 +18,7 @@ public class HelpInfoData
     /// <summary>
     /// The help page shows the first ten, index 0 at the top.
     /// </summary>
-    public static readonly HelpInfo[] ace = new HelpInfo[]
+    public static readonly HelpInfo[] helpInfos = new HelpInfo[]
     {
         new HelpInfo(360, 361),
         new HelpInfo(362, 363),

@@ -62,7 +62,7 @@ public class ItemMaskWidget : AbstractWidget
         return go.GetComponent<ItemMaskWidget>().Init(alpha, depth, staticMask);
     }
 
-    public float ekg
+    public float Duration
     {
         get
         { 

@@ -26,7 +26,7 @@ public class ItemPlayerWidget : AbstractWidget
         }
         else
         {
-            this.ࠚ.spriteName = playerInfo.egc;
+            this.ࠚ.spriteName = playerInfo.avatar;
         }
     }
 

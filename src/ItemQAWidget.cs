@@ -28,8 +28,8 @@ public class ItemQAWidget : AbstractWidget
         go.transform.localPosition = new Vector3(0f, 130 * (1 - index), 0f);
         go.transform.localScale = parent.transform.localScale;
         go.transform.localEulerAngles = parent.transform.localEulerAngles;
-        // HelpInfoData.ace must contain index.
-        go.GetComponent<ItemQAWidget>().SetQuestion(i18n.GetString(HelpInfoData.ace[index].ࢃ));
-        go.GetComponent<ItemQAWidget>().SetAnswer(i18n.GetString(HelpInfoData.ace[index].ࢂ));
+        // HelpInfoData.helpInfos must contain index.
+        go.GetComponent<ItemQAWidget>().SetQuestion(i18n.GetString(HelpInfoData.helpInfos[index].questionId));
+        go.GetComponent<ItemQAWidget>().SetAnswer(i18n.GetString(HelpInfoData.helpInfos[index].answerId));
     }
 }

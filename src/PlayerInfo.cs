@@ -1,5 +1,5 @@
 /// <summary>
-/// 玩家信息: a racer of a ranking row other than the hero, shown by its avatar sprite (egc).
+/// 玩家信息: a racer of a ranking row other than the hero, shown by its avatar sprite.
 /// </summary>
 public class PlayerInfo
 {
@@ -10,7 +10,7 @@ public class PlayerInfo
         _avatar = avatar;
     }
 
-    public string egc
+    public string avatar
     {
         get { return _avatar; }
     }

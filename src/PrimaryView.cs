@@ -246,7 +246,7 @@ public class PrimaryView : AbstractView
     public void CheckNeedShowGiftWhenFirstStart() {
         // Opens the top-up screen automatically only after the guide is done and when the
         // first-pay gift cannot be received.
-        if (PlatformUtil.NeedShowGiftStart() && GuideConstant.ࠎ && !FirstPayGift.CanReceive)
+        if (PlatformUtil.NeedShowGiftStart() && GuideConstant.GuideDone && !FirstPayGift.CanReceive)
         {
             onChargeClick.Invoke(null);
         }
