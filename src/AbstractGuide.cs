@@ -46,7 +46,7 @@ public class AbstractGuide : MonoBehaviour
     /// </summary>
     protected const int HINT_LABEL_ID = 600;
 
-    private string chatF3;
+    private string pendingChatInvoke;
     private string fromWhere;
     protected ItemAssistantWidget assistant;
     protected int step;
@@ -178,7 +178,7 @@ public class AbstractGuide : MonoBehaviour
     /// </summary>
     public void SpeedUpChatMsg(string name)
     {
-        chatF3 = name;
+        pendingChatInvoke = name;
         SetMaskDelegate(new UIEventListener.VoidDelegate(DelSpeedUpChatMsg));
     }
     /// <summary>
@@ -188,11 +188,11 @@ public class AbstractGuide : MonoBehaviour
     protected void DelSpeedUpChatMsg(GameObject obj)
     {
         SetMaskDelegate(null);
-        if (IsInvoking(chatF3))
+        if (IsInvoking(pendingChatInvoke))
         {
             assistant.PrintChatImmediately();
-            CancelInvoke(chatF3);
-            Invoke(chatF3, 0.1f);
+            CancelInvoke(pendingChatInvoke);
+            Invoke(pendingChatInvoke, 0.1f);
         }
     }
     public void SetLabelTip(string str)

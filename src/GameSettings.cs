@@ -2181,8 +2181,7 @@ public class GameSettings
     /// </summary>
     public static bool GetFirstRaceOfMode(int modeType)
     {
-        bool re = PlayerPrefs.GetInt(Constant.GetKeyFirstRaceOfMode(modeType), 1) == 1;
-        return re;
+        return PlayerPrefs.GetInt(Constant.GetKeyFirstRaceOfMode(modeType), 1) == 1;
     }
     public static void SetFirstRaceOfMode(int modeType, bool first)
     {

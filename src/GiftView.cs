@@ -174,8 +174,7 @@ public class GiftView : AbstractView
                     InvokeRepeating("CountDownGiftTime", 0, 1);
                 }
             }
-            string time = Utils.ConvertTime2String4HMS(remainingSeconds, "{0}:{1}:{2}");
-            ࡉ.text = string.Format(giftInfo.tipFormat, time);
+            ࡉ.text = string.Format(giftInfo.tipFormat, Utils.ConvertTime2String4HMS(remainingSeconds, "{0}:{1}:{2}"));
         }
         else if (giftInfo.type.Equals(GiftInfo.TypeEnum.firstpay.ToString()))
         {
@@ -203,8 +202,7 @@ public class GiftView : AbstractView
         {
             return;
         }
-        string time = Utils.ConvertTime2String4HMS(remainingSeconds, "{0}:{1}:{2}");
-        ࡉ.text = string.Format(giftInfo.tipFormat, time);
+        ࡉ.text = string.Format(giftInfo.tipFormat, Utils.ConvertTime2String4HMS(remainingSeconds, "{0}:{1}:{2}"));
         remainingSeconds--;
     }
     public void DisableBtnGet()

@@ -17,7 +17,7 @@ public class ItemFragmentWidget : AbstractWidget
 		ins.transform.parent = parent.transform;
 		// Five columns 115 apart starting at x = -230, rows 110 apart going down from y = 60.
 		// Index 7 lands at column 2, row 1: (0, -50).
-		ins.transform.localPosition = new Vector3(-230 + index%5 * 115, 60 - 110 * (int)(index/5), 0f);
+		ins.transform.localPosition = new Vector3(-230 + index%5 * 115, 60 - 110 * (index/5), 0f);
 		// The new instance copies the parent's local scale and rotation rather than keeping the
 		// prefab's own.
 		ins.transform.localScale = parent.transform.localScale;

@@ -19,12 +19,8 @@ public class ItemGiftWidget : AbstractWidget
         {
             ParticleConstant.ShowEffectPropBG03(gameObject, transform.parent, ࡺ.gameObject, ࡦ);
         }
-        string img = info.img;
-        int num = info.count;
-        string nameImg = Utils.ConvertToSpriteName(img);
-        string numTxt= Utils.ConvertToGoldFormat(num);
-        ࡺ.spriteName = nameImg;
-        ࢷ.text = numTxt;
+        ࡺ.spriteName = Utils.ConvertToSpriteName(info.img);
+        ࢷ.text = Utils.ConvertToGoldFormat(info.count);
     }
     /// <summary>
     /// Instantiates the ItemGift prefab under parent. When selected is true, items go in one

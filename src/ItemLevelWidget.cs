@@ -119,7 +119,7 @@ public class ItemLevelWidget : AbstractWidget
         go.transform.parent = parent.transform;
         // Three columns 300 apart and rows 146 apart; index 4 lands at (0, -36), index 6 at (-300,
         // -182).
-        go.transform.localPosition = new Vector3((float)(-300 + 300 * (index % 3)), (float)(110 - 146 * (index / 3)), 0f);
+        go.transform.localPosition = new Vector3(-300 + 300 * (index % 3), 110 - 146 * (index / 3), 0f);
         go.transform.localScale = parent.transform.localScale;
         go.transform.localEulerAngles = parent.transform.localEulerAngles;
 

@@ -67,7 +67,7 @@ public class ItemMaskWidget : AbstractWidget
         get
         { 
             // Reads as (1 / fadeSpeed) * 2; at the starting speed of 2 this is 1.
-            return 1f / (float)this.fadeSpeed  * 2;
+            return 1f / this.fadeSpeed * 2;
         }
     }
 }

@@ -65,8 +65,7 @@ public class ItemPlayerResultWidget : AbstractWidget
         float time = register.Time;
         if ((int)time > 0)
         {
-            string timeText = Utils.ConvertTime2String(time);
-            dfc.text = timeText;
+            dfc.text = Utils.ConvertTime2String(time);
         }
 
         // dfe survives only on the last row.

@@ -118,7 +118,7 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
 
         // The scale tween is stopped and the scale reset so the reward sprite is not left
         // mid-pulse.
-        if ((bool)dfr.GetComponent<TweenScale>())
+        if (dfr.GetComponent<TweenScale>())
         {
             Object.Destroy(dfr.GetComponent<TweenScale>());
             dfr.transform.localScale = new Vector3(1f, 1f, 1f);

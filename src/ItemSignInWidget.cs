@@ -71,11 +71,11 @@ public class ItemSignInWidget : AbstractWidget
         // index 3 is at (-440, -90).
         if (index < 3)
         {
-            go.transform.localPosition = new Vector3((float)(-300 + 300 * index), 170f, 0f);
+            go.transform.localPosition = new Vector3(-300 + 300 * index, 170f, 0f);
         }
         else
         {
-            go.transform.localPosition = new Vector3((float)(-440 + 300 * (index - 3)), -90f, 0f);
+            go.transform.localPosition = new Vector3(-440 + 300 * (index - 3), -90f, 0f);
         }
         go.transform.localScale = parent.transform.localScale;
         go.transform.localEulerAngles = parent.transform.localEulerAngles;

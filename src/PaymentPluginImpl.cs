@@ -11,14 +11,12 @@ public class PayAnd_FREE : AbstractPayPlugin
 	
 	public override bool HandleSuccessCode(string code)
 	{
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code)
 	{
-		int failedCode = (int)PayResult.FailCodeEnum.NULL;
-		return failedCode;
+		return (int)PayResult.FailCodeEnum.NULL;
 	}
 	
 	public override Payment.UMengPaySource GetUMengPaySource()
@@ -93,8 +91,7 @@ public class PayIOS_Appstore : AbstractPayPlugin
 
 	public override bool HandleSuccessCode(string code)
 	{
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code)
@@ -129,8 +126,7 @@ public class PayAnd_CM : AbstractPayPlugin
 
 	public override bool HandleSuccessCode(string code)
 	{
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code)
@@ -162,8 +158,7 @@ public class PayAnd_QIHOO : AbstractPayPlugin
 
 	public override bool HandleSuccessCode(string code)
 	{
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code)
@@ -195,8 +190,7 @@ public class PayAnd_ZYF : AbstractPayPlugin
 
 	public override bool HandleSuccessCode(string code)
 	{
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code)
@@ -226,8 +220,7 @@ public class PayAnd_CT : AbstractPayPlugin{
 		PlatformUtil.Platform.Pay_Order(PaymentSettings.kCTAppIDA[buyCode], string.Empty, string.Empty, string.Empty);
 	}
 	public override bool HandleSuccessCode(string code){
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code){
@@ -254,8 +247,7 @@ public class PayAnd_CU : AbstractPayPlugin{
 		PlatformUtil.Platform.Pay_Order(PaymentSettings.kCmBillingID[buyCode, 0], string.Empty, string.Empty, string.Empty);
 	}
 	public override bool HandleSuccessCode(string code){
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code){
@@ -283,8 +275,7 @@ public class PayAnd_ALIPAY : AbstractPayPlugin{
 		PlatformUtil.Platform.Pay_Order(BuyInfoModel.GetItemName(Payment.getCurrentPayInfo()), Payment.getCurrentPayInfo().payPoint.ToString(), Payment.getCurrentPayInfo().coinValueCent/100 + "." + (Payment.getCurrentPayInfo().coinValueCent%100).ToString("00"), string.Empty);
 	}
 	public override bool HandleSuccessCode(string code){
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code){
@@ -313,14 +304,12 @@ public class PayIOS_KY : AbstractPayPlugin{
 
 	public override bool HandleSuccessCode(string code)
 	{
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code)
 	{
-		int failedCode = (int)PayResult.FailCodeEnum.NULL;
-		return failedCode;
+		return (int)PayResult.FailCodeEnum.NULL;
 	}
 
 	public override Payment.UMengPaySource GetUMengPaySource()
@@ -345,14 +334,12 @@ public class Pay_Editor : AbstractPayPlugin
 	
 	public override bool HandleSuccessCode(string code)
 	{
-		bool synchronizedCode = true;
-		return synchronizedCode;
+		return true;
 	}
 	
 	public override int HandleFailedCode(string code)
 	{
-		int failedCode = Int32.Parse(code);
-		return failedCode;
+		return Int32.Parse(code);
 	}
 	
 	public override Payment.UMengPaySource GetUMengPaySource()

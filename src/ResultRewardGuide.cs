@@ -110,9 +110,8 @@ public class ResultRewardGuide : AbstractGuide
         //切换一次界面,显示宝箱
 		foreach (ItemResultAwardTreasureWidget treasureWidget in m_View.TreasureWidgets)
 		{
-			ItemResultAwardTreasureWidget treasure = treasureWidget;
 			// These named child parts stay above the mask at the guide depth.
-			treasure.HideGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"},this.mask.depth);
+			treasureWidget.HideGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"},this.mask.depth);
 		}
 
         NextStep();
@@ -176,8 +175,7 @@ public class ResultRewardGuide : AbstractGuide
     // 直接切换代理,只有当点击了UITexture红包区域才会回调给调用者
     private void OnEventCallback03(GameObject obj)
     {
-        ItemResultAwardTreasureWidget treasureWidget = m_View.BeaconWidget;
-        treasureWidget.HideGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"}, 0);
+        m_View.BeaconWidget.HideGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"}, 0);
         m_View.BeaconWidget.eventDelegate(obj);                    // 调用宝箱回调函数
 
         // A 2 second wait gives the chest-open effect time to play before the next chat.
@@ -212,9 +210,8 @@ public class ResultRewardGuide : AbstractGuide
     {
         SetMaskDelegate(null);
         SetLabelTip(null);
-        ItemResultAwardTreasureWidget treasureWidget = m_View.BeaconWidget;
         // The exp chest is lifted again to the mask depth for the next chat.
-        treasureWidget.HideGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"},this.mask.depth);
+        m_View.BeaconWidget.HideGuide(new System.Collections.Generic.List<string>{"ImgTreasure","ImgGet","LabelItemGet"},this.mask.depth);
 
         NextStep();
     }

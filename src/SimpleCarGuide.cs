@@ -76,7 +76,7 @@ public class SimpleCarGuide : AbstractGuide
         list.Add(Step04Show);
 
         //音效
-        m_cAudioSource = this.gameObject.AddComponent<AudioSource>() as AudioSource;
+        m_cAudioSource = this.gameObject.AddComponent<AudioSource>();
         // Volume is copied once from the NGUI setting, so a later change to sound volume does not
         // reach this guide while it is open.
         m_cAudioSource.loop = false;

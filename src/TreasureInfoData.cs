@@ -165,54 +165,54 @@ public class TreasureInfoData
             new TreasureInfo("T_SP_3", null, "magnet", 9, 40)
         },
         new TreasureInfo[]{
-            new TreasureInfo("T_D_1", (int?)172, "coin", 2200, 25),
-            new TreasureInfo("T_D_1", (int?)172, "coin", 4000, 20),
-            new TreasureInfo("T_D_1", (int?)172, "diamond", 2, 10),
-            new TreasureInfo("T_D_1", (int?)172, "diamond", 6, 5),
-            new TreasureInfo("T_D_1", (int?)172, "diamond", 4, 10),
-            new TreasureInfo("T_D_1", (int?)172, "n2o", 4, 10),
-            new TreasureInfo("T_D_1", (int?)172, "dash", 2, 10),
-            new TreasureInfo("T_D_1", (int?)172, "magnet", 4, 10)     
+            new TreasureInfo("T_D_1", 172, "coin", 2200, 25),
+            new TreasureInfo("T_D_1", 172, "coin", 4000, 20),
+            new TreasureInfo("T_D_1", 172, "diamond", 2, 10),
+            new TreasureInfo("T_D_1", 172, "diamond", 6, 5),
+            new TreasureInfo("T_D_1", 172, "diamond", 4, 10),
+            new TreasureInfo("T_D_1", 172, "n2o", 4, 10),
+            new TreasureInfo("T_D_1", 172, "dash", 2, 10),
+            new TreasureInfo("T_D_1", 172, "magnet", 4, 10)     
         },
         new TreasureInfo[]{
-            new TreasureInfo("T_D_2", (int?)173, "coin", 4400, 20),
-            new TreasureInfo("T_D_2", (int?)173, "coin", 6000, 20),
-            new TreasureInfo("T_D_2", (int?)173, "diamond", 4, 15),
-            new TreasureInfo("T_D_2", (int?)173, "diamond", 12, 5),
-            new TreasureInfo("T_D_2", (int?)173, "diamond", 6, 10),
-            new TreasureInfo("T_D_2", (int?)173, "n2o", 8, 10),
-            new TreasureInfo("T_D_2", (int?)173, "dash", 4, 10),
-            new TreasureInfo("T_D_2", (int?)173, "magnet", 8, 10)     
+            new TreasureInfo("T_D_2", 173, "coin", 4400, 20),
+            new TreasureInfo("T_D_2", 173, "coin", 6000, 20),
+            new TreasureInfo("T_D_2", 173, "diamond", 4, 15),
+            new TreasureInfo("T_D_2", 173, "diamond", 12, 5),
+            new TreasureInfo("T_D_2", 173, "diamond", 6, 10),
+            new TreasureInfo("T_D_2", 173, "n2o", 8, 10),
+            new TreasureInfo("T_D_2", 173, "dash", 4, 10),
+            new TreasureInfo("T_D_2", 173, "magnet", 8, 10)     
         },
         new TreasureInfo[]{
-            new TreasureInfo("T_D_3", (int?)174, "coin", 6600, 5),
-            new TreasureInfo("T_D_3", (int?)174, "coin", 8000, 15),
-            new TreasureInfo("T_D_3", (int?)174, "diamond", 6, 18),
-            new TreasureInfo("T_D_3", (int?)174, "diamond", 18, 2),
-            new TreasureInfo("T_D_3", (int?)174, "diamond", 8, 15),
-            new TreasureInfo("T_D_3", (int?)174, "n2o", 12, 15),
-            new TreasureInfo("T_D_3", (int?)174, "dash", 6, 15),
-            new TreasureInfo("T_D_3", (int?)174, "magnet", 12, 15)     
+            new TreasureInfo("T_D_3", 174, "coin", 6600, 5),
+            new TreasureInfo("T_D_3", 174, "coin", 8000, 15),
+            new TreasureInfo("T_D_3", 174, "diamond", 6, 18),
+            new TreasureInfo("T_D_3", 174, "diamond", 18, 2),
+            new TreasureInfo("T_D_3", 174, "diamond", 8, 15),
+            new TreasureInfo("T_D_3", 174, "n2o", 12, 15),
+            new TreasureInfo("T_D_3", 174, "dash", 6, 15),
+            new TreasureInfo("T_D_3", 174, "magnet", 12, 15)     
         },
         new TreasureInfo[]{
-            new TreasureInfo("T_D_4", (int?)175, "coin", 8800, 10),
-            new TreasureInfo("T_D_4", (int?)175, "coin", 10000, 7),
-            new TreasureInfo("T_D_4", (int?)175, "diamond", 8, 20),
-            new TreasureInfo("T_D_4", (int?)175, "diamond", 24, 3),
-            new TreasureInfo("T_D_4", (int?)175, "diamond", 10, 15),
-            new TreasureInfo("T_D_4", (int?)175, "n2o", 16, 15),
-            new TreasureInfo("T_D_4", (int?)175, "dash", 8, 15),
-            new TreasureInfo("T_D_4", (int?)175, "magnet", 16, 15)     
+            new TreasureInfo("T_D_4", 175, "coin", 8800, 10),
+            new TreasureInfo("T_D_4", 175, "coin", 10000, 7),
+            new TreasureInfo("T_D_4", 175, "diamond", 8, 20),
+            new TreasureInfo("T_D_4", 175, "diamond", 24, 3),
+            new TreasureInfo("T_D_4", 175, "diamond", 10, 15),
+            new TreasureInfo("T_D_4", 175, "n2o", 16, 15),
+            new TreasureInfo("T_D_4", 175, "dash", 8, 15),
+            new TreasureInfo("T_D_4", 175, "magnet", 16, 15)     
         },
         new TreasureInfo[]{
-            new TreasureInfo("T_D_5", (int?)176, "coin", 11000, 14),
-            new TreasureInfo("T_D_5", (int?)176, "coin", 20000, 1),
-            new TreasureInfo("T_D_5", (int?)176, "diamond", 10, 40),
-            new TreasureInfo("T_D_5", (int?)176, "diamond", 30, 5),
-            new TreasureInfo("T_D_5", (int?)176, "diamond", 15, 10),
-            new TreasureInfo("T_D_5", (int?)176, "n2o", 20, 10),
-            new TreasureInfo("T_D_5", (int?)176, "dash", 10, 10),
-            new TreasureInfo("T_D_5", (int?)176, "magnet", 20, 10)     
+            new TreasureInfo("T_D_5", 176, "coin", 11000, 14),
+            new TreasureInfo("T_D_5", 176, "coin", 20000, 1),
+            new TreasureInfo("T_D_5", 176, "diamond", 10, 40),
+            new TreasureInfo("T_D_5", 176, "diamond", 30, 5),
+            new TreasureInfo("T_D_5", 176, "diamond", 15, 10),
+            new TreasureInfo("T_D_5", 176, "n2o", 20, 10),
+            new TreasureInfo("T_D_5", 176, "dash", 10, 10),
+            new TreasureInfo("T_D_5", 176, "magnet", 20, 10)     
         },
         new TreasureInfo[]{
         
