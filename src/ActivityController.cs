@@ -41,27 +41,27 @@ public class ActivityController : AbstractController
     /// </summary>
     private void PushViewLimitDouble(GameObject unused)
     {
-        m_curView = 0;
+        m_curView = (int)ActivityEnum.LIMIT_DOUBLE;
         m_view.SwitchPage(m_curView);
     }
     private void PushViewTeamBonus(GameObject unused)
     {
-        m_curView = 1;
+        m_curView = (int)ActivityEnum.TEAM_BONUS;
         m_view.SwitchPage(m_curView);
     }
     private void PushViewConsumptionBenefit(GameObject unused)
     {
-        m_curView = 2;
+        m_curView = (int)ActivityEnum.CONSUMPTION_BENEFIT;
         m_view.SwitchPage(m_curView);
     }
     private void PushViewDailyBenefit(GameObject unused)
     {
-        m_curView = 3;
+        m_curView = (int)ActivityEnum.DAILY_BENEFIT;
         m_view.SwitchPage(m_curView);
     }
 	private void PushViewLimitPresent(GameObject unused)
 	{
-		m_curView = 4;
+		m_curView = (int)ActivityEnum.LIMIT_PRESENT;
 		m_view.SwitchPage(m_curView);
 	}
 
@@ -83,11 +83,11 @@ public class ActivityController : AbstractController
 		m_view.SetBackDelegate(new UIEventListener.VoidDelegate(GoBack));
 		// Slots 3 and 4 of lbViews are daily benefit and limit present, matching the enum rather
 		// than the creation order.
-		m_itemLimitDoubleWidget = ItemLimitDoubleWidget.Create(m_delegator,m_view.lbViews[0],new UIEventListener.VoidDelegate(ShowCoinPanel));
-		m_itemTeamBonusWidget = ItemTeamBonusWidget.Create(m_delegator,m_view.lbViews[1],new UIEventListener.VoidDelegate(ShowCoinPanel));
-		m_consumptionBenefitView = ConsumptionBenefitView.Create(m_delegator,m_view.lbViews[2],new UIEventListener.VoidDelegate(ShowCoinPanel));
-		m_itemLimitPresentWidget = ItemLimitPresentWidget.Create(m_delegator,m_view.lbViews[4],new UIEventListener.VoidDelegate(ShowCoinPanel));
-		m_dailyBenefitView = DailyBenefitView.Create(m_delegator, m_view.lbViews[3], new UIEventListener.VoidDelegate(ShowCoinPanel));
+		m_itemLimitDoubleWidget = ItemLimitDoubleWidget.Create(m_delegator,m_view.lbViews[(int)ActivityEnum.LIMIT_DOUBLE],new UIEventListener.VoidDelegate(ShowCoinPanel));
+		m_itemTeamBonusWidget = ItemTeamBonusWidget.Create(m_delegator,m_view.lbViews[(int)ActivityEnum.TEAM_BONUS],new UIEventListener.VoidDelegate(ShowCoinPanel));
+		m_consumptionBenefitView = ConsumptionBenefitView.Create(m_delegator,m_view.lbViews[(int)ActivityEnum.CONSUMPTION_BENEFIT],new UIEventListener.VoidDelegate(ShowCoinPanel));
+		m_itemLimitPresentWidget = ItemLimitPresentWidget.Create(m_delegator,m_view.lbViews[(int)ActivityEnum.LIMIT_PRESENT],new UIEventListener.VoidDelegate(ShowCoinPanel));
+		m_dailyBenefitView = DailyBenefitView.Create(m_delegator, m_view.lbViews[(int)ActivityEnum.DAILY_BENEFIT], new UIEventListener.VoidDelegate(ShowCoinPanel));
 		m_switchLevelDel = switchLevelDel;
 		m_curView = curView;
 		m_view.SetDelegate((int)ActivityEnum.LIMIT_DOUBLE, new UIEventListener.VoidDelegate(PushViewLimitDouble));

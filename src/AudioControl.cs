@@ -21,10 +21,10 @@ public class AudioControl : MonoBehaviour {
             // cannot fade back in; any other value leaves the prefab's defaults.
             switch (GameSettings.musicSwitch)
             {
-                case 1:
+                case (int)GameSettings.SwitchEnum.ON:
                     soundBgObj.audio.Play();
                     break;
-                case 0:
+                case (int)GameSettings.SwitchEnum.OFF:
                     soundBgObj.GetComponent<TweenVolume>().enabled = false;
                     soundBgObj.audio.Stop();
                     break;

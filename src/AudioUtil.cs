@@ -10,7 +10,7 @@ public class AudioUtil
     /// </summary>
     public static void PlaySoundEffect(AudioClip clip)
     {
-        if (GameSettings.soundSwitch == 0 || clip == null)
+        if (GameSettings.soundSwitch == (int)GameSettings.SwitchEnum.OFF || clip == null)
         {
             return;
         }

@@ -837,9 +837,9 @@ public class GameSettings
         // keys (1) and saved. Callers never get 0 on a device without an accelerometer reading.
         get
         {
-            if (!isMobileGravitySensor && _controlWay == 0)
+            if (!isMobileGravitySensor && _controlWay == (int)ControlWayEnum.GRAVITY)
             {
-                _controlWay = 1;
+                _controlWay = (int)ControlWayEnum.KEY;
                 PlayerPrefs.SetInt("control_way", _controlWay);
             }
             return _controlWay;
@@ -971,11 +971,11 @@ public class GameSettings
             // -1 means no car has been chosen for the test drive.
             _testCarId = PlayerPrefs.GetInt("test_car_id", -1);
             _mainCarId = PlayerPrefs.GetInt("main_car_id", 0);
-            _controlWay = PlayerPrefs.GetInt("control_way", 1);
-            _driveView = PlayerPrefs.GetInt("drive_view", 1);
-            _musicSwitch = PlayerPrefs.GetInt("music_switch", 1);
-            _soundSwitch = PlayerPrefs.GetInt("sound_switch", 1);
-            _fluencySwitch = PlayerPrefs.GetInt("fluency_switch", 0);
+            _controlWay = PlayerPrefs.GetInt("control_way", (int)ControlWayEnum.DEFAULT);
+            _driveView = PlayerPrefs.GetInt("drive_view", (int)DriveViewEnum.DEFAULT);
+            _musicSwitch = PlayerPrefs.GetInt("music_switch", (int)SwitchEnum.DEFAULT);
+            _soundSwitch = PlayerPrefs.GetInt("sound_switch", (int)SwitchEnum.DEFAULT);
+            _fluencySwitch = PlayerPrefs.GetInt("fluency_switch", (int)SwitchEnum.OFF);
             _heroHead = PlayerPrefs.GetString("hero_head", "userHead01");
             // Counts are stored as strings. Defaults are 10000 coins, 1 magnet, 0 diamonds, 5 N2O,
             // 0 gas and 1 dash for a fresh install.

@@ -75,11 +75,11 @@ public class GiftInfoModel
 
     /// <summary>
     /// A pack's order in yuan (pay type 2, price kind 0) for count of the goods; its buy id follows
-    /// the shop's 73 rows (BuyId0..72).
+    /// the shop's rows (BuyId0..72).
     /// </summary>
     private static BuyInfo PackBuyInfo(GiftInfo info, GameData.ItemTypeEnum goods, int count, int price)
     {
-        BuyInfo buyInfo = new BuyInfo(73 + info.id, count, info.title, price, -1, 0, 2, null, null);
+        BuyInfo buyInfo = new BuyInfo(ShopInfoData.RowCount + info.id, count, info.title, price, -1, 0, 2, null, null);
         buyInfo.tid = goods.ToString();
         return buyInfo;
     }

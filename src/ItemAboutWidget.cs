@@ -227,7 +227,7 @@ public class ItemAboutWidget : AbstractWidget
         OptionView optionView = transform.parent.GetComponent<OptionView>();
         if (null != optionView)
         {
-            optionView.SetSelected(4);
+            optionView.SetSelected(OptionView.TAB_HELP);
         }
     }
 

@@ -21,7 +21,7 @@ public class ItemSignInWidget : AbstractWidget
         this.ࢵ.text = string.Format(i18n.GetString(25), dayIndex + 1);
         this.ࠆ.spriteName = selectedDailyInfo.Icon;
         // Rewards of kind 2 always show "x 1".
-        if (selectedDailyInfo.Type.MapTabIndex != 2)
+        if (selectedDailyInfo.Type.MapTabIndex != (int)Constant.ITEM_TYPE.type_ration)
         {
             this.ࢲ.text = "x " + selectedDailyInfo.Count;
         }

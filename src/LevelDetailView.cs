@@ -24,7 +24,7 @@ public class LevelDetailView : AbstractView
     public void Init(LevelInfo info, UIEventListener.VoidDelegate startDelegate, UIEventListener.VoidDelegate backDelegate)
     {
         string description = info.TrackInfo.TrackName + " " + info.ModeInfo.Name;
-        labelTitle.text = string.Format(i18n.GetString(41), info.chapter + 1, info.levelId % 6 + 1, description);
+        labelTitle.text = string.Format(i18n.GetString(41), info.chapter + 1, info.levelId % LevelInfoData.LEVELS_PER_CHAPTER + 1, description);
         labelDescription.text = string.Format(i18n.GetString(68), info.TrackInfo.TrackName, info.TargetLength);
         for (int i = 0; i < goals.Length; i++)
         {

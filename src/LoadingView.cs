@@ -85,11 +85,11 @@ public class LoadingView : AbstractView
 
         string description = selectedLevelInfo.TrackInfo.TrackName;
         // Levels are numbered within blocks of six; for example, LevelID 13 gives level 2.
-        int levelNumber = selectedLevelInfo.levelId % 6 + 1;
+        int levelNumber = selectedLevelInfo.levelId % LevelInfoData.LEVELS_PER_CHAPTER + 1;
 
         // Chapters of 9 and above are exam chapters. They show "L" and number levels from the exam
         // chapter's first LevelID.
-        if (selectedLevelInfo.chapter >= 9)
+        if (selectedLevelInfo.chapter >= LevelInfoData.EXAM_CHAPTER)
         {
             chapter = "L";
             // levelNumber here starts at 1 and also indexes the archive table, so entry 0 is never
@@ -120,7 +120,7 @@ public class LoadingView : AbstractView
         }
 
         trackIcon.spriteName = selectedLevelInfo.TrackInfo.ModelSceneName;
-        if (selectedLevelInfo.chapter >= 9)
+        if (selectedLevelInfo.chapter >= LevelInfoData.EXAM_CHAPTER)
         {
             normalPanel.SetActive(false);
             examInfoPanel.SetActive(true);

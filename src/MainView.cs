@@ -132,7 +132,7 @@ public class MainView : AbstractView
             // Only 1 (play) and 0 (stop) are handled; any other value leaves the music as it is.
             switch (switcher)
             {
-                case 1:{
+                case (int)GameSettings.SwitchEnum.ON:{
                     // The playing checks stop a running track from restarting and an idle one from
                     // being stopped twice.
                     if (!backgroundManager.audio.isPlaying)
@@ -141,7 +141,7 @@ public class MainView : AbstractView
                     }
                 } 
                 break;
-                case 0:{
+                case (int)GameSettings.SwitchEnum.OFF:{
                     if (backgroundManager.audio.isPlaying)
                     {
                         backgroundManager.audio.Stop();

@@ -287,7 +287,7 @@ public class NewResultView : AbstractView
     {
         int selectedLevelInfoOrder = LevelInfoManager.GetSelectedLevelInfo().levelId;
         if (ChapterInfoData.statusChapters[LevelInfoManager.GetSelectedLevelInfo().chapter].ProgressLevel ==
-            selectedLevelInfoOrder % 6)
+            selectedLevelInfoOrder % LevelInfoData.LEVELS_PER_CHAPTER)
         {
             LevelInfoManager.UnlockNextLevel(LevelInfoManager.GetSelectedLevelInfo().chapter);
         }
@@ -336,7 +336,7 @@ public class NewResultView : AbstractView
             {
                 WinTitleLabel.text = string.Empty;
             }
-            if (LevelInfoManager.GetSelectedLevelInfo().chapter == 9)
+            if (LevelInfoManager.GetSelectedLevelInfo().chapter == LevelInfoData.EXAM_CHAPTER)
             {
                 QuitButton.SetDelegate(SharedCarDelegate);
                 ChooseLevelButton.Hide();
@@ -384,7 +384,7 @@ public class NewResultView : AbstractView
                 // Activates the rank earned by the exam, then unlocks the first rememberedIndex *
                 // 6 level layouts, six per chapter; e.g. index 3 opens layouts 0–17.
                 ArchiveInfoData.ArchiveInfoArray[rememberedIndex].ObtainByExam();
-                for (int i = 0; i < rememberedIndex * 6; i++)
+                for (int i = 0; i < rememberedIndex * LevelInfoData.LEVELS_PER_CHAPTER; i++)
                 {
                     if (!LevelInfoData.levelDatas[i].IsUnlock)
                     {
@@ -449,7 +449,7 @@ public class NewResultView : AbstractView
         {
             UMengConstant.FailLevel("Level-" + LevelInfoManager.GetSelectedLevelInfo().levelId);
             UMengConstant.OnEvent("Pass", string.Format("{0}_FailCnt", LevelInfoManager.GetSelectedLevelInfo().levelId.FormatDoubleDigit()));
-            if (LevelInfoManager.GetSelectedLevelInfo().chapter == 9)
+            if (LevelInfoManager.GetSelectedLevelInfo().chapter == LevelInfoData.EXAM_CHAPTER)
             {
                 LabelGroup.SetActive(false);
                 BigRankSprite.gameObject.SetActive(true);
@@ -559,7 +559,7 @@ public class NewResultView : AbstractView
             // slot to close the gap.
             WinRankGroup.transform.localPosition = LoseGroups[RaceManager.levelConfig.LapCount].transform.localPosition;
         }
-        if (isBest && LevelInfoManager.GetSelectedLevelInfo().chapter != 9)
+        if (isBest && LevelInfoManager.GetSelectedLevelInfo().chapter != LevelInfoData.EXAM_CHAPTER)
         {
             if (newRecord)
             {
@@ -709,7 +709,7 @@ public class NewResultView : AbstractView
         }
         if (isBest)
         {
-            if (LevelInfoManager.GetSelectedLevelInfo().chapter == 9)
+            if (LevelInfoManager.GetSelectedLevelInfo().chapter == LevelInfoData.EXAM_CHAPTER)
             {
                 // Rank rose during this call because of the exam reward, so the text, analytics
                 // and level-up animation use the newly earned slot.
@@ -860,7 +860,7 @@ public class NewResultView : AbstractView
     /// </summary>
     public void PlaySoundWin(float[] times)
     {
-        if (GameSettings.soundSwitch == 1)
+        if (GameSettings.soundSwitch == (int)GameSettings.SwitchEnum.ON)
         {
             foreach (float time in times)
             {

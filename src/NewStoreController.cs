@@ -114,16 +114,16 @@ public class NewStoreController : AbstractController
 		_view.SetNeededController(context, viewController);
 		_view.SetBackDelegate(OnClickBack);
 		this.OnBuy = callback;
-		_view.SetDelegate(0,OnClickTab1);
-		_view.SetDelegate(1,OnClickTab2);		
-		_view.SetDelegate(2,OnClickTab3);
+		_view.SetDelegate((int)StoreEnum.DIAMOND,OnClickTab1);
+		_view.SetDelegate((int)StoreEnum.COIN,OnClickTab2);		
+		_view.SetDelegate((int)StoreEnum.ITEM,OnClickTab3);
 		coinList = CreateGoods(ShopInfoManager.ShopType.SHOP_COIN, (int)StoreEnum.COIN);
 		itemList = CreateGoods(ShopInfoManager.ShopType.SHOP_N2O, (int)StoreEnum.ITEM);
 		selectedIndex = defaultSelected;
 		_view.SetSelected(defaultSelected);
 		_view.SwitchStorePage(defaultSelected);
 		// panels[2] must hold a UIDraggablePanel in its children, or this throws during Init.
-		_view.panels[2].GetComponentInChildren<UIDraggablePanel>().onDragFinished = OnDragFinishedForItem;
+		_view.panels[(int)StoreEnum.ITEM].GetComponentInChildren<UIDraggablePanel>().onDragFinished = OnDragFinishedForItem;
 
 	}
 	
@@ -152,7 +152,7 @@ public class NewStoreController : AbstractController
 
 	private void OnDragFinishedForItem()
 	{
-		float width = _view.panels[2].GetComponentInChildren<UIDraggablePanel>().transform.localPosition.x * -1;
+		float width = _view.panels[(int)StoreEnum.ITEM].GetComponentInChildren<UIDraggablePanel>().transform.localPosition.x * -1;
 		float eachWidth = 142.5f;
 		int eachNum = 4;
 

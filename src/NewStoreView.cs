@@ -76,7 +76,7 @@ public class NewStoreView: AbstractView
 		centerOnChild.closestObj = panels[targetPageIndex].transform;
 		centerOnChild.Recenter();
 		// The loading object is shown only on page index 2, the item page.
-		obj_loading.SetActive(targetPageIndex == 2);
+		obj_loading.SetActive(targetPageIndex == (int)NewStoreController.StoreEnum.ITEM);
 	}
 	#endregion
 

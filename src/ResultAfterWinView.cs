@@ -59,7 +59,7 @@ public class ResultAfterWinView : AbstractView {
 	void Awake() {
 		// With sound off, the particle effects are muted here so their audio sources play
 		// silently.
-		if (GameSettings.soundSwitch == 0) {
+		if (GameSettings.soundSwitch == (int)GameSettings.SwitchEnum.OFF) {
            foreach(GameObject item in particles) {
            	  item.GetComponent<AudioSource>().volume = 0.0f;
            }

@@ -130,10 +130,10 @@ public class ResultController : AbstractController
         UMengConstant.OnEvent("Tool", string.Format("Race_{0}_Magnet_{1}", currentLevel.levelId.FormatDoubleDigit(), playerResultWidget.NumberNormalBonus));
 		
 		switch (GameSettings.controlWay) {
-		case 0:
+		case (int)GameSettings.ControlWayEnum.GRAVITY:
 			UMengConstant.OnEvent("Drive", string.Format("{0}_GS", currentLevel.levelId.FormatDoubleDigit()));
 			break;
-		case 1:
+		case (int)GameSettings.ControlWayEnum.KEY:
 			UMengConstant.OnEvent("Drive", string.Format("{0}_TS", currentLevel.levelId.FormatDoubleDigit()));
 			break;
 		default:
@@ -141,10 +141,10 @@ public class ResultController : AbstractController
 		}
 		
 		switch (GameSettings.driveView) {
-		case 1:
+		case (int)GameSettings.DriveViewEnum.STANDARD:
 			UMengConstant.OnEvent("Drive", string.Format("{0}_Near", currentLevel.levelId.FormatDoubleDigit()));
 			break;
-		case 0:
+		case (int)GameSettings.DriveViewEnum.OVERLOOK:
 			UMengConstant.OnEvent("Drive", string.Format("{0}_Far", currentLevel.levelId.FormatDoubleDigit()));
 			break;
 		default:

@@ -41,7 +41,7 @@ public class ResultView : AbstractView
 		bonusPanel.clipRange = Vector4.Scale(bonusPanel.clipRange, new Vector4(1, 1, 1, Constant.heightRatio));
 		
 		// Sound is only switched on here; it is never switched off in this method.
-		if (GameSettings.soundSwitch == 1) {
+		if (GameSettings.soundSwitch == (int)GameSettings.SwitchEnum.ON) {
 			sound.enabled = true;
 		}
 	}
@@ -154,7 +154,7 @@ public class ResultView : AbstractView
 	
 	
 	public void PlaySoundWin(float[] times) {
-		if (GameSettings.soundSwitch == 1) {
+		if (GameSettings.soundSwitch == (int)GameSettings.SwitchEnum.ON) {
 			foreach (float time in times) {
 				// Schedules one praise sound for each effect time; every call adds its own
 				// AudioSource, so the sounds can overlap.

@@ -42,13 +42,13 @@ public class ServiceController : AbstractController
         // The panel closes before the feedback screen opens; type 4 is suggestions and 2 is
         // problems.
         Back(go);
-        OptionController.Create(parentController, 4, commonController);
+        OptionController.Create(parentController, OptionView.TAB_HELP, commonController);
     }
 
     private void OnProblemClick(GameObject go)
     {
         Back(go);
-        OptionController.Create(parentController, 2, commonController);
+        OptionController.Create(parentController, OptionView.TAB_ABOUT, commonController);
     }
 
     private void OnCopyQQGroupClick(GameObject go)

@@ -53,21 +53,21 @@ public class SettingController : AbstractController
 	
 	public void ControlKey(GameObject go) {
 		// A control style of 1 means keys and 0 means gravity; the view shows 1 as on.
-		GameSettings.controlWay = 1;
+		GameSettings.controlWay = (int)GameSettings.ControlWayEnum.KEY;
 		CallbackListener("control_way", GameSettings.controlWay);
 	}
 	public void ControlGravity(GameObject go) {
-		GameSettings.controlWay = 0;
+		GameSettings.controlWay = (int)GameSettings.ControlWayEnum.GRAVITY;
 		CallbackListener("control_way", GameSettings.controlWay);
 	}
 	
 	public void DriveViewStandard(GameObject go) {
 		// A drive view of 1 means near and 0 means far, to match the analytics names.
-		GameSettings.driveView = 1;
+		GameSettings.driveView = (int)GameSettings.DriveViewEnum.STANDARD;
 		CallbackListener("drive_view", GameSettings.driveView);
 	}
 	public void DriveViewOverlook(GameObject go) {
-		GameSettings.driveView = 0;
+		GameSettings.driveView = (int)GameSettings.DriveViewEnum.OVERLOOK;
 		CallbackListener("drive_view", GameSettings.driveView);
 	}
 	
@@ -78,25 +78,25 @@ public class SettingController : AbstractController
 			bgmGameObj.GetComponent<TweenVolume>().enabled = true;
 			bgmGameObj.audio.Play();
 		}
-		GameSettings.musicSwitch = 1;
+		GameSettings.musicSwitch = (int)GameSettings.SwitchEnum.ON;
 		CallbackListener("music_switch", GameSettings.musicSwitch);
 	}
 	public void MusicSwitchOff(GameObject go) {
 		if (null != bgmGameObj && !isOnMainView) {
 			bgmGameObj.audio.Stop();
 		}
-		GameSettings.musicSwitch = 0;
+		GameSettings.musicSwitch = (int)GameSettings.SwitchEnum.OFF;
 		CallbackListener("music_switch", GameSettings.musicSwitch);
 	}
 	
 	public void SoundSwitchOn(GameObject go) {
 		NGUITools.soundVolume = 1.0f;
-		GameSettings.soundSwitch = 1;
+		GameSettings.soundSwitch = (int)GameSettings.SwitchEnum.ON;
 		CallbackListener("sound_switch", GameSettings.soundSwitch);
 	}
 	public void SoundSwitchOff(GameObject go) {
 		NGUITools.soundVolume = 0.0f;
-		GameSettings.soundSwitch = 0;
+		GameSettings.soundSwitch = (int)GameSettings.SwitchEnum.OFF;
 		CallbackListener("sound_switch", GameSettings.soundSwitch);
 	}
 	
@@ -104,12 +104,12 @@ public class SettingController : AbstractController
 		// Fluency on uses quality level 1 and off uses level 2; both levels must be set up in the
 		// project.
 		QualitySettings.SetQualityLevel (1);
-		GameSettings.fluencySwitch = 1;
+		GameSettings.fluencySwitch = (int)GameSettings.SwitchEnum.ON;
 		CallbackListener("fluency_switch", GameSettings.fluencySwitch);
 	}
 	public void FluencySwitchOff(GameObject go) {		
 		QualitySettings.SetQualityLevel (2);
-		GameSettings.fluencySwitch = 0;
+		GameSettings.fluencySwitch = (int)GameSettings.SwitchEnum.OFF;
 		CallbackListener("fluency_switch", GameSettings.fluencySwitch);
 	}
 	

@@ -37,7 +37,7 @@ public class SettingView : AbstractView
 		
 		// Without a gravity sensor the control style is forced to 1 and the switch is locked.
 		if (!GameSettings.isMobileGravitySensor) {
-			GameSettings.controlWay = 1;
+			GameSettings.controlWay = (int)GameSettings.ControlWayEnum.KEY;
 		}
 		int levelControlStyle = GameSettings.controlWay;
 		

@@ -39,9 +39,9 @@ public class ShopInfoManager
 		int index = 0;
 		string curType = ShopType.SHOP_COIN.ToString();
 		List<ShopInfo> subList = new List<ShopInfo>();
-		// Rows are grouped into runs of equal ShopType, assuming the table is sorted by type and
-		// holds exactly 73 rows (indices 0 to 72); the last run is added when index reaches 72.
-		while(index < 73)
+		// Rows are grouped into runs of equal ShopType, assuming the table is sorted by type; the
+		// last run is added at the last row.
+		while(index < ShopInfoData.RowCount)
 		{
 			if(!curType.Equals(ShopInfoData.Items[index].shopType))
 			{
@@ -52,7 +52,7 @@ public class ShopInfoManager
 				subList = new List<ShopInfo>();
 			}
 			subList.Add(ShopInfoData.Items[index]);
-			if(index == 72)
+			if(index == ShopInfoData.RowCount - 1)
 			{
 				shopInfoDict.Add(curType, subList);
 			}

@@ -76,7 +76,7 @@ public class SignInController : AbstractController
 		}
 		PlatformUtil.Platform.Push_SetSigninCount(DailyInfoData.DailyWorks[m_iCurDailyInfo].Count);
 		string strSignInType = "coin";
-		if(DailyInfoData.DailyWorks[m_iCurDailyInfo].Type.MapTabIndex == 3)
+		if(DailyInfoData.DailyWorks[m_iCurDailyInfo].Type.MapTabIndex == (int)Constant.ITEM_TYPE.type_n2o)
 			strSignInType = "n2o";
 		PlatformUtil.Platform.Push_SetSigninType(strSignInType);
         Invoke("Close", delay);

@@ -12,8 +12,8 @@ public class Welcome : MonoBehaviour {
 	void Awake()
 	{
 		// Sound defaults on; a saved 0 mutes the splash audio.
-		int switchSound=PlayerPrefs.GetInt("sound_switch",1);
-		if(switchSound==0)
+		int switchSound=PlayerPrefs.GetInt("sound_switch",(int)GameSettings.SwitchEnum.DEFAULT);
+		if(switchSound==(int)GameSettings.SwitchEnum.OFF)
 			sound.enabled=false;
 	}
 	void Start () {
