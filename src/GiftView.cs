@@ -157,7 +157,7 @@ public class GiftView : AbstractView
     {
         if (giftInfo.type.Equals(GiftInfo.TypeEnum.testcar.ToString()))
         {
-            // ࡐ is read as seconds on the same scale as DateTime.Now.Ticks / 10^7. Example: if
+            // testDriveGiftTime is read as seconds on the same scale as DateTime.Now.Ticks / 10^7. Example: if
             // 1800 s have passed since the session start, 7200 - 1800 = 5400 s remain.
             double sessionautostart = Convert.ToDouble(GameSettings.testDriveGiftTime);
             double updatetimes = new TimeSpan(DateTime.Now.Ticks).TotalSeconds;

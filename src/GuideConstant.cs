@@ -298,7 +298,7 @@ public class GuideConstant
             && GameSettings.guideFinishedSimpleMain == -1 && GameSettings.isFirstGame == 1;
     }
     /// <summary>
-    /// Finishing the main guide also finishes the whole simple-guide flow, which sets ejf and hides
+    /// Finishing the main guide also finishes the whole simple-guide flow, which sets guideFinishedSimple and hides
     /// every other simple guide.
     /// </summary>
     public static void FinishGuideSimpleMain()

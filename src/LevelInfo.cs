@@ -140,14 +140,6 @@ public class LevelInfo
         set { GameSettings.SetLevelLocked(this, !value); }
     }
 
-    /// <summary>
-    /// The level's territory is its chapter.
-    /// </summary>
-    public int TerritoryID
-    {
-        get { return chapter; }
-    }
-
     public ChapterInfo localMember
     {
         get { return ChapterInfoData.statusChapters[chapter]; }

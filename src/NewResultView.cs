@@ -480,7 +480,7 @@ public class NewResultView : AbstractView
             }
             else
             {
-                var localID = LevelInfoManager.GetSelectedLevelInfo().TerritoryID;
+                var localID = LevelInfoManager.GetSelectedLevelInfo().chapter;
                 var tmpLocal = LevelInfoManager.GetSelectedLevelInfo().localMember.Kind;
                 if (tmpLocal == Territory.Upgrade)
                 {
