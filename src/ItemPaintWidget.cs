@@ -14,7 +14,7 @@ public class ItemPaintWidget : AbstractWidget
     private PaintInfo paintInfo;
     private int reserved;
 
-    public AudioClip ࣉ;
+    public AudioClip selectSound;
 
     public override void Start()
     {
@@ -27,7 +27,7 @@ public class ItemPaintWidget : AbstractWidget
     /// </summary>
     public void Select(GameObject go)
     {
-        AudioUtil.PlaySoundEffect(this.ࣉ);
+        AudioUtil.PlaySoundEffect(this.selectSound);
         selectDelegate(gameObject);
         CarInfoManager.GetCurrentCarInfo().ChangePaint(paintIndex);
         refreshDelegate(null);
